@@ -9,6 +9,7 @@ using BeterSysUtil;
 using Edneeis.Controls;
 
 using ScriptaUtil;
+using Formulieren = ScriptaUtil.Formulieren;
 
 namespace GalsaVio
 {

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using BeterSysDataLayer;
 using ZendatixUtil;
 using BeterSysUtil;
+using Formulieren = BeterSysUtil.Formulieren;
 
 namespace GalsaVio
 {

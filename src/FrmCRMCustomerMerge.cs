@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BeterSysUtil;
 using BeterSysDataLayer;
 using ScriptaUtil;
+using Formulieren = BeterSysUtil.Formulieren;
 
 namespace GalsaVio
 {

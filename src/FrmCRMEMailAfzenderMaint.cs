@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Formulieren = BeterSysUtil.Formulieren;
 
 namespace GalsaVio
 {

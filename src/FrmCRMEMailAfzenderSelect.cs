@@ -6,6 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Formulieren = BeterSysUtil.Formulieren;
 
 
 

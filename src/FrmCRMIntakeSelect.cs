@@ -449,7 +449,7 @@ namespace GalsaVio
             FrmCRMCustomerStam fCRMC = new FrmCRMCustomerStam();
             fCRMC.pubCustomer = Customer;
 
-            BeterSysUtil.Formulieren.FormulierOpTabblad(fCRMC, GalsaVioUtil.MaakCustomerTab(Customer), "msCRMCustomer");
+            BeterSysUtil.Formulieren.FormulierOpTabblad(fCRMC, GalsaVioUtil.MaakCustomerTab(Customer, 0), "msCRMCustomer");
         }
 
         /// <summary>

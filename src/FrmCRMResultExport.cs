@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Formulieren = ZendatixUtil.Formulieren;
 
 
 namespace GalsaVio

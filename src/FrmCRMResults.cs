@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Formulieren = ZendatixUtil.Formulieren;
 
 namespace GalsaVio
 {

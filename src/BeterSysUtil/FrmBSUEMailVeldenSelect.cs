@@ -1,0 +1,14 @@
+using System;
+using System.Data;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using ScriptaUtil;
+using ZendatixUtil;
+
+namespace BeterSysUtil
+{
+    public class FrmBSUEMailVeldenSelect : Form
+    {
+        public string EmailVeldSelected { get; set; }
+    }
+}

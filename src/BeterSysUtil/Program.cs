@@ -1,0 +1,14 @@
+using System;
+using System.Data;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using ScriptaUtil;
+using ZendatixUtil;
+
+namespace BeterSysUtil
+{
+    public static class Program
+    {
+        public static int TempPatient;
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Data;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using ScriptaUtil;
+using ZendatixUtil;
+
+namespace CyraRaUtil
+{
+    public static class Formulieren
+    {
+        public static void FormulierOpTabblad(Form formulier, string tabNaam, string menuNaam, string[] parameters = null, bool p5 = false) { throw new NotImplementedException(); }
+        public static Task LaadStamgegevens(Form formulier, int keyValue, int vestiging, string naamFormulier) { throw new NotImplementedException(); }
+        public static Task<bool> SaveStamgegevens(Form formulier, int vestiging) { throw new NotImplementedException(); }
+        public static Task RunSQLAsync(string sql, bool p2 = false) { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace ScriptaUtil
+{
+    public class ScriptaTextBox : TextBox
+    {
+        public string ContextHelpID { get; set; }
+        public bool ScriptaAnalyeseerVeld { get; set; }
+        public bool ScriptaDatumVeld { get; set; }
+        public string ScriptaDbType { get; set; }
+        public bool ScriptaDoubleVeld { get; set; }
+        public int ScriptaHelpNummer { get; set; }
+        public string ScriptaTextDUT { get; set; }
+        public string ScriptaTextENG { get; set; }
+        public string ScriptaTextGER { get; set; }
+        public string ScriptaToolTipENG { get; set; }
+        public bool ScriptaVeld { get; set; }
+        public string TextOld { get; set; }
+    }
+
+    public class ScriptaLabel : Label
+    {
+        public string ContextHelpID { get; set; }
+        public DateTime ScriptaDatum { get; set; }
+        public string ScriptaTextDUT { get; set; }
+        public string ScriptaTextENG { get; set; }
+        public string ScriptaTextGER { get; set; }
+        public string ScriptaToolTipENG { get; set; }
+        public bool ScriptaVeld { get; set; }
+    }
+
+    public class ScriptaButton : Button
+    {
+        public string ContextHelpID { get; set; }
+        public ScriptaTextBox pubBijbehorendeTextBox { get; set; }   // only ever assigned null (designer)
+        public string ScriptaTextDUT { get; set; }
+        public string ScriptaTextENG { get; set; }
+        public string ScriptaTextGER { get; set; }
+        public string ScriptaToolTipENG { get; set; }
+        public bool ScriptaVeld { get; set; }
+    }
+
+    public class ScriptaCheckBox : CheckBox
+    {
+        public bool Adjustable { get; set; }
+        public string ContextHelpID { get; set; }
+        public int ScriptaBevoegdheidNummer { get; set; }
+        public string ScriptaTextDUT { get; set; }
+        public string ScriptaTextENG { get; set; }
+        public string ScriptaTextGER { get; set; }
+        public string ScriptaToolTipENG { get; set; }
+        public bool ScriptaVeld { get; set; }
+    }
+
+    public class ScriptaDataGridView : DataGridView
+    {
+        public string ContextHelpID { get; set; }
+        public bool ScriptaVeld { get; set; }
+        public string pubSQLDGV { get; set; }
+        public bool pubCellClickEventExecuted { get; set; }         // set via FrmZendatixBasisSelect.dgvSelect (FrmCRMBasisSelect.cs)
+    }
+
+    public class ScriptaDataGridViewColumn : DataGridViewColumn     // only used as cast target; DataPropertyName is inherited
+    {
+    }
+}
