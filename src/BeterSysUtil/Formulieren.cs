@@ -9,21 +9,106 @@ namespace BeterSysUtil
 {
     public static class Formulieren
     {
-        public static void FormulierOpTabblad(Form formulier, string tabNaam, string menuNaam, string[] parameters = null, bool p5 = false) { throw new NotImplementedException(); }
+        #region Tabbladen
+
+        /// <summary>
+        /// Zet het formulier op het tabblad met deze naam in het hoofdvenster (FrmBSContainer.tabControl1); een tabblad dat
+        /// er nog niet is wordt gemaakt. Het formulier komt randloos en vullend op het tabblad, de andere formulieren daar
+        /// worden verborgen. Tag krijgt de parameters, het tabblad wordt geselecteerd en het formulier getoond.
+        /// </summary>
+        public static void FormulierOpTabblad(Form formulier, string tabNaam, string menuNaam, string[] parameters = null, bool p5 = false)
+        {
+            TabControl tabControl = HoofdTabControl();
+            TabPage tab = null;
+            foreach (TabPage t in tabControl.TabPages)
+                if (t.Name == tabNaam) { tab = t; break; }
+            if (tab == null)
+            {
+                tab = new TabPage(tabNaam);
+                tab.Name = tabNaam;
+                tab.Tag = menuNaam;
+                tabControl.TabPages.Add(tab);
+            }
+
+            foreach (Control c in tab.Controls)
+                c.Visible = false;
+
+            if (parameters != null) formulier.Tag = parameters;
+            formulier.TopLevel = false;
+            formulier.FormBorderStyle = FormBorderStyle.None;
+            formulier.Dock = DockStyle.Fill;
+            formulier.AutoScroll = true;
+            tab.Controls.Add(formulier);
+            tabControl.SelectedTab = tab;
+            formulier.Show();
+            formulier.BringToFront();
+        }
+
+        internal static TabControl HoofdTabControl()
+        {
+            Form container = Application.OpenForms["FrmBSContainer"];
+            return (TabControl)container.Controls["tabControl1"];
+        }
+
+        /// <summary>
+        /// Sluit het tabblad met deze naam; een lege naam sluit het geselecteerde tabblad.
+        /// </summary>
+        public static void SluitenTabblad(string naamTabblad)
+        {
+            TabControl tabControl = HoofdTabControl();
+            TabPage tab = naamTabblad == "" ? tabControl.SelectedTab : tabControl.TabPages[naamTabblad];
+            if (tab != null) tabControl.TabPages.Remove(tab);
+        }
+
+        /// <summary>
+        /// Maakt het formulier met deze naam uit de applicatie (namespace = naam applicatie), zonder het te tonen.
+        /// </summary>
+        public static Form ToonFormulier(string naamFormulier, string naamApplicatie)
+        {
+            Type type = Type.GetType(naamApplicatie + "." + naamFormulier + "," + naamApplicatie);
+            if (type == null)
+            {
+                ZendatixMessageBoxNew.Show("Formulier " + naamFormulier + " niet gevonden");
+                return null;
+            }
+            Form formulier = (Form)Activator.CreateInstance(type);
+            formulier.Name = naamFormulier;
+            return formulier;
+        }
+
+        /// <summary>
+        /// Maakt een BeterSys-formulier aan op zijn klassenaam.
+        /// </summary>
+        public static ScriptaForm FomulierInstantieer(string naamFormulier, string p2 = "")
+        {
+            foreach (Type type in typeof(Formulieren).Assembly.GetTypes())
+                if (type.Name == naamFormulier && typeof(ScriptaForm).IsAssignableFrom(type))
+                {
+                    ScriptaForm formulier = (ScriptaForm)Activator.CreateInstance(type);
+                    formulier.Name = naamFormulier;
+                    return formulier;
+                }
+            ZendatixMessageBoxNew.Show("Formulier " + naamFormulier + " niet gevonden");
+            return null;
+        }
+
+        #endregion
+
+        public static async Task RunSQLAsync(string sql, bool p2 = false)
+        {
+            await ScriptaMySql.RunSQLAsync(sql);
+        }
+
         public static Task LaadStamgegevens(Form formulier, int keyValue, int vestiging, string naamFormulier) { throw new NotImplementedException(); }
         public static Task LaadStamgegevensAsync(Form formulier, int keyValue, string p3, int p4) { throw new NotImplementedException(); }
         public static Task<bool> SaveStamgegevens(Form formulier, int vestiging, string naamFormulier = "", bool p4 = false) { throw new NotImplementedException(); }
         public static Task<bool> SaveStamgegevens2014(Form formulier) { throw new NotImplementedException(); }
-        public static Task RunSQLAsync(string sql, bool p2 = false) { throw new NotImplementedException(); }
-        public static ScriptaForm FomulierInstantieer(string naamFormulier, string p2 = "") { throw new NotImplementedException(); }
         public static string ZoekFormulierInPatientDossier() { throw new NotImplementedException(); }
         public static Task<string> MaakPatientTab(int patientNummer) { throw new NotImplementedException(); }
-        public static Form ToonFormulier(string naamFormulier, string naamApplicatie) { throw new NotImplementedException(); }
         public static void OpenPatientDossier(int patientNummer) { throw new NotImplementedException(); }
         public static void MessageBoxScripta(string tekst, string titel) { throw new NotImplementedException(); }
         public static void ZetAfspraakAlsBehandeld(string patientNummer, string datum) { throw new NotImplementedException(); }
         public static string EersteHoofdletter(string tekst, bool p2) { throw new NotImplementedException(); }
         public static void BewaarFoutmelding(string bron, object p2, string melding) { throw new NotImplementedException(); }   // p2: only null is passed (probably an Exception)
-        public static void SluitenTabblad(string naamTabblad) { throw new NotImplementedException(); }                      // only reached from FrmCRMBasis.cs:78 (ambiguous there, see report)
     }
 }

@@ -9,9 +9,17 @@ namespace CyraRaUtil
 {
     public static class Formulieren
     {
-        public static void FormulierOpTabblad(Form formulier, string tabNaam, string menuNaam, string[] parameters = null, bool p5 = false) { throw new NotImplementedException(); }
+        public static void FormulierOpTabblad(Form formulier, string tabNaam, string menuNaam, string[] parameters = null, bool p5 = false)
+        {
+            BeterSysUtil.Formulieren.FormulierOpTabblad(formulier, tabNaam, menuNaam, parameters, p5);
+        }
+
         public static Task LaadStamgegevens(Form formulier, int keyValue, int vestiging, string naamFormulier) { throw new NotImplementedException(); }
         public static Task<bool> SaveStamgegevens(Form formulier, int vestiging) { throw new NotImplementedException(); }
-        public static Task RunSQLAsync(string sql, bool p2 = false) { throw new NotImplementedException(); }
+
+        public static async Task RunSQLAsync(string sql, bool p2 = false)
+        {
+            await ScriptaMySql.RunSQLAsync(sql);
+        }
     }
 }

@@ -1,27 +1,202 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Edneeis.Controls;
 
 namespace ScriptaUtil
 {
     public static class Formulieren
     {
+        /// <summary>Breedte in beeldpunten van één eenheid kolombreedte.</summary>
+        private const int PuntenPerBreedte = 7;
+
+        #region Kolommen DataGridView
+
+        /// <summary>
+        /// Voegt een tekstkolom toe die aan dataPropertyName gebonden is. Breedte 0 verbergt de kolom;
+        /// formaat -1 toont een datum, een formaat boven 0 een getal met zoveel decimalen.
+        /// </summary>
         public static void AddTekstKolom(ScriptaDataGridView dgv, string kolomNaam, string kolomKop, string dataPropertyName, int breedte,
-            int formaat = 0, string toolTip = "", string uitlijning = "L", bool p9 = false, bool p10 = true, bool p11 = false, bool p12 = false, string p13 = "") { throw new NotImplementedException(); }
-        public static void AddButtonKolom(ScriptaDataGridView dgv, string kolomNaam, string kolomKop, int breedte, string toolTip) { throw new NotImplementedException(); }
-        public static void AddCheckBoxKolom(ScriptaDataGridView dgv, string kolomNaam, string kolomKop, string dataPropertyName, int breedte, string toolTip, bool p7 = false) { throw new NotImplementedException(); }
-        public static void DGVMarkeerRegel(ScriptaDataGridView dgv, int regelNummer, bool markeer) { throw new NotImplementedException(); }
-        public static Task VulKleurtjesAlgemeen(ScriptaDataGridView dgv) { throw new NotImplementedException(); }
-        public static bool TestDatum(ScriptaTextBox datumVeld, bool p2) { throw new NotImplementedException(); }
-        public static string EscapeQuotes(string tekst) { throw new NotImplementedException(); }
+            int formaat = 0, string toolTip = "", string uitlijning = "L", bool p9 = false, bool p10 = true, bool p11 = false, bool p12 = false, string p13 = "")
+        {
+            VoegTekstKolomToe(dgv, kolomNaam, kolomKop, dataPropertyName, breedte, formaat, toolTip, uitlijning);
+        }
+
+        internal static void VoegTekstKolomToe(DataGridView dgv, string kolomNaam, string kolomKop, string dataPropertyName, int breedte, int formaat, string toolTip, string uitlijning)
+        {
+            DataGridViewTextBoxColumn kolom = new DataGridViewTextBoxColumn();
+            kolom.Name = kolomNaam;
+            kolom.HeaderText = kolomKop;
+            kolom.DataPropertyName = dataPropertyName;
+            kolom.ToolTipText = toolTip;
+            kolom.ReadOnly = true;
+            if (formaat == -1) kolom.DefaultCellStyle.Format = "d";
+            if (formaat > 0) kolom.DefaultCellStyle.Format = "N" + formaat.ToString();
+            if (uitlijning == "R") kolom.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            if (uitlijning == "C") kolom.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            ZetBreedte(kolom, breedte);
+            dgv.Columns.Add(kolom);
+        }
+
+        private static void ZetBreedte(DataGridViewColumn kolom, int breedte)
+        {
+            kolom.Visible = breedte > 0;
+            if (breedte > 0) kolom.Width = breedte * PuntenPerBreedte + 20;
+        }
+
+        public static void AddButtonKolom(ScriptaDataGridView dgv, string kolomNaam, string kolomKop, int breedte, string toolTip)
+        {
+            VoegButtonKolomToe(dgv, kolomNaam, kolomKop, breedte, toolTip);
+        }
+
+        internal static void VoegButtonKolomToe(DataGridView dgv, string kolomNaam, string kolomKop, int breedte, string toolTip)
+        {
+            DataGridViewButtonColumn kolom = new DataGridViewButtonColumn();
+            kolom.Name = kolomNaam;
+            kolom.HeaderText = kolomKop;
+            kolom.Text = kolomKop;
+            kolom.UseColumnTextForButtonValue = true;
+            kolom.ToolTipText = toolTip;
+            ZetBreedte(kolom, breedte);
+            dgv.Columns.Add(kolom);
+        }
+
+        public static void AddCheckBoxKolom(ScriptaDataGridView dgv, string kolomNaam, string kolomKop, string dataPropertyName, int breedte, string toolTip, bool p7 = false)
+        {
+            VoegCheckBoxKolomToe(dgv, kolomNaam, kolomKop, dataPropertyName, breedte, toolTip, p7);
+        }
+
+        /// <summary>
+        /// Een vinkjeskolom; alleen met wijzigbaar = true kan de gebruiker het vinkje zetten.
+        /// De database geeft een vlag als getal of als boolean; beide worden als vinkje getoond.
+        /// </summary>
+        internal static void VoegCheckBoxKolomToe(DataGridView dgv, string kolomNaam, string kolomKop, string dataPropertyName, int breedte, string toolTip, bool wijzigbaar)
+        {
+            DataGridViewCheckBoxColumn kolom = new DataGridViewCheckBoxColumn();
+            kolom.Name = kolomNaam;
+            kolom.HeaderText = kolomKop;
+            kolom.DataPropertyName = dataPropertyName;
+            kolom.ToolTipText = toolTip;
+            kolom.ReadOnly = !wijzigbaar;
+            ZetBreedte(kolom, breedte);
+            dgv.Columns.Add(kolom);
+            dgv.CellFormatting -= VlagAlsVinkje;
+            dgv.CellFormatting += VlagAlsVinkje;
+        }
+
+        private static void VlagAlsVinkje(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            if (e.ColumnIndex < 0 || !(dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)) return;
+            if (e.Value == null || e.Value is bool) return;
+            e.Value = e.Value != DBNull.Value && Convert.ToBoolean(e.Value);
+            e.FormattingApplied = true;
+        }
+
+        /// <summary>
+        /// Markeert een regel (of haalt de markering weg) door de achtergrondkleur.
+        /// </summary>
+        public static void DGVMarkeerRegel(ScriptaDataGridView dgv, int regelNummer, bool markeer)
+        {
+            MarkeerRegel(dgv, regelNummer, markeer);
+        }
+
+        internal static void MarkeerRegel(DataGridView dgv, int regelNummer, bool markeer)
+        {
+            if (regelNummer < 0 || regelNummer >= dgv.Rows.Count) return;
+            dgv.Rows[regelNummer].DefaultCellStyle.BackColor = markeer ? Color.LightSkyBlue : Color.Empty;
+        }
+
+        /// <summary>
+        /// Geeft de knoppen in het overzicht hun eigen kleur.
+        /// </summary>
+        public static async Task VulKleurtjesAlgemeen(ScriptaDataGridView dgv)
+        {
+            await KleurKnoppen(dgv);
+        }
+
+        internal static Task KleurKnoppen(DataGridView dgv)
+        {
+            foreach (DataGridViewColumn kolom in dgv.Columns)
+                if (kolom is DataGridViewButtonColumn)
+                    kolom.DefaultCellStyle.BackColor = Color.LightSteelBlue;
+            return Task.CompletedTask;
+        }
+
+        #endregion
+
+        #region Teksten en datums
+
+        /// <summary>
+        /// Test of het veld een geldige datum bevat; met normaliseer wordt de datum als dd-MM-yyyy teruggezet.
+        /// Een leeg veld geldt niet als datum.
+        /// </summary>
+        public static bool TestDatum(ScriptaTextBox datumVeld, bool p2)
+        {
+            return TestDatumVeld(datumVeld, p2);
+        }
+
+        internal static bool TestDatumVeld(TextBox datumVeld, bool normaliseer)
+        {
+            DateTime datum;
+            if (!DateTime.TryParse(datumVeld.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out datum))
+                return false;
+            if (normaliseer) datumVeld.Text = datum.ToString("dd-MM-yyyy");
+            return true;
+        }
+
+        /// <summary>
+        /// Verdubbelt backslashes en enkele aanhalingstekens, zodat de tekst binnen een MySQL-tekst tussen quotes kan.
+        /// </summary>
+        public static string EscapeQuotes(string tekst)
+        {
+            if (tekst == null) return "";
+            return tekst.Replace("\\", "\\\\").Replace("'", "''");
+        }
+
         public static string StripSpaces(string tekst, char[] teVerwijderen) { throw new NotImplementedException(); }
+
+        #endregion
+
+        #region Formulieren
+
+        /// <summary>
+        /// Maakt een MultiColumnComboBox met de naam naamMcb op de plaats van het voorbeeld-tekstvak (in dezelfde container),
+        /// gevuld uit dt. Kolommen: {kolom, kop, breedte}; breedte "0" verbergt de kolom. Het voorbeeld-tekstvak blijft het
+        /// gegevensveld en wordt verborgen; een eerdere combobox met dezelfde naam wordt vervangen.
+        /// </summary>
+        public static void MaakMcb(Form formulier, ScriptaTextBox voorbeeld, DataTable dt, string naamMcb, string[,] kolommen,
+            string valueMember, string displayMember, ToolTip ttHelpTekst)
+        {
+            Control container = voorbeeld.Parent ?? formulier;
+            Control oud = container.Controls[naamMcb];
+            if (oud != null) { container.Controls.Remove(oud); oud.Dispose(); }
+
+            MultiColumnComboBox mcb = new MultiColumnComboBox();
+            mcb.Name = naamMcb;
+            mcb.Location = voorbeeld.Location;
+            mcb.Width = Math.Max(voorbeeld.Width, 100);
+            mcb.Anchor = voorbeeld.Anchor;
+            mcb.TabIndex = voorbeeld.TabIndex;
+            mcb.Kolommen = kolommen;
+            mcb.DataSource = dt;
+            mcb.ValueMember = valueMember;
+            mcb.DisplayMember = displayMember;
+            mcb.SelectedIndex = -1;
+            if (ttHelpTekst != null) ttHelpTekst.SetToolTip(mcb, ttHelpTekst.GetToolTip(voorbeeld));
+            voorbeeld.Visible = false;
+            container.Controls.Add(mcb);
+            mcb.BringToFront();
+        }
+
+        public static void ScriptaVelden(Form formulier, Color kleur) { throw new NotImplementedException(); }
+
         public static void ScriptaFoutmelding(string melding, string bron, string details) { throw new NotImplementedException(); }
         public static Task ScriptaFoutmeldingAsync(string melding, string bron, string details) { throw new NotImplementedException(); }
-        public static void MaakMcb(Form formulier, ScriptaTextBox voorbeeld, DataTable dt, string naamMcb, string[,] kolommen,
-            string valueMember, string displayMember, ToolTip ttHelpTekst) { throw new NotImplementedException(); }
-        public static void ScriptaVelden(Form formulier, Color kleur) { throw new NotImplementedException(); }
+
+        #endregion
     }
 }

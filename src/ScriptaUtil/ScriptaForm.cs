@@ -1,14 +1,13 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace ScriptaUtil
 {
+    /// <summary>
+    /// Basis van de Scripta-onderhoudsformulieren.
+    /// </summary>
     public class ScriptaForm : Form
     {
-        public int pubKeyValueInt = -1;     // read/written by FrmCRMDefaultNotesMaint(+Select), FrmCRMIntakeMaint; "<= -1" = new record
+        public int pubKeyValueInt = -1;     // sleutel van de regel; -1 of lager = nieuwe regel
     }
 }

@@ -1,17 +1,23 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace ScriptaUtil
 {
+    /// <summary>
+    /// Meldingen aan de gebruiker, zoals MessageBox; zonder titel staat de naam van het programma erboven.
+    /// </summary>
     public static class ScriptaMessageBoxNew
     {
-        [Obsolete("1-argument overload is obsolete (call sites suppress CS0618)")]
-        public static DialogResult Show(string tekst) { throw new NotImplementedException(); }
+        [Obsolete("Geef ook een titel mee")]
+        public static DialogResult Show(string tekst)
+        {
+            return Show(tekst, "");
+        }
+
         public static DialogResult Show(string tekst, string titel, MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.None,
-            bool p5 = false, string p6 = "", string p7 = "") { throw new NotImplementedException(); }
+            bool p5 = false, string p6 = "", string p7 = "")
+        {
+            return MessageBox.Show(tekst, titel == "" ? Application.ProductName : titel, buttons, icon);
+        }
     }
 }

@@ -1,12 +1,17 @@
 using System;
-using System.Data;
 using System.Threading.Tasks;
-using System.Windows.Forms;
+using ScriptaUtil;
 
 namespace ZendatixUtil
 {
     public static class SysteemTabel
     {
-        public static Task<int> HaalSysteemTabelIntOpNaam(int vestiging, string naam, int p3) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Het volgende nummer van een teller van de opgegeven vestiging, opgehoogd met ophoging.
+        /// </summary>
+        public static async Task<int> HaalSysteemTabelIntOpNaam(int vestiging, string naam, int ophoging)
+        {
+            return await Task.Run(() => ScriptaMySql.HaalSysteemTabelIntOpNaam(vestiging, naam, ophoging));
+        }
     }
 }
