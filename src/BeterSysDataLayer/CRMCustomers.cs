@@ -7,6 +7,7 @@ namespace BeterSysDataLayer.CRMCustomers
     {
         public int pubCustomerNumber { get; set; }
         public Task LaadData() { throw new NotImplementedException(); }
+
         public Task SaveDataFromForm(Form formulier) { throw new NotImplementedException(); }
     }
 }

@@ -5,6 +5,7 @@ namespace BeterSysDataLayer.CRMTraject
     public class CRMTraject
     {
         public static Task<CRMTraject> CRMTrajectDossier(int trajectNummer) { throw new NotImplementedException(); }
+
         public int pubCRMTrajectResult { get; set; }
         public string pubTrajectGebruikerEigenaar { get; set; }
         public bool pubCRMTrajectLopend { get; set; }

@@ -5,6 +5,7 @@ namespace BeterSysDataLayer.Patient
     public class Patient
     {
         public static Task<Patient> PatientDossier(int nummer) { throw new NotImplementedException(); }
+
         public bool pubPatientGegevensCompleet { get; set; }
         public bool pubPatientGegevensNVZCompleet { get; set; }
     }

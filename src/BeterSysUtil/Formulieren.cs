@@ -100,15 +100,25 @@ namespace BeterSysUtil
         }
 
         public static Task LaadStamgegevens(Form formulier, int keyValue, int vestiging, string naamFormulier) { throw new NotImplementedException(); }
+
         public static Task LaadStamgegevensAsync(Form formulier, int keyValue, string p3, int p4) { throw new NotImplementedException(); }
+
         public static Task<bool> SaveStamgegevens(Form formulier, int vestiging, string naamFormulier = "", bool p4 = false) { throw new NotImplementedException(); }
+
         public static Task<bool> SaveStamgegevens2014(Form formulier) { throw new NotImplementedException(); }
+
         public static string ZoekFormulierInPatientDossier() { throw new NotImplementedException(); }
+
         public static Task<string> MaakPatientTab(int patientNummer) { throw new NotImplementedException(); }
+
         public static void OpenPatientDossier(int patientNummer) { throw new NotImplementedException(); }
+
         public static void MessageBoxScripta(string tekst, string titel) { throw new NotImplementedException(); }
+
         public static void ZetAfspraakAlsBehandeld(string patientNummer, string datum) { throw new NotImplementedException(); }
+
         public static string EersteHoofdletter(string tekst, bool p2) { throw new NotImplementedException(); }
+
         public static void BewaarFoutmelding(string bron, object p2, string melding) { throw new NotImplementedException(); }   // p2: only null is passed (probably an Exception)
     }
 }

@@ -7,6 +7,7 @@ namespace CyraRaDataLayer.CRMDefaultNotes
     {
         public int pubCRMDefaultNotesNumber { get; set; }
         public Task SaveDataFromForm(Form formulier) { throw new NotImplementedException(); }
+
         public Task LaadDataToForm(Form formulier, int keyValue) { throw new NotImplementedException(); }
     }
 }

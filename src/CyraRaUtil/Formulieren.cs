@@ -15,6 +15,7 @@ namespace CyraRaUtil
         }
 
         public static Task LaadStamgegevens(Form formulier, int keyValue, int vestiging, string naamFormulier) { throw new NotImplementedException(); }
+
         public static Task<bool> SaveStamgegevens(Form formulier, int vestiging) { throw new NotImplementedException(); }
 
         public static async Task RunSQLAsync(string sql, bool p2 = false)

@@ -10,6 +10,7 @@ namespace ScriptaUtil
     public static class Computer
     {
         public static string VersieNummer() { throw new NotImplementedException(); }
+
         public static bool BestaatMyFiles(string map, string melding) { throw new NotImplementedException(); }
     }
 }

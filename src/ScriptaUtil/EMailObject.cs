@@ -12,6 +12,7 @@ namespace ScriptaUtil
         public static string SmtpServer = "127.0.0.1";   // uit de instellingen van het programma
         public static int SmtpPoort = 25;
         public static bool ValideerAdres(string adres, bool p2, string klantNummer) { throw new NotImplementedException(); }
+
         public string pubAfzender { get; set; }
         public string DisplayName { get; set; }
         public string pubGeadresseerde { get; set; }

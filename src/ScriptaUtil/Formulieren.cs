@@ -195,6 +195,7 @@ namespace ScriptaUtil
         public static void ScriptaVelden(Form formulier, Color kleur) { throw new NotImplementedException(); }
 
         public static void ScriptaFoutmelding(string melding, string bron, string details) { throw new NotImplementedException(); }
+
         public static Task ScriptaFoutmeldingAsync(string melding, string bron, string details) { throw new NotImplementedException(); }
 
         #endregion

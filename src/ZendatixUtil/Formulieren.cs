@@ -47,6 +47,7 @@ namespace ZendatixUtil
         }
 
         public static Task<bool> LaadStamgegevens(Form formulier, int keyValue, string p3, int vestiging, string tabelPrefix, int p6, string naamFormulier) { throw new NotImplementedException(); }
+
         public static Task<bool> SaveStamgegens2014Async(Form formulier, string vestigingString, string tabelPrefix, string naamFormulier) { throw new NotImplementedException(); }
     }
 }
