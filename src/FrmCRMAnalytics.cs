@@ -82,7 +82,7 @@ namespace GalsaVio
             Formulieren.AddTekstKolom(this.dgvSelect, "RelatieNummer", "Klant", "RelatieNummer", 10, 0, "", "L", false, true, false);
             Formulieren.AddTekstKolom(this.dgvSelect, "TrajectStartDatum", "Start", "TrajectStartDatum", 10, -1, "Startdatum CRM traject (eerste contact)", "L", false, true, false);
             Formulieren.AddTekstKolom(this.dgvSelect, "CRMTrajectStatus", "Status", "CRMTrajectStatus", 10, 0, "", "L", false, true, false);
-            await DataTabellen.dtAlgemeenAsync("sql");
+            await DataTabellen.dtAlgemeenAsync(sql);
 
 
         }

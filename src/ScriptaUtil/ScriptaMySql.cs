@@ -126,7 +126,85 @@ namespace ScriptaUtil
 
         #endregion
 
-        public static DataTable dtTranspose(DataTable dtKolomkoppen, string sql, string sqlDatum, List<string> velden, string p5, string p6, string p7,
-            DateTime datumVan, DateTime datumTM, bool p10, string andWhere, string pivotOnField = "") { throw new NotImplementedException(); }
+        #region Draaitabel
+
+        /// <summary>
+        /// Telt de regels van sql (het tabel-deel van de query: tabellen en joins, zonder select en where) met sqlDatum van
+        /// datumVan tot en met datumTM, gegroepeerd op velden, en zet de waarden van pivotVeld om in kolommen.
+        /// Per regel van dtKolomkoppen komt er een kolom met als naam de waarde van kolomTekst: het aantal regels waarvan
+        /// pivotVeld gelijk is aan de waarde van kolomSleutel, en een kolom "P_" + naam met het percentage daarvan van
+        /// Aantal. Aantal telt alle regels van de groep, ook die zonder passende kolom. De kolommen van velden houden hun
+        /// veldnaam (zonder tabelnaam ervoor). Met totaalRegel komt er als laatste regel het totaal, met "Totaal" in de
+        /// tekstvelden en een leeg sleutelveld. andWhere is een extra voorwaarde zonder "and"; pivotOnField is de
+        /// tabelnaam (alias) van pivotVeld als die naam in meer tabellen voorkomt.
+        /// </summary>
+        public static DataTable dtTranspose(DataTable dtKolomkoppen, string sql, string sqlDatum, List<string> velden, string pivotVeld, string kolomSleutel,
+            string kolomTekst, DateTime datumVan, DateTime datumTM, bool totaalRegel, string andWhere, string pivotOnField = "")
+        {
+            string pivot = (pivotOnField != "" ? pivotOnField + "." : "") + pivotVeld;
+            string groep = string.Join(", ", velden);
+            string sqlTelling = "Select " + groep + ", " + pivot + " as PivotWaarde, Count(*) as PivotAantal from " + sql +
+                                " where " + sqlDatum + " >= @datumVan and " + sqlDatum + " <= @datumTM";
+            if (andWhere != null && andWhere.Trim() != "") sqlTelling += " and " + andWhere;
+            sqlTelling += " group by " + groep + ", " + pivot + " order by " + groep;
+            DataTable dtTelling = dtParameters(sqlTelling, new Dictionary<string, object> { { "@datumVan", datumVan.Date }, { "@datumTM", datumTM.Date } });
+
+            DataTable dtRet = new DataTable("Transpose");
+            for (int i = 0; i < velden.Count; i++)
+                dtRet.Columns.Add(dtTelling.Columns[i].ColumnName, dtTelling.Columns[i].DataType);
+            dtRet.Columns.Add(new DataColumn("Aantal", typeof(int)) { DefaultValue = 0 });
+            // Sleutelwaarde (als tekst) -> naam van de kolom
+            Dictionary<string, string> kolommen = new Dictionary<string, string>();
+            foreach (DataRow kop in dtKolomkoppen.Rows)
+            {
+                string naam = kop[kolomTekst].ToString();
+                kolommen[kop[kolomSleutel].ToString()] = naam;
+                if (dtRet.Columns.Contains(naam)) continue;
+                dtRet.Columns.Add(new DataColumn(naam, typeof(int)) { DefaultValue = 0 });
+                dtRet.Columns.Add(new DataColumn("P_" + naam, typeof(double)) { DefaultValue = 0.0 });
+            }
+
+            Dictionary<string, DataRow> regels = new Dictionary<string, DataRow>();
+            foreach (DataRow telling in dtTelling.Rows)
+            {
+                string groepSleutel = "";
+                for (int i = 0; i < velden.Count; i++) groepSleutel += telling[i].ToString() + "\u0001";
+                DataRow regel;
+                if (!regels.TryGetValue(groepSleutel, out regel))
+                {
+                    regel = dtRet.NewRow();
+                    for (int i = 0; i < velden.Count; i++) regel[i] = telling[i];
+                    dtRet.Rows.Add(regel);
+                    regels.Add(groepSleutel, regel);
+                }
+                int aantal = Convert.ToInt32(telling["PivotAantal"]);
+                regel["Aantal"] = (int)regel["Aantal"] + aantal;
+                string naam;
+                if (kolommen.TryGetValue(telling["PivotWaarde"].ToString(), out naam))
+                    regel[naam] = (int)regel[naam] + aantal;
+            }
+
+            if (totaalRegel)
+            {
+                DataRow totaal = dtRet.NewRow();
+                for (int i = 0; i < velden.Count; i++)
+                    if (dtRet.Columns[i].DataType == typeof(string)) totaal[i] = "Totaal";
+                foreach (DataRow regel in dtRet.Rows)
+                    foreach (DataColumn kolom in dtRet.Columns)
+                        if (kolom.Ordinal >= velden.Count && kolom.DataType == typeof(int))
+                            totaal[kolom] = (int)totaal[kolom] + (int)regel[kolom];
+                dtRet.Rows.Add(totaal);
+            }
+
+            foreach (DataRow regel in dtRet.Rows)
+            {
+                int aantal = (int)regel["Aantal"];
+                foreach (string naam in kolommen.Values.Distinct())
+                    regel["P_" + naam] = aantal == 0 ? 0.0 : Math.Round(100.0 * (int)regel[naam] / aantal, 2);
+            }
+            return dtRet;
+        }
+
+        #endregion
     }
 }
