@@ -495,3 +495,13 @@ INSERT IGNORE INTO BS01Locaties (LocatieNummer, LocatieCode, LocatieNaam, Locati
 -- The specialism combo of FrmCRMTrajectSoortMaint has no other source (intakes with a note need a SpecialismeCode).
 INSERT IGNORE INTO BS01Specialismen (SpecialismeCode, SpecialismeOmschrijving, SpecialismeActief) VALUES
   ('0310', 'Dermatologie', 1);
+
+-- Rechten per gebruiker (clBevoegdheden.BevoegdheidGebruiker): CRMBEHEER, CRMINTOPT, CRMINTAANT
+CREATE TABLE IF NOT EXISTS BSccBevoegdheden (
+  Gebruikersnaam varchar(50) NOT NULL,
+  BevoegdheidCode varchar(20) NOT NULL,
+  PRIMARY KEY (Gebruikersnaam, BevoegdheidCode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+INSERT IGNORE INTO BSccBevoegdheden (Gebruikersnaam, BevoegdheidCode) VALUES
+  ('beheer', 'CRMBEHEER'), ('beheer', 'CRMINTOPT'), ('beheer', 'CRMINTAANT');

@@ -113,11 +113,22 @@ namespace BeterSysUtil
 
         public static void OpenPatientDossier(int patientNummer) { throw new NotImplementedException(); }
 
-        public static void MessageBoxScripta(string tekst, string titel) { throw new NotImplementedException(); }
+        public static void MessageBoxScripta(string tekst, string titel)
+        {
+            ScriptaMessageBoxNew.Show(tekst, titel);
+        }
 
         public static void ZetAfspraakAlsBehandeld(string patientNummer, string datum) { throw new NotImplementedException(); }
 
-        public static string EersteHoofdletter(string tekst, bool p2) { throw new NotImplementedException(); }
+        /// <summary>
+        /// De tekst met een hoofdletter vooraan (mrt → Mrt); met restKlein wordt de rest kleine letters.
+        /// </summary>
+        public static string EersteHoofdletter(string tekst, bool restKlein)
+        {
+            if (string.IsNullOrEmpty(tekst)) return tekst;
+            string rest = tekst.Substring(1);
+            return tekst.Substring(0, 1).ToUpper() + (restKlein ? rest.ToLower() : rest);
+        }
 
         public static void BewaarFoutmelding(string bron, object p2, string melding) { throw new NotImplementedException(); }   // p2: only null is passed (probably an Exception)
     }

@@ -1,16 +1,35 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Threading.Tasks;
-using System.Windows.Forms;
+using System.IO;
+using System.Reflection;
 
 namespace ScriptaUtil
 {
     public static class Computer
     {
-        public static string VersieNummer() { throw new NotImplementedException(); }
+        /// <summary>
+        /// Het versienummer van het programma ("Ontwikkel" voor een ontwikkelversie zonder versienummer).
+        /// </summary>
+        public static string VersieNummer()
+        {
+            Version versie = (Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).GetName().Version;
+            return versie == null || versie.Major == 0 ? "Ontwikkel" : versie.ToString();
+        }
 
-        public static bool BestaatMyFiles(string map, string melding) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Zorgt dat de map bestaat; lukt het aanmaken niet, dan krijgt de gebruiker de map met de melding te zien.
+        /// </summary>
+        public static bool BestaatMyFiles(string map, string melding)
+        {
+            try
+            {
+                Directory.CreateDirectory(map);
+                return true;
+            }
+            catch (Exception)
+            {
+                ScriptaMessageBoxNew.Show(map + melding, "");
+                return false;
+            }
+        }
     }
 }

@@ -157,7 +157,13 @@ namespace ScriptaUtil
             return tekst.Replace("\\", "\\\\").Replace("'", "''");
         }
 
-        public static string StripSpaces(string tekst, char[] teVerwijderen) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Haalt de opgegeven tekens (zoals spaties en quotes) overal uit de tekst.
+        /// </summary>
+        public static string StripSpaces(string tekst, char[] teVerwijderen)
+        {
+            return string.Concat(tekst.Split(teVerwijderen));
+        }
 
         #endregion
 
@@ -169,6 +175,12 @@ namespace ScriptaUtil
         /// gegevensveld en wordt verborgen; een eerdere combobox met dezelfde naam wordt vervangen.
         /// </summary>
         public static void MaakMcb(Form formulier, ScriptaTextBox voorbeeld, DataTable dt, string naamMcb, string[,] kolommen,
+            string valueMember, string displayMember, ToolTip ttHelpTekst)
+        {
+            MaakMcbBijTekstvak(formulier, voorbeeld, dt, naamMcb, kolommen, valueMember, displayMember, ttHelpTekst);
+        }
+
+        internal static void MaakMcbBijTekstvak(Form formulier, TextBox voorbeeld, DataTable dt, string naamMcb, string[,] kolommen,
             string valueMember, string displayMember, ToolTip ttHelpTekst)
         {
             Control container = voorbeeld.Parent ?? formulier;
@@ -192,7 +204,17 @@ namespace ScriptaUtil
             mcb.BringToFront();
         }
 
-        public static void ScriptaVelden(Form formulier, Color kleur) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Geeft de velden die alleen voor Scripta-medewerkers zijn (ScriptaVeld) de opgegeven kleur.
+        /// </summary>
+        public static void ScriptaVelden(Control formulier, Color kleur)
+        {
+            foreach (Control c in formulier.Controls)
+            {
+                if (c is ScriptaTextBox && ((ScriptaTextBox)c).ScriptaVeld) c.BackColor = kleur;
+                ScriptaVelden(c, kleur);
+            }
+        }
 
         public static void ScriptaFoutmelding(string melding, string bron, string details) { throw new NotImplementedException(); }
 

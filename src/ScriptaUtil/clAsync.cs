@@ -1,14 +1,16 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 
 namespace ScriptaUtil
 {
     public static class clAsync
     {
-        public static void FireAndForget(Task taak) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Laat een taak op de achtergrond aflopen zonder erop te wachten; een fout van de taak wordt opgevangen.
+        /// </summary>
+        public static void FireAndForget(Task taak)
+        {
+            taak.ContinueWith(t => { var fout = t.Exception; }, TaskContinuationOptions.OnlyOnFaulted);
+        }
     }
 }

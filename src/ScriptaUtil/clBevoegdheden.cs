@@ -1,14 +1,18 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 
 namespace ScriptaUtil
 {
     public static class clBevoegdheden
     {
-        public static Task<bool> BevoegdheidGebruiker(string bevoegdheidCode, string gebruiker) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Of de gebruiker de bevoegdheid (code, bijvoorbeeld CRMBEHEER) heeft in BSccBevoegdheden.
+        /// </summary>
+        public static async Task<bool> BevoegdheidGebruiker(string bevoegdheidCode, string gebruiker)
+        {
+            return await Task.Run(() => ScriptaMySql.dtParameters("Select BevoegdheidCode from BSccBevoegdheden where Gebruikersnaam = @gebruiker and BevoegdheidCode = @code",
+                new Dictionary<string, object> { { "@gebruiker", gebruiker }, { "@code", bevoegdheidCode } }).Rows.Count > 0);
+        }
     }
 }

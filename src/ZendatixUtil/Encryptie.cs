@@ -1,12 +1,15 @@
 using System;
-using System.Data;
-using System.Threading.Tasks;
-using System.Windows.Forms;
 
 namespace ZendatixUtil
 {
     public static class Encryptie
     {
-        public static string Decrypt(string versleuteld, bool p2, string sleutel) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Versleutelde verbindingsteksten worden hier niet ontcijferd: de verbinding komt uit de instellingen (App.config).
+        /// </summary>
+        public static string Decrypt(string versleuteld, bool p2, string sleutel)
+        {
+            throw new NotSupportedException("Versleutelde verbindingen worden niet ontcijferd; de verbinding komt uit de instellingen (App.config).");
+        }
     }
 }

@@ -1,12 +1,13 @@
 using System;
-using System.Data;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 
 namespace ZendatixUtil
 {
     public static class clBevoegdheden
     {
-        public static Task<bool> BevoegdheidGebruiker(string bevoegdheidCode, string gebruiker) { throw new NotImplementedException(); }
+        public static async Task<bool> BevoegdheidGebruiker(string bevoegdheidCode, string gebruiker)
+        {
+            return await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker(bevoegdheidCode, gebruiker);
+        }
     }
 }
