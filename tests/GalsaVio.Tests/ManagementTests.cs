@@ -1,0 +1,163 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GalsaVio.Tests
+{
+    /// J14-J16: dashboard, analytics and results export, each on rows the test puts in (keys 71xx-74xx, dates in 2019).
+    public class ManagementTests
+    {
+        public ManagementTests()
+        {
+            Database.Klaar();
+            Assert.True(Program.Start());
+            // the async handlers of the screens continue on the message loop that Wacht pumps
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        static void Rij(string tabel, string kolommen, params object[] waarden)
+        {
+            var namen = kolommen.Split(',');
+            Database.Sql($"INSERT INTO BS01{tabel} ({kolommen}) VALUES ({string.Join(",", namen.Select((_, i) => "@p" + i))})",
+                waarden.Select((w, i) => ("@p" + i, w)).ToArray());
+        }
+
+        static void Wacht(Func<bool> klaar, int ms = 15000)
+        {
+            var eind = DateTime.Now.AddMilliseconds(ms);
+            while (!klaar() && DateTime.Now < eind) { Application.DoEvents(); Thread.Sleep(10); }
+            Assert.True(klaar(), "wacht: te lang");
+        }
+
+        static object Roep(object o, string naam, params object[] a) =>
+            o.GetType().GetMethod(naam, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!.Invoke(o, a);
+
+        static T Veld<T>(object o, string naam) where T : class
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+                if (t.GetField(naam, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) is FieldInfo f) return (T)f.GetValue(o);
+            return null;
+        }
+
+        static DataRow Regel(DataGridView dgv, string kolom, object waarde) =>
+            ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().Single(r => r[kolom].ToString() == waarde.ToString());
+
+        [Fact]
+        public void Dashboard_leads_telt_per_bron_en_resultaat_klik_toont_de_leads_en_eigenaar_filtert()
+        {
+            Rij("CRMResultTypes", "ResultTypeNumber,ResultTypeDescription,ResultTypeActief", 7101, "Afspraak mi", 1);
+            Rij("CRMResultTypes", "ResultTypeNumber,ResultTypeDescription,ResultTypeActief", 7102, "Geen interesse mi", 1);
+            Rij("CRMResultTypes", "ResultTypeNumber,ResultTypeDescription,ResultTypeActief", 7103, "Oud mi", 0);
+            Rij("CRMCampaigns", "CampaignNumber,CampaignDescription,CampaignActive", 7101, "Website mi", 1);
+            Rij("CRMCampaigns", "CampaignNumber,CampaignDescription,CampaignActive", 7102, "Folder mi", 1);
+            // lead, source, result, owner, start; 7105 has an inactive result, 7106 starts after the period
+            foreach (var (n, bron, res, eigenaar, start) in new[] { (7101, 7101, 7101, "beheer", "2019-03-01"), (7102, 7101, 7101, "medewerker", "2019-03-10"),
+                (7103, 7101, 7102, "beheer", "2019-03-20"), (7104, 7102, 7102, "medewerker", "2019-03-31"), (7105, 7101, 7103, "beheer", "2019-03-15"),
+                (7106, 7101, 7101, "beheer", "2019-04-01") })
+            {
+                Rij("CRMCustomers", "CustomerNumber,CustomerLastName", n, "Klant" + n);
+                Rij("CRMTraject", "CRMTraject,RelatieNummer,TrajectCampagne,CRMTrajectResult,TrajectGebruikerEigenaar,TrajectStartDatum,CRMTrajectSoort",
+                    n, n, bron, res, eigenaar, start, 1);
+            }
+
+            var f = new FrmCRMDashboard();
+            f.Show();
+            var tpTraject = Veld<TabPage>(f, "tpTraject");
+            Wacht(() => tpTraject.Controls["mcbGebruikerLeads"] != null);
+            Veld<TextBox>(f, "tbStartdatumTrajectVan").Text = "1-3-2019";
+            Veld<TextBox>(f, "tbStartdatumTrajectTM").Text = "31-3-2019";
+            Roep(f, "tbStartdatumTrajectTM_Leave", f, EventArgs.Empty);
+
+            var dgv = Veld<DataGridView>(f, "dgvTrajectStart");
+            DataRow web = Regel(dgv, "CampaignNumber", 7101), folder = Regel(dgv, "CampaignNumber", 7102);
+            Assert.Equal(new object[] { 4, 2, 50.0, 1, 25.0 }, new[] { web["Aantal"], web["Afspraak mi"], web["P_Afspraak mi"], web["Geen interesse mi"], web["P_Geen interesse mi"] });
+            Assert.Equal(new object[] { 1, 0, 0.0, 1, 100.0 }, new[] { folder["Aantal"], folder["Afspraak mi"], folder["P_Afspraak mi"], folder["Geen interesse mi"], folder["P_Geen interesse mi"] });
+            Assert.Equal("5", Veld<TextBox>(f, "tbTotaalTrajecten").Text);
+            Assert.DoesNotContain(dgv.Columns.Cast<DataGridViewColumn>(), k => k.Name == "Oud mi");
+
+            // a click on the Afspraak cell of Website lists its two leads; a click in the list goes back
+            int regel = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Key"].Value.ToString() == "7101").Index;
+            Roep(f, "DgvTrajectStart_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["Afspraak mi"].Index, regel));
+            var lijst = (DataGridView)tpTraject.Controls["dgvTrajecten"];
+            Assert.Equal(new[] { "7101", "7102" }, ((DataTable)lijst.DataSource).Rows.Cast<DataRow>().Select(r => r["RelatieNummer"].ToString()).OrderBy(s => s));
+            Assert.False(dgv.Visible);
+            Roep(f, "DgvTrajecten_CellClick", lijst, new DataGridViewCellEventArgs(0, 0));
+            Assert.Null(tpTraject.Controls["dgvTrajecten"]);
+            Assert.True(dgv.Visible);
+
+            // the owner: a choice within two seconds of the last reload is undone by the screen itself
+            Thread.Sleep(2100);
+            ((ComboBox)tpTraject.Controls["mcbGebruikerLeads"]).SelectedValue = "medewerker";
+            web = Regel(dgv, "CampaignNumber", 7101);
+            Assert.Equal(new object[] { 1, 1, 100.0 }, new[] { web["Aantal"], web["Afspraak mi"], web["P_Afspraak mi"] });
+            Assert.Equal("2", Veld<TextBox>(f, "tbTotaalTrajecten").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void Dashboard_intakes_telt_per_behandeling_en_status_en_gebruiker_filtert()
+        {
+            Rij("CRMIntakeStatussen", "CRMIntakeStatusNummer,CRMIntakeStatusOmschrijving,CRMIntakeStatusActief", 7201, "Gepland mi", 1);
+            Rij("CRMIntakeStatussen", "CRMIntakeStatusNummer,CRMIntakeStatusOmschrijving,CRMIntakeStatusActief", 7202, "Behandeld mi", 1);
+            Rij("CRMBehandelCategorie", "BehandelCategorieNummer,BehandelCategorieCode,BehandelCategorieActief", 7201, "MI", 1);
+            Rij("CRMTrajectSoort", "CRMTrajectSoort,TrajectOmschrijving,BehandelCategorieNummer,CRMTrajectActief", 7201, "Ooglid mi", 7201, 1);
+            Rij("CRMTrajectSoort", "CRMTrajectSoort,TrajectOmschrijving,BehandelCategorieNummer,CRMTrajectActief", 7202, "Buik mi", 7201, 1);
+            foreach (var (n, soort, status, datum, gebruiker) in new[] { (7201, 7201, 7201, "2019-05-02", "beheer"), (7202, 7201, 7202, "2019-05-10", "medewerker"),
+                (7203, 7201, 7202, "2019-05-31", "beheer"), (7204, 7202, 7201, "2019-05-20", "medewerker"), (7205, 7201, 7201, "2019-06-01", "beheer") })
+                Rij("CRMIntakes", "CRMIntakeNummer,CRMIntakeCustomer,CRMTrajectSoort,CRMIntakeStatus,CRMIntakeDatumAfspraak,CRMIntakeGebruiker", n, 1, soort, status, datum, gebruiker);
+
+            var f = new FrmCRMDashboard();
+            f.Show();
+            var tpIntakes = Veld<TabPage>(f, "tpIntakes");
+            Veld<TabControl>(f, "tabControl1").SelectedTab = tpIntakes;
+            Wacht(() => tpIntakes.Controls["mcbGebruikerIntake"] != null);
+            Veld<TextBox>(f, "tbDatumIntakeVan").Text = "1-5-2019";
+            Veld<TextBox>(f, "tbDatumIntakeTM").Text = "31-5-2019";
+            var dgv = Veld<DataGridView>(f, "dgvIntakes");
+            var oud = dgv.DataSource;
+            Roep(f, "knBereken_Click", f, EventArgs.Empty);
+            Wacht(() => dgv.DataSource != oud);
+            DataRow oog = Regel(dgv, "CRMTrajectSoort", 7201), buik = Regel(dgv, "CRMTrajectSoort", 7202);
+            Assert.Equal(new object[] { 3, 1, 33.33, 2, 66.67 }, new[] { oog["Aantal"], oog["Gepland mi"], oog["P_Gepland mi"], oog["Behandeld mi"], oog["P_Behandeld mi"] });
+            Assert.Equal(new object[] { 1, 1, 100.0, 0 }, new[] { buik["Aantal"], buik["Gepland mi"], buik["P_Gepland mi"], buik["Behandeld mi"] });
+            Assert.Equal("Totaal", ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().Last()["TrajectOmschrijving"]);
+
+            oud = dgv.DataSource;
+            ((ComboBox)tpIntakes.Controls["mcbGebruikerIntake"]).SelectedValue = "medewerker";
+            Wacht(() => dgv.DataSource != oud);
+            oog = Regel(dgv, "CRMTrajectSoort", 7201);
+            Assert.Equal(new object[] { 1, 0, 1, 100.0 }, new[] { oog["Aantal"], oog["Gepland mi"], oog["Behandeld mi"], oog["P_Behandeld mi"] });
+            f.Close();
+        }
+
+        [Fact]
+        public void Analytics_toont_de_trajecten_van_de_behandeling_in_de_periode_met_intakestatus()
+        {
+            Rij("CRMTrajectSoort", "CRMTrajectSoort,TrajectOmschrijving,CRMTrajectActief", 7301, "Analyse mi", 1);
+            foreach (var (n, soort, start) in new[] { (7301, 7301, "2019-07-01"), (7302, 7301, "2019-07-31"), (7303, 1, "2019-07-10"), (7304, 7301, "2019-08-01") })
+                Rij("CRMTraject", "CRMTraject,RelatieNummer,CRMTrajectSoort,TrajectStartDatum", n, n, soort, start);
+            Rij("CRMIntakes", "CRMIntakeNummer,CRMIntakeCustomer,CRMTrajectSoort,CRMIntakeStatus", 7301, 7301, 7301, 1);
+
+            var f = new FrmCRMAnalytics();
+            f.Show();
+            Wacht(() => f.Controls["mcbCRMTrajectSoort"] != null);
+            Veld<TextBox>(f, "tbAnalyticsVanaf").Text = "1-7-2019";
+            Veld<TextBox>(f, "tbAnalyticsTM").Text = "31-7-2019";
+            var dgv = Veld<DataGridView>(f, "dgvSelect");
+            ((ComboBox)f.Controls["mcbCRMTrajectSoort"]).SelectedValue = 7301;
+            Wacht(() => dgv.DataSource != null);
+            // once more directly: the whole fill ends without an error
+            var taak = (Task)Roep(f, "VulDGVAsync");
+            Wacht(() => taak.IsCompleted);
+            Assert.Null(taak.Exception);
+            var rijen = ((DataTable)dgv.DataSource).Rows.Cast<DataRow>();
+            Assert.Equal(new[] { "7301:1", "7302:" }, rijen.Select(r => r["RelatieNummer"] + ":" + r["CRMIntakeStatus"]));
+            f.Close();
+        }
+    }
+}
