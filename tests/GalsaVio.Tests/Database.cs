@@ -35,7 +35,9 @@ namespace GalsaVio.Tests
                 string pad = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, oud = File.ReadAllText(pad);
                 var cfg = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = pad }, ConfigurationUserLevel.None);
                 var instelling = cfg.ConnectionStrings.ConnectionStrings["GalsaVio"];
-                instelling.ConnectionString = Regex.Replace(instelling.ConnectionString, @"(?i)\bDatabase=[^;]*", "Database=" + naam);
+                // a whole connection string (with '=') replaces the configured one, a name only its database
+                instelling.ConnectionString = naam.Contains("=") ? naam : Regex.Replace(instelling.ConnectionString, @"(?i)\bDatabase=[^;]*", "Database=" + naam);
+                if (naam.Contains("=")) naam = new MySqlConnectionStringBuilder(naam).Database;
                 cfg.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("connectionStrings");
                 // Mono's RefreshSection does nothing: drop its cached configuration so the file is read again

@@ -1,0 +1,48 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GalsaVio.Tests
+{
+    /// J1: de dagelijkse lijst van acties (FrmCRMStart) op het eerste tabblad van het hoofdvenster.
+    public class StartTests
+    {
+        /// Start het programma zoals Main (zonder Application.Run) en geeft het hoofdvenster met FrmCRMStart erop.
+        public static FrmBSContainer OpenHoofdvenster()
+        {
+            Database.Klaar();
+            Assert.True(Program.Start());
+            var hoofdvenster = new FrmBSContainer();
+            hoofdvenster.Show();
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            return hoofdvenster;
+        }
+
+        public static DataGridView Grid(Control formulier) => (DataGridView)formulier.Controls["dgvSelect"];
+
+        [Fact]
+        public void DagelijkseLijstToontDeActiesVanDeGebruikerTotEnMetVandaag()
+        {
+            Database.Klaar();
+            Database.Sql("INSERT INTO BS01CRMCustomers (CustomerNumber, CustomerLastName) VALUES (501, 'Jansen'), (502, 'Pietersen')");
+            Database.Sql("INSERT INTO BS01CRMTrajectSoort (CRMTrajectSoort, TrajectOmschrijving) VALUES (51, 'Ooglidcorrectie')");
+            Database.Sql("INSERT INTO BS01CRMTraject (CRMTraject, RelatieNummer, CRMTrajectSoort, CRMTrajectLocatie) VALUES (601, 501, 51, 1), (602, 502, 51, 1)");
+            Database.Sql("INSERT INTO BS01CRMContacts (ContactNumber, CustomerNumber, CRMTrajectNummer, GebruikerFollowUp, ContactDate, ContactFollowUp) VALUES " +
+                         "(701, 501, 601, 'beheer', NOW(), CURDATE()), (702, 502, 602, 'medewerker', NOW(), CURDATE()), (703, 501, 601, 'beheer', NOW(), CURDATE() + INTERVAL 3 DAY)");
+
+            var hoofdvenster = OpenHoofdvenster();
+            try
+            {
+                var tabs = (TabControl)hoofdvenster.Controls["tabControl1"];
+                Assert.Equal("CRM", tabs.TabPages[0].Name);
+                var start = tabs.TabPages[0].Controls.OfType<FrmCRMStart>().Single();
+                var acties = Grid(start).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["ContactNumber"].Value)).ToList();
+
+                // "Mijn acties": alleen de actie van beheer van vandaag, niet die van medewerker en niet die over drie dagen
+                Assert.Equal(new[] { 701 }, acties);
+            }
+            finally { hoofdvenster.Close(); Database.Sql("DELETE FROM BS01CRMContacts WHERE ContactNumber IN (701, 702, 703)"); }
+        }
+    }
+}
