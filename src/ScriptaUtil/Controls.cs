@@ -65,7 +65,10 @@ namespace ScriptaUtil
         public bool pubCellClickEventExecuted { get; set; }         // set via FrmZendatixBasisSelect.dgvSelect (FrmCRMBasisSelect.cs)
     }
 
-    public class ScriptaDataGridViewColumn : DataGridViewColumn     // only used as cast target; DataPropertyName is inherited
+    /// <summary>
+    /// De tekstkolom van de Scripta-overzichten (Formulieren.AddTekstKolom); FrmCRMDashboard leest er de DataPropertyName van.
+    /// </summary>
+    public class ScriptaDataGridViewColumn : DataGridViewTextBoxColumn
     {
     }
 }

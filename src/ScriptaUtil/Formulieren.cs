@@ -27,7 +27,7 @@ namespace ScriptaUtil
 
         internal static void VoegTekstKolomToe(DataGridView dgv, string kolomNaam, string kolomKop, string dataPropertyName, int breedte, int formaat, string toolTip, string uitlijning)
         {
-            DataGridViewTextBoxColumn kolom = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn kolom = new ScriptaDataGridViewColumn();
             kolom.Name = kolomNaam;
             kolom.HeaderText = kolomKop;
             kolom.DataPropertyName = dataPropertyName;

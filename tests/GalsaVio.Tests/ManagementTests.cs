@@ -10,7 +10,7 @@ using Xunit;
 namespace GalsaVio.Tests
 {
     /// J14-J16: dashboard, analytics and results export, each on rows the test puts in (keys 71xx-74xx, dates in 2019).
-    public class ManagementTests
+    public class ManagementTests : IDisposable
     {
         public ManagementTests()
         {
@@ -18,6 +18,14 @@ namespace GalsaVio.Tests
             Assert.True(Program.Start());
             // the async handlers of the screens continue on the message loop that Wacht pumps
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        public void Dispose()
+        {
+            foreach (var (tabel, sleutel) in new[] { ("CRMTraject", "CRMTraject"), ("CRMIntakes", "CRMIntakeNummer"), ("CRMCustomers", "CustomerNumber"),
+                ("CRMContacts", "ContactNumber"), ("CRMResultTypes", "ResultTypeNumber"), ("CRMCampaigns", "CampaignNumber"), ("CRMIntakeStatussen", "CRMIntakeStatusNummer"),
+                ("CRMTrajectSoort", "CRMTrajectSoort"), ("CRMBehandelCategorie", "BehandelCategorieNummer") })
+                Database.Sql($"DELETE FROM BS01{tabel} WHERE {sleutel} BETWEEN 7100 AND 7499");
         }
 
         static void Rij(string tabel, string kolommen, params object[] waarden)
@@ -126,6 +134,7 @@ namespace GalsaVio.Tests
             Assert.Equal(new object[] { 3, 1, 33.33, 2, 66.67 }, new[] { oog["Aantal"], oog["Gepland mi"], oog["P_Gepland mi"], oog["Behandeld mi"], oog["P_Behandeld mi"] });
             Assert.Equal(new object[] { 1, 1, 100.0, 0 }, new[] { buik["Aantal"], buik["Gepland mi"], buik["P_Gepland mi"], buik["Behandeld mi"] });
             Assert.Equal("Totaal", ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().Last()["TrajectOmschrijving"]);
+            Roep(f, "DgvIntakes_CellClick", dgv, new DataGridViewCellEventArgs(2, 0));   // a click only marks the row
 
             oud = dgv.DataSource;
             ((ComboBox)tpIntakes.Controls["mcbGebruikerIntake"]).SelectedValue = "medewerker";
@@ -159,5 +168,6 @@ namespace GalsaVio.Tests
             Assert.Equal(new[] { "7301:1", "7302:" }, rijen.Select(r => r["RelatieNummer"] + ":" + r["CRMIntakeStatus"]));
             f.Close();
         }
+
     }
 }
