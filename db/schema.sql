@@ -476,10 +476,10 @@ INSERT IGNORE INTO BS01SysteemTabel (SysteemTabelNaam, SysteemTabelWaarde) VALUE
   ('BehandelCategorieNummer', 1000), ('BehandelingNummer', 1000), ('CampaignNumber', 1000),
   ('ContactNumber', 1000), ('ContactType', 1000), ('CRMEmailDefaultNumber', 1000),
   ('CRMEmailNumber', 1000), ('CRMIntakeNummer', 1000), ('CRMKliniekNummer', 1000),
-  ('CRMPhoneLogNummer', 1000), ('CRMTrajectExport', 1000), ('CRMTrajectNummer', 1000),
+  ('CRMDefaultNotesNumber', 1000), ('CRMPhoneLogNummer', 1000), ('CRMTrajectExport', 1000), ('CRMTrajectNummer', 1000),
   ('CRMTrajectSoort', 1000), ('Computer instelling nummer', 1000), ('DBC Nummer', 1000),
   ('GebruikerTrajectSoortNummer', 1000), ('InteractieNummer', 1000), ('PatientAdresNummer', 1000),
-  ('PatientNummer', 1000), ('TelefoonTypeNummer', 1000), ('TrajectStatus', 1000),
+  ('PatientNummer', 1000), ('ResultTypeNumber', 1000), ('TelefoonTypeNummer', 1000), ('TrajectStatus', 1000),
   ('Zorgactiviteitnummer clienttabel', 1000);
 
 INSERT IGNORE INTO BS01CRMIntakeStatussen (CRMIntakeStatusNummer, CRMIntakeStatusOmschrijving, CRMIntakeStatusDefault,

@@ -99,13 +99,41 @@ namespace BeterSysUtil
             await ScriptaMySql.RunSQLAsync(sql);
         }
 
-        public static Task LaadStamgegevens(Form formulier, int keyValue, int vestiging, string naamFormulier) { throw new NotImplementedException(); }
+        #region Stamgegevens
 
-        public static Task LaadStamgegevensAsync(Form formulier, int keyValue, string p3, int p4) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Vult de velden van het formulier met de regel met deze sleutel; naamFormulier is de definitie (meestal de naam van het formulier).
+        /// </summary>
+        public static Task LaadStamgegevens(Form formulier, int keyValue, int vestiging, string naamFormulier)
+        {
+            return Task.FromResult(Stamgegevens.Laad(formulier, keyValue, naamFormulier, Stamgegevens.TabelVoorvoegsel(vestiging)));
+        }
 
-        public static Task<bool> SaveStamgegevens(Form formulier, int vestiging, string naamFormulier = "", bool p4 = false) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Idem, met de naam van het formulier als definitie; een negatieve vestiging is die van het programma.
+        /// </summary>
+        public static Task LaadStamgegevensAsync(Form formulier, int keyValue, string p3, int p4)
+        {
+            return Task.FromResult(Stamgegevens.Laad(formulier, keyValue, "", Stamgegevens.TabelVoorvoegsel(p4)));
+        }
 
-        public static Task<bool> SaveStamgegevens2014(Form formulier) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Bewaart de velden van het formulier (nieuw of bijwerken); zonder naamFormulier geldt de naam van het formulier. True als het gelukt is.
+        /// </summary>
+        public static Task<bool> SaveStamgegevens(Form formulier, int vestiging, string naamFormulier = "", bool p4 = false)
+        {
+            return Task.FromResult(Stamgegevens.Bewaar(formulier, naamFormulier, Stamgegevens.TabelVoorvoegsel(vestiging)));
+        }
+
+        /// <summary>
+        /// Idem, voor de vestiging van het programma.
+        /// </summary>
+        public static Task<bool> SaveStamgegevens2014(Form formulier)
+        {
+            return Task.FromResult(Stamgegevens.Bewaar(formulier, ""));
+        }
+
+        #endregion
 
         public static string ZoekFormulierInPatientDossier() { throw new NotImplementedException(); }
 

@@ -14,9 +14,15 @@ namespace CyraRaUtil
             BeterSysUtil.Formulieren.FormulierOpTabblad(formulier, tabNaam, menuNaam, parameters, p5);
         }
 
-        public static Task LaadStamgegevens(Form formulier, int keyValue, int vestiging, string naamFormulier) { throw new NotImplementedException(); }
+        public static Task LaadStamgegevens(Form formulier, int keyValue, int vestiging, string naamFormulier)
+        {
+            return BeterSysUtil.Formulieren.LaadStamgegevens(formulier, keyValue, vestiging, naamFormulier);
+        }
 
-        public static Task<bool> SaveStamgegevens(Form formulier, int vestiging) { throw new NotImplementedException(); }
+        public static Task<bool> SaveStamgegevens(Form formulier, int vestiging)
+        {
+            return BeterSysUtil.Formulieren.SaveStamgegevens(formulier, vestiging);
+        }
 
         public static async Task RunSQLAsync(string sql, bool p2 = false)
         {

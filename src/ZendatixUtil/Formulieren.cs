@@ -46,8 +46,20 @@ namespace ZendatixUtil
             return ScriptaUtil.Formulieren.EscapeQuotes(tekst);
         }
 
-        public static Task<bool> LaadStamgegevens(Form formulier, int keyValue, string p3, int vestiging, string tabelPrefix, int p6, string naamFormulier) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Vult de velden van het formulier uit de tabel van definitie naamFormulier (tabel = tabelPrefix + vestiging, aangevuld tot p6 cijfers).
+        /// </summary>
+        public static Task<bool> LaadStamgegevens(Form formulier, int keyValue, string p3, int vestiging, string tabelPrefix, int p6, string naamFormulier)
+        {
+            return Task.FromResult(ScriptaUtil.Stamgegevens.Laad(formulier, keyValue, naamFormulier, tabelPrefix + vestiging.ToString().PadLeft(p6, '0')));
+        }
 
-        public static Task<bool> SaveStamgegens2014Async(Form formulier, string vestigingString, string tabelPrefix, string naamFormulier) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Bewaart de velden van het formulier in de tabel van definitie naamFormulier; true als het gelukt is.
+        /// </summary>
+        public static Task<bool> SaveStamgegens2014Async(Form formulier, string vestigingString, string tabelPrefix, string naamFormulier)
+        {
+            return Task.FromResult(ScriptaUtil.Stamgegevens.Bewaar(formulier, naamFormulier, tabelPrefix + vestigingString));
+        }
     }
 }
