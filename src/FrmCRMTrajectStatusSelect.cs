@@ -52,7 +52,7 @@ namespace GalsaVio
                 FrmCRMTrajectStatusMaint frmMaint = new FrmCRMTrajectStatusMaint();
                 frmMaint.pubKeyValueInt = Convert.ToInt32(Keyvalue);
 
-                CyraRaUtil.Formulieren.FormulierOpTabblad(frmMaint, "CRMTrajectStatus", "msAlgemeen");
+                CyraRaUtil.Formulieren.FormulierOpTabblad(frmMaint, "CRMTrajectStatus", "msAlgemeen", new string[] { Keyvalue, Name });
             }
         }
 

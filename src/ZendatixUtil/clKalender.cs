@@ -1,12 +1,15 @@
 using System;
-using System.Data;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace ZendatixUtil
 {
-    public class clKalender : Form
+    /// <summary>
+    /// De kalender (pop-up) van ScriptaUtil voor een Zendatix-tekstvak.
+    /// </summary>
+    public class clKalender : ScriptaUtil.clKalender
     {
-        public clKalender(ZendatixTextBox textboxReferentie) { }
+        public clKalender(ZendatixTextBox textboxReferentie) : base(textboxReferentie)
+        {
+        }
     }
 }
