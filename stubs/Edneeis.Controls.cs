@@ -51,6 +51,22 @@ namespace Edneeis.Controls
         }
         protected override bool AllowSelection { get { return !leegMaken && base.AllowSelection; } }
 
+        /// <summary>
+        /// Callers set the value as text (e.g. from the bound text box, "3") while the value column is a number:
+        /// the value is converted to the type of the ValueMember column first.
+        /// </summary>
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                DataTable dt = DataSource as DataTable;
+                if (value is string && dt != null && dt.Columns.Contains(ValueMember) && dt.Columns[ValueMember].DataType != typeof(string))
+                    try { value = Convert.ChangeType(value, dt.Columns[ValueMember].DataType); } catch (FormatException) { }
+                base.SelectedValue = value;
+            }
+        }
+
         /// <summary>Value of the selected row in column kolomNaam, "" when nothing is selected.</summary>
         public string GetSelectedColumn(string kolomNaam)
         {

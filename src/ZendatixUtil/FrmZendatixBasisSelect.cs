@@ -193,18 +193,26 @@ namespace ZendatixUtil
 
         /// <summary>
         /// Een formulier op een tabblad wordt niet geactiveerd; wordt het weer zichtbaar (terug van een onderhoudsformulier),
-        /// dan geldt dat als activeren.
+        /// dan geldt dat als activeren. Het gevraagde verversen gebeurt ook als een afgeleid formulier OnActivated vervangt.
         /// </summary>
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
             if (Visible && ShownEventExecuted && !TopLevel)
+            {
+                VerversGevraagd();
                 OnActivated(EventArgs.Empty);
+            }
         }
 
-        protected override async void OnActivated(EventArgs e)
+        protected override void OnActivated(EventArgs e)
         {
             base.OnActivated(e);
+            VerversGevraagd();
+        }
+
+        private async void VerversGevraagd()
+        {
             if (pubVulDGVonActivated)
             {
                 pubVulDGVonActivated = false;
