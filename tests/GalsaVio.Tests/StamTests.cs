@@ -184,7 +184,6 @@ namespace GalsaVio.Tests
             Kies(m, "mcbBehandelCategorie", 901);
             Assert.Contains("Intake gebruikers/trajectsoort", Bewaar(m, () => m.IsDisposed).Single());
             Assert.Equal("1|0310|901|1200|1", Waarde("SELECT CONCAT_WS('|', CRMTrajectStatus, SpecialismeCode, BehandelCategorieNummer, TrajectOpbrengst, CRMTrajectActief + 0) FROM BS01CRMTrajectSoort WHERE TrajectSoortCode = 'LIP'"));
-            Tabs.SelectedTab = Tabs.TabPages["CRMBehandeling"];
             TerugNaarLijst(m, select, "TrajectSoortCode", "LIP");
         }
 
