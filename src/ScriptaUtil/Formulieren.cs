@@ -81,6 +81,15 @@ namespace ScriptaUtil
             kolom.DataPropertyName = dataPropertyName;
             kolom.ToolTipText = toolTip;
             kolom.ReadOnly = !wijzigbaar;
+            // Mono tekent alleen een boolean als vinkje (en slaat CellFormatting over): een vlag als getal (tinyint(4))
+            // krijgt in de getoonde tabel een berekende booleaanse kolom.
+            DataTable dt = dgv.DataSource as DataTable;
+            if (!wijzigbaar && dt != null && dt.Columns.Contains(dataPropertyName) && dt.Columns[dataPropertyName].DataType != typeof(bool))
+            {
+                kolom.DataPropertyName = dataPropertyName + "Vinkje";
+                if (!dt.Columns.Contains(kolom.DataPropertyName))
+                    dt.Columns.Add(kolom.DataPropertyName, typeof(bool), "IsNull([" + dataPropertyName + "], 0) <> 0");
+            }
             ZetBreedte(kolom, breedte);
             dgv.Columns.Add(kolom);
             dgv.CellFormatting -= VlagAlsVinkje;
