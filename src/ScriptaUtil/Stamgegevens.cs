@@ -231,6 +231,7 @@ namespace ScriptaUtil
                 return;
             }
             if (waarde == DBNull.Value) veld.Text = "";
+            else if (waarde is bool) veld.Text = (bool)waarde ? "1" : "0";
             else if (waarde is DateTime)
             {
                 DateTime datum = (DateTime)waarde;
