@@ -482,9 +482,17 @@ INSERT IGNORE INTO BS01SysteemTabel (SysteemTabelNaam, SysteemTabelWaarde) VALUE
   ('PatientNummer', 1000), ('TelefoonTypeNummer', 1000), ('TrajectStatus', 1000),
   ('Zorgactiviteitnummer clienttabel', 1000);
 
+-- New customers (FrmCRMCustomerStam) and their phone numbers.
+INSERT IGNORE INTO BS01SysteemTabel (SysteemTabelNaam, SysteemTabelWaarde) VALUES
+  ('CustomerNumber', 1000), ('CustomerPhoneNumber', 1000);
+
 INSERT IGNORE INTO BS01CRMIntakeStatussen (CRMIntakeStatusNummer, CRMIntakeStatusOmschrijving, CRMIntakeStatusDefault,
   CRMIntakeStatusActief, CRMIntakeStatusAfgerond, CRMIntakeDatumVervolgVerplicht, CRMDoorverwijzen, CRMIntakeStatusPercentage) VALUES
   (1, 'Nieuw', 1, 1, 0, 0, 0, 0);
+
+-- Phone type 0 'ONB' (also written by FrmCRMTelefoonTypeSelect): a customer's number without a chosen type.
+INSERT IGNORE INTO BS01CRMTelefoonTypes (TelefoonTypeNummer, TelefoonTypeCode, TelefoonTypeOmschrijving, TelefoonTypeDefault) VALUES
+  (0, 'ONB', 'Onbekend', 0);
 
 INSERT IGNORE INTO BS01CRMContactTypes (ContactType, ContactTypeDescription, ContactTypeDefault, ContactTypeActief) VALUES
   (1, 'Telefoon', 1, 1);
