@@ -805,9 +805,9 @@ namespace GalsaVio
 
         private void BerekenResultaten()
         {
-            // This writes the current user back into ToonGebruiker. After this call, a reload in
-            // Iedereen mode filters on the current user, not on everyone.
-            if (ToonGebruiker == "") { ToonGebruiker = Program.Gebruiker; }
+            // Without a chosen user the results are the current user's; the field stays empty, so
+            // Iedereen still lists everyone.
+            string ToonGebruiker = this.ToonGebruiker == "" ? Program.Gebruiker : this.ToonGebruiker;
             tbToonGebruiker.Text = ToonGebruiker;
 
             int Periode = Convert.ToInt32(mcbResultaatPeriode.SelectedValue);
@@ -915,8 +915,7 @@ namespace GalsaVio
 
             BepaalKleurVandaagKnop();
 
-            // The results box starts on the current user.
-            ToonGebruiker = Program.Gebruiker;
+            // The results box starts on the current user (BerekenResultaten with no chosen user).
 
 
             dgvSelect.MaximumSize = new System.Drawing.Size(this.Width, this.Height);

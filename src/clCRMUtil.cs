@@ -292,7 +292,7 @@ namespace GalsaVio
 
 		public static string BerekenResultaten(DateTime DatumVanaf, DateTime DatumTM, string Gebruiker)
 		{
-			DataTable dtContacts = DataTabellen.dtAlgemeen("Select ContactNumber, Gebruiker, CustomerNumber, ContactDate, ResultType, CRMTrajectNummer from BS" + Program.VestigingString + @"CRMContacts where ContactDate >= " + ScriptaMySql.MaakMySqlDatum(DatumVanaf) + " and ContactDate <= " + ScriptaMySql.MaakMySqlDatum(DatumTM) + " and Gebruiker = '" + ScriptaUtil.Formulieren.EscapeQuotes(Gebruiker) + "' and ContactFollowedUp = true;");
+			DataTable dtContacts = DataTabellen.dtAlgemeen("Select ContactNumber, Gebruiker, CustomerNumber, ContactDate, ResultType, CRMTrajectNummer from BS" + Program.VestigingString + @"CRMContacts where ContactDate >= " + ScriptaMySql.MaakMySqlDatum(DatumVanaf) + " and ContactDate < " + ScriptaMySql.MaakMySqlDatum(DatumTM.AddDays(1)) + " and Gebruiker = '" + ScriptaUtil.Formulieren.EscapeQuotes(Gebruiker) + "' and ContactFollowedUp = true;");
 			int Contacten = dtContacts.Rows.Count;
 			string Resultaat = "Aantal contacten ".PadRight(28, ' ') + ": " + Contacten.ToString().PadLeft(10, ' ');
 
