@@ -31,7 +31,11 @@ namespace GalsaVio.Tests
             }
         }
 
-        public void Dispose() { container?.Dispose(); }
+        public void Dispose()
+        {
+            container?.Dispose();
+            Database.Sql("Delete from BS01CRMContacts where ContactNumber between 9500 and 9599");   // other tests count actions
+        }
 
         // ---------------------------------------------------------------- helpers
 
@@ -95,7 +99,7 @@ namespace GalsaVio.Tests
             Zet(start, "TbCriterium", criterium);
             C<Button>(start, "KnZoek").PerformClick();
             var tab = tabs.SelectedTab;
-            Wacht(() => tab.Controls.OfType<FrmCRMCustomerContact>().Any(f => Dgv(f).Rows.Count > 0));
+            Wacht(() => tab.Controls.OfType<FrmCRMCustomerContact>().Any(f => C<TextBox>(f, "tbCustomerData").Text != ""));
             return tab.Controls.OfType<FrmCRMCustomerContact>().First();
         }
 
@@ -116,11 +120,11 @@ namespace GalsaVio.Tests
                 Assert.Contains("Zoekhorst", C<TextBox>(dossier, "tbCustomerData").Text);
                 Assert.Contains("06-940 11111", C<TextBox>(dossier, "tbCustomerData").Text);
                 var acties = Dgv(dossier);
-                Assert.Equal(2, acties.Rows.Count);
+                Wacht(() => acties.Rows.Count == 2);
                 Assert.Equal("9500", acties.Rows[0].Cells["ContactNumber"].Value.ToString());   // newest follow-up date first
                 Assert.Equal("9401", GalsaVioUtil.strCustomerNumber);
                 C<Button>(dossier, "knScriptaSluiten").PerformClick();   // closes the form and its tab
-                Assert.Equal(1, tabs.TabPages.Count);
+                Assert.Equal("CRM", tabs.TabPages.Cast<TabPage>().Single().Name);
             }
         }
 
