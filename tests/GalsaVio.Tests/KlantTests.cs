@@ -204,6 +204,48 @@ namespace GalsaVio.Tests
             Assert.Equal("9401 CRM\r\nZoekhorst", tabs.SelectedTab.Name);
         }
 
+        // ---------------------------------------------------------------- J5 new customer
+
+        [Fact]
+        public void J5_NieuwRegistreertEenKlantMetTweeTelefoonnummersDieDaarnaGevondenWordt()
+        {
+            var start = Open();
+            C<Button>(start, "knNieuw").PerformClick();
+            var nieuw = Op<FrmCRMCustomerStam>("CRM Nieuw");
+            Wacht(() => nieuw.Controls["mcbTelefoonTypes"] != null);
+
+            // without a last name nothing is saved
+            Assert.Contains("achternaam", Database.Dialogen(() => C<Button>(nieuw, "knBewaar").PerformClick()).Single());
+            Assert.Equal("", C<TextBox>(nieuw, "tbKeyValue").Text);
+
+            Zet(nieuw, "tbCustomerInitials", "N.");
+            Zet(nieuw, "tbCustomerLastName", "Nieuwklant");
+            Zet(nieuw, "tbCustomerSex", "V");
+            Zet(nieuw, "tbCustomerBirthDate", "5-6-1970");
+            Zet(nieuw, "tbCustomerPlaats", "Klantdorp");
+            foreach (var (nummer, omschrijving) in new[] { ("06-1111 2222", "mobiel"), ("050-1234567", "thuis") })
+            {
+                Zet(nieuw, "tbPhoneNumber", nummer);
+                Zet(nieuw, "tbPhoneDescription", omschrijving);
+                C<Button>(nieuw, "knTelefoonToevoegen").PerformClick();
+            }
+            C<Button>(nieuw, "knBewaar").PerformClick();
+            Wacht(() => Dgv(nieuw, "dgvTelefoon").Rows.Count == 2 && Database.Tabel("Select * from BS01CRMCustomerPhoneNumbers where PhoneDescription = 'thuis' and PhoneNumber = '050-1234567'").Rows.Count == 1);
+
+            int klant = Convert.ToInt32(C<TextBox>(nieuw, "tbKeyValue").Text);
+            var rij = Database.Tabel("Select * from BS01CRMCustomers where CustomerNumber = @k", ("@k", klant)).Rows[0];
+            Assert.Equal("v", rij["CustomerSex"]);
+            Assert.Equal(new DateTime(1970, 6, 5), rij["CustomerBirthDate"]);
+            Assert.Equal(0, Convert.ToInt32(rij["CustomerBeterSys"]));
+            Assert.Equal(2, Database.Tabel("Select * from BS01CRMCustomerPhoneNumbers where CustomerNumber = @k and TelefoonTypeNummer = 0", ("@k", klant)).Rows.Count);
+
+            C<Button>(nieuw, "knSluit").PerformClick();
+            Assert.Equal("CRM", tabs.SelectedTab.Name);
+            var dossier = Zoek(start, "Nieuwkl");
+            Assert.Equal(klant + " CRM\r\nNieuwklant", tabs.SelectedTab.Name);
+            Assert.Contains("050-1234567", C<TextBox>(dossier, "tbCustomerData").Text);
+        }
+
         // ---------------------------------------------------------------- J2 manage actions
 
         FrmCRMStart OpenIedereen()
