@@ -128,9 +128,10 @@ namespace GalsaVio
             if (dgvSelect.Columns[e.ColumnIndex].Name == "knBewerk")
             {
                 // This relies on the hidden "CRMTraject" column added in VulDGVAsync. Renaming
-                // that column breaks the lookup.
+                // that column breaks the lookup. VulCRMTraject also sets the combos, which Bewaar
+                // copies back into the fields.
                 CRMTraject = Convert.ToInt32(dgvSelect.Rows[e.RowIndex].Cells["CRMTraject"].Value);
-                await CyraRaUtil.Formulieren.LaadStamgegevens(this, CRMTraject, Program.Vestiging, this.Name);
+                VulCRMTraject(CRMTraject);
             }
         }
 

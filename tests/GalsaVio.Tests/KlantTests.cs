@@ -364,6 +364,7 @@ namespace GalsaVio.Tests
         [Fact]
         public void J9_KlantmenuToontDeTrajectenVanDeKlant()
         {
+            Database.Sql("Insert ignore into BS01CRMTrajectStatus (CRMTrajectStatus, StatusOmschrijving, StatusSorteerCode) values (9602, 'Klant bezig', 'KB')");
             var start = Open();
             Zoek(start, "9401");
             var trajecten = ((ToolStripMenuItem)((MenuStrip)container.Controls["msAlgemeen"]).Items["msCRMCustomer"]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Trajecten");
@@ -373,6 +374,17 @@ namespace GalsaVio.Tests
             Assert.NotNull(frm);
             Wacht(() => Dgv(frm).Rows.Count > 0);
             Assert.Equal("9601", Dgv(frm).Rows[0].Cells["CRMTraject"].Value.ToString());
+
+            // Bewerk, another status, Bewaar: the rest of the track stays as it was
+            Klik(Dgv(frm), "knBewerk", 0);
+            Wacht(() => C<TextBox>(frm, "tbOmschrijving").Text == "Traject Zoekhorst" && C<ComboBox>(frm, "mcbCRMTrajectSoort").SelectedIndex > -1);
+            C<ComboBox>(frm, "mcbTrajectStatus").SelectedValue = 9602;
+            C<Button>(frm, "knScriptaVervers").PerformClick();   // "Bewaar"
+            Wacht(() => Database.Tabel("Select * from BS01CRMTraject where CRMTraject = 9601 and CRMTrajectStatus = 9602").Rows.Count == 1);
+            var traject = Database.Tabel("Select * from BS01CRMTraject where CRMTraject = 9601").Rows[0];
+            Assert.Equal(9601, traject["CRMTrajectSoort"]);
+            Assert.Equal(9401, traject["RelatieNummer"]);
+            Database.Sql("Update BS01CRMTraject set CRMTrajectStatus = 0 where CRMTraject = 9601");
         }
     }
 }
