@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ScriptaUtil;
@@ -96,27 +97,33 @@ namespace GalsaVio
 
         /// <summary>
         /// Nieuw starts a new action for this customer, without a track, at the default location.
-        /// CreateNewAction shows FrmCRMCreateActie as a dialog; the list is filled again when the
-        /// main window is active again after that dialog.
+        /// CreateNewAction shows FrmCRMCreateActie as a dialog but returns before that; tmNaActie
+        /// fills the list again once that dialog has been closed.
         /// </summary>
         protected override void Nieuw()
         {
             if (frmCustomer == 0) { return; }
-            VerversNaDialoog();
+            ActieGeopend = false;
+            TicksZonderActie = 0;
+            tmNaActie.Start();
             clCRMUtil.CreateNewAction(frmCustomer, 0, 0, -1);
         }
 
-        private void VerversNaDialoog()
+        private bool ActieGeopend;
+        private int TicksZonderActie;
+
+        private async void tmNaActie_Tick(object sender, EventArgs e)
         {
-            Form Container = Application.OpenForms["FrmBSContainer"];
-            if (Container == null) { return; }
-            EventHandler Handler = null;
-            Handler = async (s, e) =>
+            if (Application.OpenForms.OfType<FrmCRMCreateActie>().Any())
             {
-                Container.Activated -= Handler;
-                if (!IsDisposed) await VulDGVAsync();
-            };
-            Container.Activated += Handler;
+                ActieGeopend = true;
+                return;
+            }
+            // Not opened after 30 seconds: the new action failed, stop waiting.
+            if (!ActieGeopend && ++TicksZonderActie < 100) { return; }
+
+            tmNaActie.Stop();
+            if (ActieGeopend && !IsDisposed) { await VulDGVAsync(); }
         }
 
         protected override async void dgvSelect_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -172,6 +179,7 @@ namespace GalsaVio
         #region InitializeComponent
 
         private System.ComponentModel.IContainer components = null;
+        private Timer tmNaActie;
 
         protected override void Dispose(bool disposing)
         {
@@ -184,6 +192,8 @@ namespace GalsaVio
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.tmNaActie = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dtData)).BeginInit();
             this.SuspendLayout();
             // 
@@ -198,6 +208,11 @@ namespace GalsaVio
             // knScriptaNieuw
             // 
             this.ttScripta.SetToolTip(this.knScriptaNieuw, "Maak een nieuwe actie voor deze klant");
+            // 
+            // tmNaActie
+            // 
+            this.tmNaActie.Interval = 300;
+            this.tmNaActie.Tick += new System.EventHandler(this.tmNaActie_Tick);
             // 
             // FrmCRMCustomerContact
             // 

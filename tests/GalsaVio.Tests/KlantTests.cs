@@ -148,6 +148,38 @@ namespace GalsaVio.Tests
         }
 
         [Fact]
+        public void KlantDossier_BewerkOpentDeActieNieuwMaaktEenNieuweActie()
+        {
+            Database.Sql("Delete from BS01CRMContacts where CustomerNumber = 9402");
+            Actie(9512, 9402, "klant_van", 0, false);
+            var dossier = Zoek(Open(), "9402");
+            Wacht(() => Dgv(dossier).Rows.Count == 1);
+
+            string geladen = "";
+            Database.Dialogen(() => Klik(Dgv(dossier), "knBewerk", 0), f =>
+            {
+                Wacht(() => C<TextBox>(f, "tbContactName").Text != "");
+                geladen = C<TextBox>(f, "tbKeyValue").Text + " " + C<TextBox>(f, "tbContactName").Text;
+                return DialogResult.Cancel;
+            });
+            Assert.Equal("9512 Klanttest actie", geladen);
+
+            // Nieuw: clCRMUtil.CreateNewAction puts a new action of this customer in FrmCRMCreateActie
+            string nieuw = "";
+            Database.Dialogen(() => { C<Button>(dossier, "knScriptaNieuw").PerformClick(); Wacht(() => nieuw != ""); }, f =>
+            {
+                Wacht(() => C<TextBox>(f, "tbKeyValue").Text != "");
+                nieuw = C<TextBox>(f, "tbKeyValue").Text;
+                var tot = DateTime.Now.AddSeconds(1);   // as long as a user at least looks at it
+                while (DateTime.Now < tot) { Application.DoEvents(); Thread.Sleep(10); }
+                return DialogResult.Cancel;
+            });
+            var rij = Database.Tabel("Select * from BS01CRMContacts where ContactNumber = @n", ("@n", Convert.ToInt32(nieuw))).Rows[0];
+            Assert.Equal(9402, rij["CustomerNumber"]);
+            Wacht(() => Dgv(dossier).Rows.Count == 2);   // the list is filled again after the dialog
+        }
+
+        [Fact]
         public void J4_ZoekenMetMeerdereTreffersVraagtWelkeKlant()
         {
             var start = Open();
