@@ -254,7 +254,7 @@ namespace GalsaVio.Tests
             Zet(nieuw, "tbCustomerLastName", "Nieuwklant");
             Zet(nieuw, "tbCustomerSex", "V");
             Zet(nieuw, "tbCustomerBirthDate", "5-6-1970");
-            Zet(nieuw, "tbCustomerPlaats", "Klantdorp");
+            Zet(nieuw, "tbCustomerPlaats", "Nieuwdorp");
             foreach (var (nummer, omschrijving) in new[] { ("06-1111 2222", "mobiel"), ("050-1234567", "thuis") })
             {
                 Zet(nieuw, "tbPhoneNumber", nummer);
