@@ -278,6 +278,24 @@ namespace GalsaVio.Tests
             Assert.Contains("050-1234567", C<TextBox>(dossier, "tbCustomerData").Text);
         }
 
+        [Fact]
+        public void J5_BestaandeKlantWijzigenEnTelefoonnummerWissen()
+        {
+            Database.Sql("Insert ignore into BS01CRMCustomerPhoneNumbers values (9413, 9403, '0594-123456', 'oud', 0)");
+            Open();
+            // as the intake list's "CRM Dossier" opens it
+            var stam = new FrmCRMCustomerStam { pubCustomer = 9403 };
+            BeterSysUtil.Formulieren.FormulierOpTabblad(stam, GalsaVioUtil.MaakCustomerTab(9403, 0), "msCRMCustomer");
+            Wacht(() => C<TextBox>(stam, "tbCustomerLastName").Text == "Klantlijst" && Dgv(stam, "dgvTelefoon").Rows.Count == 1);
+            Assert.Equal("08-07-1963", C<TextBox>(stam, "tbCustomerBirthDate").Text);
+
+            Zet(stam, "tbCustomerEmail", "c@klantlijst.nl");
+            Klik(Dgv(stam, "dgvTelefoon"), "knWis", 0);
+            C<Button>(stam, "knBewaar").PerformClick();
+            Wacht(() => Database.Tabel("Select * from BS01CRMCustomerPhoneNumbers where CustomerNumber = 9403").Rows.Count == 0);
+            Assert.Equal("c@klantlijst.nl", Database.Tabel("Select CustomerEmail from BS01CRMCustomers where CustomerNumber = 9403").Rows[0][0]);
+        }
+
         // ---------------------------------------------------------------- J2 manage actions
 
         FrmCRMStart OpenIedereen()
