@@ -893,7 +893,9 @@ namespace GalsaVio
             string QueryNaam = "'%" + SqlTekst(TbCriterium.Text) + "%'";
             string QueryCondition = " Like ";
 
-            clCRMUtil.ZoekCustomer(QueryVeldNaam, QueryCondition, QueryNaam);
+            int CustomerNumber = clCRMUtil.ZoekCustomer(QueryVeldNaam, QueryCondition, QueryNaam);
+            // As with Bijzonder, the found number goes through the normal search, which opens it.
+            if (CustomerNumber > 0) { TbCriterium.Text = CustomerNumber.ToString(); KnZoek_Click(sender, e); }
 
         }
 

@@ -126,6 +126,11 @@ namespace GalsaVio.Tests
                 C<Button>(dossier, "knScriptaSluiten").PerformClick();   // closes the form and its tab
                 Assert.Equal("CRM", tabs.TabPages.Cast<TabPage>().Single().Name);
             }
+
+            // Zoek (alles): anywhere in the name
+            Zet(start, "TbCriterium", "oekhors");
+            C<Button>(start, "KnZoekAlles").PerformClick();
+            Assert.Equal("9401 CRM\r\nZoekhorst", tabs.SelectedTab.Name);
         }
 
         [Fact]
