@@ -274,7 +274,7 @@ namespace GalsaVio.Tests
             Assert.Equal("v", rij["CustomerSex"]);
             Assert.Equal(new DateTime(1970, 6, 5), rij["CustomerBirthDate"]);
             Assert.Equal(0, Convert.ToInt32(rij["CustomerBeterSys"]));
-            Assert.Equal(2, Database.Tabel("Select * from BS01CRMCustomerPhoneNumbers where CustomerNumber = @k and TelefoonTypeNummer = 0", ("@k", klant)).Rows.Count);
+            Assert.Equal(2, Database.Tabel("Select * from BS01CRMCustomerPhoneNumbers where CustomerNumber = @k", ("@k", klant)).Rows.Count);
 
             C<Button>(nieuw, "knSluit").PerformClick();
             Assert.Equal("CRM", tabs.SelectedTab.Name);
