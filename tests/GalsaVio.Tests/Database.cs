@@ -29,6 +29,8 @@ namespace GalsaVio.Tests
 
         static string Nieuw()
         {
+            // Xvfb may not take connections yet when the first test starts
+            for (int i = 0; i < 50; i++) try { System.Drawing.Graphics.FromHwnd(IntPtr.Zero).Dispose(); break; } catch (NotSupportedException) { System.Threading.Thread.Sleep(200); }
             string naam = Environment.GetEnvironmentVariable("GALSAVIO_TEST_DB");
             if (!string.IsNullOrEmpty(naam))
             {
