@@ -94,6 +94,14 @@ namespace GalsaVio.Tests
             var lijst = (DataGridView)tpTraject.Controls["dgvTrajecten"];
             Assert.Equal(new[] { "7101", "7102" }, ((DataTable)lijst.DataSource).Rows.Cast<DataRow>().Select(r => r["RelatieNummer"].ToString()).OrderBy(s => s));
             Assert.False(dgv.Visible);
+            // Dossier opens the customer's file on a tab of the main window; the list stays
+            var hoofdvenster = StartTests.OpenHoofdvenster();
+            int klant = lijst.Rows.Cast<DataGridViewRow>().First(r => r.Cells["RelatieNummer"].Value.ToString() == "7102").Index;
+            Roep(f, "DgvTrajecten_CellClick", lijst, new DataGridViewCellEventArgs(lijst.Columns["knDossier"].Index, klant));
+            var tab = ((TabControl)hoofdvenster.Controls["tabControl1"]).TabPages["CRM\r\n7102"];
+            Assert.Equal(7102, tab.Controls.OfType<FrmCRMCustomerContact>().Single().frmCustomer);
+            hoofdvenster.Close();
+            Assert.NotNull(tpTraject.Controls["dgvTrajecten"]);
             Roep(f, "DgvTrajecten_CellClick", lijst, new DataGridViewCellEventArgs(0, 0));
             Assert.Null(tpTraject.Controls["dgvTrajecten"]);
             Assert.True(dgv.Visible);
