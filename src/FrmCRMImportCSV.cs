@@ -227,7 +227,7 @@ namespace GalsaVio
                         + mcbContactType.SelectedValue?.ToString() + ", " + TrajectNummer.ToString() + ", '" + SqlTekst(tbOmschrijving.Text)
                         + "', '" + SqlTekst(tbOmschrijving.Text) + "', " + mcbCampagne.SelectedValue?.ToString() + ", "
                         + ScriptaMySql.MaakMySqlDatum(DateTime.Today) + ", " + ScriptaMySql.MaakMySqlDatum(DatumActie) + ", " + dtCustomer.Rows[0]["CustomerNumber"].ToString()
-                        + ", '" + SqlTekst(gebruiker) + "',0, ''); ";
+                        + ", '" + SqlTekst(gebruiker) + "',0, 0); ";
                     await BeterSysUtil.Formulieren.RunSQLAsync(sql);
                 }
             }

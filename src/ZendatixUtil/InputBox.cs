@@ -5,9 +5,15 @@ using System.Windows.Forms;
 
 namespace ZendatixUtil
 {
+    /// <summary>
+    /// De invoervraag onder de Zendatix-naam: titel en voorgestelde waarde; Annuleren geeft "".
+    /// </summary>
     public static class InputBox
     {
-        public static InputBoxResult Show(string prompt, string titel, string standaardWaarde, bool p4, bool p5) { throw new NotImplementedException(); }
+        public static InputBoxResult Show(string prompt, string titel, string standaardWaarde, bool p4, bool p5)
+        {
+            return new InputBoxResult { Text = ScriptaUtil.InputBox.Vraag(prompt, titel, standaardWaarde) };
+        }
     }
 
     public class InputBoxResult                // name not used in sources; only .Text of the result
