@@ -132,7 +132,7 @@ namespace ScriptaUtil
 
         /// <summary>
         /// Test of het veld een geldige datum bevat; met normaliseer wordt de datum als dd-MM-yyyy teruggezet.
-        /// Een leeg veld geldt niet als datum.
+        /// Een leeg veld geldt niet als datum, behalve met p2 = true (zo testen FrmCRMImportCSV en de Leave-handlers: leeg mag daar).
         /// </summary>
         public static bool TestDatum(ScriptaTextBox datumVeld, bool p2)
         {
@@ -142,6 +142,7 @@ namespace ScriptaUtil
         internal static bool TestDatumVeld(TextBox datumVeld, bool normaliseer)
         {
             DateTime datum;
+            if (normaliseer && datumVeld.Text.Trim() == "") return true;
             if (!DateTime.TryParse(datumVeld.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out datum))
                 return false;
             if (normaliseer) datumVeld.Text = datum.ToString("dd-MM-yyyy");

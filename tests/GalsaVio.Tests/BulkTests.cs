@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Edneeis.Controls;
+using Xunit;
+
+namespace GalsaVio.Tests
+{
+    /// J18 import van acties uit CSV, J19 twee klanten samenvoegen, J20 acties zonder traject of bron herstellen.
+    public class BulkTests
+    {
+        static T Veld<T>(Control ouder, string naam) where T : Control => (T)ouder.Controls.Find(naam, true).Single();
+
+        /// Pompt de berichten (async handlers, Shown) tot klaar waar is.
+        static void Wacht(Func<bool> klaar)
+        {
+            var tot = DateTime.Now.AddSeconds(20);
+            while (!klaar() && DateTime.Now < tot) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(klaar());
+        }
+
+        /// Roept een beschermde gebeurtenis (OnLeave, OnCellClick, ...) aan zoals Windows dat doet.
+        static void Roep(object doel, string methode, object argument) =>
+            doel.GetType().GetMethod(methode, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { argument.GetType() }, null).Invoke(doel, new[] { argument });
+
+        /// Opent een scherm uit het CRM-menu van het hoofdvenster en geeft het formulier op zijn tabblad.
+        static T UitMenu<T>(FrmBSContainer hoofdvenster, string optie, string tab) where T : Form
+        {
+            var crm = (ToolStripMenuItem)hoofdvenster.MainMenuStrip.Items[0];
+            crm.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == optie).PerformClick();
+            var tabs = (TabControl)hoofdvenster.Controls["tabControl1"];
+            Assert.Equal(tab, tabs.SelectedTab.Name);
+            return tabs.SelectedTab.Controls.OfType<T>().First();   // het nieuwste staat vooraan
+        }
+
+        static string Csv(string inhoud)
+        {
+            string bestand = Path.Combine(Path.GetTempPath(), "bulk" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(bestand, inhoud);
+            return bestand;
+        }
+
+        /// Vult het importscherm in (bron 82, behandeling 81, contacttype 1, locatie 1) en drukt Importeer; geeft de meldingen.
+        static List<string> Importeer(FrmCRMImportCSV scherm, string bestand, string gebruiker, params DialogResult[] antwoorden)
+        {
+            Wacht(() => scherm.Controls.Find("mcbLocatie", true).Any());
+            Veld<TextBox>(scherm, "tbFileName").Text = bestand;
+            Veld<TextBox>(scherm, "tbGebruikerActie").Text = gebruiker;
+            Veld<TextBox>(scherm, "tbOmschrijving").Text = "Beurs 2026";
+            Veld<MultiColumnComboBox>(scherm, "mcbContactType").SelectedValue = 1;
+            Veld<MultiColumnComboBox>(scherm, "mcbCampagne").SelectedValue = 82;
+            Veld<MultiColumnComboBox>(scherm, "mcbCRMTrajectSoort").SelectedValue = 81;
+            Veld<MultiColumnComboBox>(scherm, "mcbLocatie").SelectedValue = 1;
+            return Database.Dialogen(() =>
+            {
+                Veld<Button>(scherm, "KnImportActies").PerformClick();
+                Wacht(() => scherm.Cursor == Cursors.Default);
+            }, antwoorden);
+        }
+
+        static void ImportGegevens(int klant, int patient)
+        {
+            Database.Sql("INSERT IGNORE INTO BS01CRMTrajectSoort (CRMTrajectSoort, TrajectOmschrijving, CRMTrajectActief) VALUES (81, 'Ooglid', 1)");
+            Database.Sql("INSERT IGNORE INTO BS01CRMCampaigns (CampaignNumber, CampaignDescription, CampaignActive) VALUES (82, 'Beurs', 1)");
+            Database.Sql("INSERT INTO BS01CRMCustomers (CustomerNumber, CustomerLastName, CustomerBeterSys) VALUES (@k, 'Klant', @p)", ("@k", klant), ("@p", patient));
+        }
+
+        /// Haalt de klanten van een test weg met hun acties, trajecten, telefoonnummers, mails en intakes.
+        static void Opruimen(params int[] klanten)
+        {
+            string lijst = string.Join(", ", klanten);
+            foreach (var (tabel, kolom) in new[] { ("CRMContacts", "CustomerNumber"), ("CRMTraject", "RelatieNummer"), ("CRMCustomerPhoneNumbers", "CustomerNumber"),
+                                                   ("CRMEMailCustomer", "CustomerNumber"), ("CRMIntakes", "CRMIntakeCustomer"), ("CRMCustomers", "CustomerNumber") })
+                Database.Sql($"DELETE FROM BS01{tabel} WHERE {kolom} IN ({lijst})");
+        }
+
+        [Fact]
+        public void ImportCSVMaaktPerPatientEenTrajectEnEenOpenActieOpDeDagelijkseLijst()
+        {
+            Database.Klaar();
+            ImportGegevens(811, 9811); ImportGegevens(812, 9812); ImportGegevens(813, 9813);
+            string morgen = DateTime.Today.AddDays(1).ToString("dd-MM-yyyy"), vandaag = DateTime.Today.ToString("dd-MM-yyyy");
+            // datum leeg op het scherm: elke regel heeft er een; gebruiker van de regel, anders die van het scherm
+            string bestand = Csv($"PatientNummer;Datum;Gebruiker\r\n9811;{vandaag};medewerker\r\n9812;{morgen};\r\n9813;{vandaag};\r\n");
+            var hoofdvenster = StartTests.OpenHoofdvenster();
+            try
+            {
+                var meldingen = Importeer(UitMenu<FrmCRMImportCSV>(hoofdvenster, "Import acties (CSV)", "Import"), bestand, "beheer", DialogResult.OK);
+
+                Assert.Contains(meldingen, m => m.EndsWith("Importeren gereed, 3 regels geïmporteerd"));
+                var acties = Database.Tabel("SELECT c.CustomerNumber, c.GebruikerFollowUp, c.ContactFollowUp, c.ContactFollowedUp, c.ResultType, t.RelatieNummer, " +
+                    "t.TrajectCampagne, t.CRMTrajectSoort, t.CRMTrajectLopend FROM BS01CRMContacts c JOIN BS01CRMTraject t ON t.CRMTraject = c.CRMTrajectNummer " +
+                    "WHERE c.CampaignNumber = 82 ORDER BY c.CustomerNumber");
+                Assert.Equal(new[] { 811, 812, 813 }, acties.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["CustomerNumber"])));
+                Assert.Equal(new[] { "medewerker", "beheer", "beheer" }, acties.Rows.Cast<System.Data.DataRow>().Select(r => r["GebruikerFollowUp"].ToString()));
+                Assert.Equal(DateTime.Today.AddDays(1), (DateTime)acties.Rows[1]["ContactFollowUp"]);
+                foreach (System.Data.DataRow r in acties.Rows)
+                {
+                    Assert.False(Convert.ToBoolean(r["ContactFollowedUp"]));
+                    Assert.Equal(r["CustomerNumber"], r["RelatieNummer"]);
+                    Assert.Equal(81, Convert.ToInt32(r["CRMTrajectSoort"]));
+                }
+
+                // CRM → Start: de actie van beheer voor vandaag staat op zijn dagelijkse lijst
+                var start = UitMenu<FrmCRMStart>(hoofdvenster, "Start", "CRM");
+                Wacht(() => StartTests.Grid(start).Rows.Count > 0);
+                Assert.Contains(StartTests.Grid(start).Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells["CustomerNumber"].Value) == 813);
+            }
+            finally { hoofdvenster.Close(); File.Delete(bestand); Opruimen(811, 812, 813); }
+        }
+
+        [Fact]
+        public void OnbekendePatientWordtOvergeslagenAlsDeGebruikerDatWil()
+        {
+            Database.Klaar();
+            ImportGegevens(821, 9821);
+            string bestand = Csv($"PatientNummer\r\n99999\r\n9821\r\n");
+            var hoofdvenster = StartTests.OpenHoofdvenster();
+            try
+            {
+                var scherm = UitMenu<FrmCRMImportCSV>(hoofdvenster, "Import acties (CSV)", "Import");
+                Veld<TextBox>(scherm, "tbDatumActie").Text = DateTime.Today.ToString("dd-MM-yyyy");
+
+                // "Nee": de import stopt bij de onbekende patient, er komt niets bij
+                var meldingen = Importeer(scherm, bestand, "beheer", DialogResult.No);
+                Assert.Equal("Patient niet gevonden: PatientNummer: 99999 niet gevonden in CRM, import voortzetten? ", meldingen.Single());
+                Assert.Equal(0, Database.Tabel("SELECT * FROM BS01CRMContacts WHERE CustomerNumber = 821").Rows.Count);
+
+                // "Ja": de regel wordt overgeslagen, de volgende geïmporteerd
+                meldingen = Importeer(scherm, bestand, "beheer", DialogResult.Yes);
+                Assert.EndsWith("Importeren gereed, 2 regels geïmporteerd", meldingen.Last());
+                Assert.Equal(1, Database.Tabel("SELECT * FROM BS01CRMTraject WHERE RelatieNummer = 821").Rows.Count);
+                Assert.Equal(1, Database.Tabel("SELECT * FROM BS01CRMContacts WHERE CustomerNumber = 821 AND ContactFollowedUp = 0").Rows.Count);
+            }
+            finally { hoofdvenster.Close(); File.Delete(bestand); Opruimen(821); }
+        }
+    }
+}
