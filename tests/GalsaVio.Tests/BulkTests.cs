@@ -137,5 +137,96 @@ namespace GalsaVio.Tests
             }
             finally { hoofdvenster.Close(); File.Delete(bestand); Opruimen(821); }
         }
-    }
+    
+        static List<int> Klanten(FrmCRMContactsNulSelect lijst) =>
+            StartTests.Grid(lijst).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["CustomerNumber"].Value)).ToList();
+
+        /// "Kies" bij de klant in de lijst: het herstelscherm komt op hetzelfde tabblad.
+        static FrmCRMContactsNulMaint Kies(FrmCRMContactsNulSelect lijst, int klant)
+        {
+            var grid = StartTests.Grid(lijst);
+            Wacht(() => Klanten(lijst).Contains(klant));
+            Roep(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns["knKies"].Index, Klanten(lijst).IndexOf(klant)));
+            var scherm = ((TabPage)lijst.Parent).Controls.OfType<FrmCRMContactsNulMaint>().Single();
+            Wacht(() => Veld<DataGridView>(scherm, "dgvCustomerActies").Rows.Count > 0);
+            return scherm;
+        }
+
+        /// Dubbelklik op de cel van de actie; invoer null = Annuleren in de invoervraag. Geeft de meldingen.
+        static List<string> Dubbelklik(FrmCRMContactsNulMaint scherm, int actie, string kolom, string invoer)
+        {
+            var grid = Veld<DataGridView>(scherm, "dgvCustomerActies");
+            var rij = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ContactNumber"].Value) == actie);
+            return Database.Dialogen(() =>
+            {
+                Roep(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns[kolom].Index, rij.Index));
+                if (invoer != null) Wacht(() => Actie(actie)[kolom].ToString() == rij.Cells[kolom].Value.ToString());
+            }, f =>
+            {
+                if (invoer == null) return DialogResult.Cancel;
+                foreach (var tb in f.Controls.Find("tbInvoer", false)) tb.Text = invoer;   // de invoervraag; een melding alleen sluiten
+                return DialogResult.OK;
+            });
+        }
+
+        static System.Data.DataRow Actie(int actie) => Database.Tabel("SELECT * FROM BS01CRMContacts WHERE ContactNumber = @n", ("@n", actie)).Rows[0];
+
+        static void Sluit(FrmCRMContactsNulMaint scherm, FrmCRMContactsNulSelect lijst, Func<List<int>, bool> klaar)
+        {
+            Veld<Button>(scherm, "knSluit").PerformClick();
+            Assert.True(lijst.Visible);
+            Wacht(() => klaar(Klanten(lijst)));
+        }
+
+        [Fact]
+        public void HerstelActieZonderBronSchrijftDeNieuweWaardeMeteen()
+        {
+            Database.Klaar();
+            Database.Sql("INSERT INTO BS01CRMCustomers (CustomerNumber, CustomerLastName, CustomerBirthDate) VALUES (831, 'Zonderbron', '1970-05-01')");
+            Database.Sql("INSERT INTO BS01CRMContacts (ContactNumber, CustomerNumber, CRMTrajectNummer, CampaignNumber, ContactName) VALUES (8311, 831, 0, 0, 'Bellen')");
+            var hoofdvenster = StartTests.OpenHoofdvenster();
+            try
+            {
+                var lijst = UitMenu<FrmCRMContactsNulSelect>(hoofdvenster, "Acties zonder traject/bron", "NulActies");
+                var scherm = Kies(lijst, 831);
+                Assert.Contains("Zonderbron (", Veld<RichTextBox>(scherm, "rtbCustomer").Text);
+
+                Assert.Equal(new[] { "Nieuwe waarde: Wat is de nieuwe waarde voor deze cel?" }, Dubbelklik(scherm, 8311, "CampaignNumber", "82"));
+                Assert.Equal(82, Convert.ToInt32(Actie(8311)["CampaignNumber"]));
+                Dubbelklik(scherm, 8311, "ContactFollowedUp", "true");
+                Assert.True(Convert.ToBoolean(Actie(8311)["ContactFollowedUp"]));
+                // Annuleren en een kolom die niet hersteld mag worden veranderen niets
+                Dubbelklik(scherm, 8311, "CRMTrajectNummer", null);
+                Assert.Contains(Dubbelklik(scherm, 8311, "ContactName", "x"), m => m.EndsWith("Deze kolom kan nog niet aangepast worden"));
+                Assert.Equal(0, Convert.ToInt32(Actie(8311)["CRMTrajectNummer"]));
+                Assert.Equal("Bellen", Actie(8311)["ContactName"]);
+
+                // terug naar de lijst: het traject is nog 0, dus de klant blijft erop
+                Sluit(scherm, lijst, k => k.Contains(831));
+            }
+            finally { hoofdvenster.Close(); Opruimen(831); }
+        }
+
+        [Fact]
+        public void KlantGaatVanDeLijstAlsGeenActieMeerZonderTrajectIs()
+        {
+            Database.Klaar();
+            Database.Sql("INSERT INTO BS01CRMCustomers (CustomerNumber, CustomerLastName) VALUES (832, 'Zondertraject')");
+            Database.Sql("INSERT INTO BS01CRMContacts (ContactNumber, CustomerNumber, CRMTrajectNummer, CampaignNumber) VALUES (8321, 832, 0, 82), (8322, 832, 0, 82)");
+            var hoofdvenster = StartTests.OpenHoofdvenster();
+            try
+            {
+                var lijst = UitMenu<FrmCRMContactsNulSelect>(hoofdvenster, "Acties zonder traject/bron", "NulActies");
+                var scherm = Kies(lijst, 832);
+                Dubbelklik(scherm, 8321, "CRMTrajectNummer", "44");
+                Assert.Equal(44, Convert.ToInt32(Actie(8321)["CRMTrajectNummer"]));
+                Sluit(scherm, lijst, k => k.Contains(832));   // 8322 heeft nog traject 0
+
+                scherm = Kies(lijst, 832);
+                Dubbelklik(scherm, 8322, "CRMTrajectNummer", "44");
+                Sluit(scherm, lijst, k => !k.Contains(832));
+            }
+            finally { hoofdvenster.Close(); Opruimen(832); }
+        }
+}
 }
