@@ -43,7 +43,8 @@ namespace GalsaVio.Tests
             return bestand;
         }
 
-        /// Vult het importscherm in (bron 82, behandeling 81, contacttype 1, locatie 1) en drukt Importeer; geeft de meldingen.
+        /// Vult het importscherm in (bron 82, behandeling 81, contacttype 1, locatie 1), drukt Importeer en beantwoordt de
+        /// vragen en meldingen die komen met antwoorden (één per venster, de laatste sluit de import af); geeft de meldingen.
         static List<string> Importeer(FrmCRMImportCSV scherm, string bestand, string gebruiker, params DialogResult[] antwoorden)
         {
             Wacht(() => scherm.Controls.Find("mcbLocatie", true).Any());
@@ -54,11 +55,12 @@ namespace GalsaVio.Tests
             Veld<MultiColumnComboBox>(scherm, "mcbCampagne").SelectedValue = 82;
             Veld<MultiColumnComboBox>(scherm, "mcbCRMTrajectSoort").SelectedValue = 81;
             Veld<MultiColumnComboBox>(scherm, "mcbLocatie").SelectedValue = 1;
+            int n = 0;
             return Database.Dialogen(() =>
             {
                 Veld<Button>(scherm, "KnImportActies").PerformClick();
-                Wacht(() => scherm.Cursor == Cursors.Default);
-            }, antwoorden);
+                Wacht(() => n == antwoorden.Length);
+            }, f => antwoorden[n++]);
         }
 
         static void ImportGegevens(int klant, int patient)
@@ -130,7 +132,7 @@ namespace GalsaVio.Tests
                 Assert.Equal(0, Database.Tabel("SELECT * FROM BS01CRMContacts WHERE CustomerNumber = 821").Rows.Count);
 
                 // "Ja": de regel wordt overgeslagen, de volgende geïmporteerd
-                meldingen = Importeer(scherm, bestand, "beheer", DialogResult.Yes);
+                meldingen = Importeer(scherm, bestand, "beheer", DialogResult.Yes, DialogResult.OK);
                 Assert.EndsWith("Importeren gereed, 2 regels geïmporteerd", meldingen.Last());
                 Assert.Equal(1, Database.Tabel("SELECT * FROM BS01CRMTraject WHERE RelatieNummer = 821").Rows.Count);
                 Assert.Equal(1, Database.Tabel("SELECT * FROM BS01CRMContacts WHERE CustomerNumber = 821 AND ContactFollowedUp = 0").Rows.Count);
