@@ -476,15 +476,23 @@ INSERT IGNORE INTO BS01SysteemTabel (SysteemTabelNaam, SysteemTabelWaarde) VALUE
   ('BehandelCategorieNummer', 1000), ('BehandelingNummer', 1000), ('CampaignNumber', 1000),
   ('ContactNumber', 1000), ('ContactType', 1000), ('CRMEmailDefaultNumber', 1000),
   ('CRMEmailNumber', 1000), ('CRMIntakeNummer', 1000), ('CRMKliniekNummer', 1000),
-  ('CRMPhoneLogNummer', 1000), ('CRMTrajectExport', 1000), ('CRMTrajectNummer', 1000),
+  ('CRMDefaultNotesNumber', 1000), ('CRMPhoneLogNummer', 1000), ('CRMTrajectExport', 1000), ('CRMTrajectNummer', 1000),
   ('CRMTrajectSoort', 1000), ('Computer instelling nummer', 1000), ('DBC Nummer', 1000),
   ('GebruikerTrajectSoortNummer', 1000), ('InteractieNummer', 1000), ('PatientAdresNummer', 1000),
-  ('PatientNummer', 1000), ('TelefoonTypeNummer', 1000), ('TrajectStatus', 1000),
+  ('PatientNummer', 1000), ('ResultTypeNumber', 1000), ('TelefoonTypeNummer', 1000), ('TrajectStatus', 1000),
   ('Zorgactiviteitnummer clienttabel', 1000);
+
+-- New customers (FrmCRMCustomerStam) and their phone numbers.
+INSERT IGNORE INTO BS01SysteemTabel (SysteemTabelNaam, SysteemTabelWaarde) VALUES
+  ('CustomerNumber', 1000), ('CustomerPhoneNumber', 1000);
 
 INSERT IGNORE INTO BS01CRMIntakeStatussen (CRMIntakeStatusNummer, CRMIntakeStatusOmschrijving, CRMIntakeStatusDefault,
   CRMIntakeStatusActief, CRMIntakeStatusAfgerond, CRMIntakeDatumVervolgVerplicht, CRMDoorverwijzen, CRMIntakeStatusPercentage) VALUES
   (1, 'Nieuw', 1, 1, 0, 0, 0, 0);
+
+-- Phone type 0 'ONB' (also written by FrmCRMTelefoonTypeSelect): a customer's number without a chosen type.
+INSERT IGNORE INTO BS01CRMTelefoonTypes (TelefoonTypeNummer, TelefoonTypeCode, TelefoonTypeOmschrijving, TelefoonTypeDefault) VALUES
+  (0, 'ONB', 'Onbekend', 0);
 
 INSERT IGNORE INTO BS01CRMContactTypes (ContactType, ContactTypeDescription, ContactTypeDefault, ContactTypeActief) VALUES
   (1, 'Telefoon', 1, 1);
