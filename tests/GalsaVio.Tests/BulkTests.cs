@@ -230,5 +230,90 @@ namespace GalsaVio.Tests
             }
             finally { hoofdvenster.Close(); Opruimen(832); }
         }
+
+        static void Klant(int nummer, string naam, string straat, int patient) =>
+            Database.Sql("INSERT INTO BS01CRMCustomers (CustomerNumber, CustomerLastName, CustomerStraat, CustomerBeterSys, CustomerBirthDate) VALUES (@k, @n, @s, @p, '1980-02-03')",
+                ("@k", nummer), ("@n", naam), ("@s", straat), ("@p", patient));
+
+        /// Typt het nummer in het vak en verlaat het (het dossier laadt).
+        static void Typ(FrmCRMCustomerMerge scherm, string vak, string nummer)
+        {
+            var tb = Veld<TextBox>(scherm, vak);
+            tb.Text = nummer;
+            Roep(tb, "OnLeave", EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        /// Merge; geeft de meldingen (gelukt = geen melding en het scherm is dicht).
+        static List<string> Merge(FrmCRMCustomerMerge scherm)
+        {
+            int n = 0;
+            return Database.Dialogen(() =>
+            {
+                Veld<Button>(scherm, "knBewaar").PerformClick();
+                Wacht(() => scherm.IsDisposed || n > 0);
+            }, f => { n++; return DialogResult.OK; });
+        }
+
+        [Fact]
+        public void SamenvoegenZetAllesVanHetSubdossierOpHetHoofddossier()
+        {
+            Database.Klaar();
+            Klant(841, "Hoofd", "Oudweg", 9841); Klant(842, "Sub", "Nieuwstraat", 9842);
+            Database.Sql("INSERT INTO BS01CRMContacts (ContactNumber, CustomerNumber, CRMTrajectNummer, CampaignNumber) VALUES (8411, 841, 8415, 82), (8421, 842, 8425, 82)");
+            Database.Sql("INSERT INTO BS01CRMTraject (CRMTraject, RelatieNummer) VALUES (8415, 841), (8425, 842)");
+            Database.Sql("INSERT INTO BS01CRMCustomerPhoneNumbers (CustomerPhoneNumber, CustomerNumber, PhoneNumber) VALUES (8422, 842, '0612345678')");
+            Database.Sql("INSERT INTO BS01CRMEMailCustomer (EMailCustomerNummer, CustomerNumber) VALUES (8423, 842)");
+            Database.Sql("INSERT INTO BS01CRMIntakes (CRMIntakeNummer, CRMIntakeCustomer) VALUES (8424, 842)");
+            var hoofdvenster = StartTests.OpenHoofdvenster();
+            try
+            {
+                var scherm = UitMenu<FrmCRMCustomerMerge>(hoofdvenster, "Klanten samenvoegen", "Samenvoegen");
+                Typ(scherm, "tb1CustomerNumber", "841");
+                Typ(scherm, "tb2CustomerNumber", "842");
+                Assert.Equal("Hoofd", Veld<TextBox>(scherm, "tb1CustomerLastName").Text);
+                Assert.Equal("9842", Veld<TextBox>(scherm, "tb2CustomerBeterSys").Text);
+                // dubbelklik op de straat van het subdossier neemt die over in het hoofddossier
+                Roep(Veld<TextBox>(scherm, "tb2CustomerStraat"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                Assert.Equal("Nieuwstraat", Veld<TextBox>(scherm, "tb1CustomerStraat").Text);
+
+                Assert.Empty(Merge(scherm));
+                Assert.True(scherm.IsDisposed);
+                Assert.Equal(0, Database.Tabel("SELECT * FROM BS01CRMCustomers WHERE CustomerNumber = 842").Rows.Count);
+                var hoofd = Database.Tabel("SELECT * FROM BS01CRMCustomers WHERE CustomerNumber = 841").Rows[0];
+                Assert.Equal(("Hoofd", "Nieuwstraat", 9841), (hoofd["CustomerLastName"].ToString(), hoofd["CustomerStraat"].ToString(), Convert.ToInt32(hoofd["CustomerBeterSys"])));
+                Assert.Equal(new[] { 8411, 8421 }, Database.Tabel("SELECT ContactNumber FROM BS01CRMContacts WHERE CustomerNumber = 841 ORDER BY 1").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])));
+                Assert.Equal(2, Database.Tabel("SELECT * FROM BS01CRMTraject WHERE RelatieNummer = 841").Rows.Count);
+                Assert.Equal(1, Database.Tabel("SELECT * FROM BS01CRMCustomerPhoneNumbers WHERE CustomerNumber = 841").Rows.Count);
+                Assert.Equal(1, Database.Tabel("SELECT * FROM BS01CRMEMailCustomer WHERE CustomerNumber = 841").Rows.Count);
+                Assert.Equal(1, Database.Tabel("SELECT * FROM BS01CRMIntakes WHERE CRMIntakeCustomer = 841").Rows.Count);
+            }
+            finally { hoofdvenster.Close(); Opruimen(841, 842); }
+        }
+
+        [Fact]
+        public void SamenvoegenWeigertOngeldigeNummersEnTweeKeerDezelfdePatient()
+        {
+            Database.Klaar();
+            Klant(843, "Een", "A", 9843); Klant(844, "Twee", "B", 9843);
+            var hoofdvenster = StartTests.OpenHoofdvenster();
+            try
+            {
+                var scherm = UitMenu<FrmCRMCustomerMerge>(hoofdvenster, "Klanten samenvoegen", "Samenvoegen");
+                const string zelfde = ": Vul twee verschillende nummers in voor hoofd-- en subdossier (Patientnummers)";
+                Typ(scherm, "tb1CustomerNumber", "843");
+                Typ(scherm, "tb2CustomerNumber", "843");
+                Assert.EndsWith(zelfde, Merge(scherm).Single());
+                Typ(scherm, "tb2CustomerNumber", "844");   // ander dossier, maar dezelfde patient
+                Assert.EndsWith(zelfde, Merge(scherm).Single());
+                Assert.Equal(System.Drawing.Color.Orange, Veld<TextBox>(scherm, "tb1CustomerBeterSys").BackColor);
+                Typ(scherm, "tb2CustomerNumber", "84x");
+                Assert.EndsWith(": Vul geldige klantnummers in, bewerking afgebroken", Merge(scherm).Single());
+
+                Assert.False(scherm.IsDisposed);
+                Assert.Equal(2, Database.Tabel("SELECT * FROM BS01CRMCustomers WHERE CustomerNumber IN (843, 844)").Rows.Count);
+            }
+            finally { hoofdvenster.Close(); Opruimen(843, 844); }
+        }
 }
 }
