@@ -446,6 +446,25 @@ CREATE TABLE IF NOT EXISTS BS01ZorgActiviteiten (
   PRIMARY KEY (ZorgactiviteitNummer)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS BS01Afspraken ( -- BeterSys agenda; ZetAfspraakAlsBehandeld marks a patient's appointments of a day
+  AfspraakNummer int NOT NULL,
+  PatientNummer int,
+  AfspraakDatum date,
+  AfspraakBehandeld tinyint(1) DEFAULT 0,
+  PRIMARY KEY (AfspraakNummer)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS BS01Foutmeldingen ( -- error log (ScriptaFoutmelding, BewaarFoutmelding); key from counter FoutmeldingNummer
+  FoutmeldingNummer int NOT NULL,
+  FoutmeldingDatum datetime,
+  FoutmeldingGebruiker varchar(50),
+  FoutmeldingComputer varchar(50),
+  FoutmeldingBron varchar(100),
+  FoutmeldingTekst varchar(500),
+  FoutmeldingDetails text,
+  PRIMARY KEY (FoutmeldingNummer)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- ---------------------------------------------------------------- users (all branches) and counters
 
 CREATE TABLE IF NOT EXISTS BSccGebruikers ( -- Program.dtGebruiker = the user's row

@@ -218,8 +218,8 @@ namespace GalsaVio
                 if (tbDoorverwezenNaar.Text == "" || tbDoorverwezenNaar.Text == "0") {
                     // The referral intake is created only once. Its number is kept in
                     // tbDoorverwezenNaar, so later saves of this intake do not create another one.
-                    tbDoorverwezenNaar.Text = clCRMUtil.CreateNewIntake(pubCustomer, Convert.ToInt32(mcbCRMDoorverwezen.SelectedValue),
-                      tbIntakeType.Text, Program.Gebruiker, Convert.ToInt32(mcbLocatie.SelectedValue)).ToString();
+                    tbDoorverwezenNaar.Text = (await clCRMUtil.CreateNewIntake(pubCustomer, Convert.ToInt32(mcbCRMDoorverwezen.SelectedValue),
+                      tbIntakeType.Text, Program.Gebruiker, Convert.ToInt32(mcbLocatie.SelectedValue))).ToString(); // await: het intakenummer, niet de Task
                 }
             }
 
@@ -551,7 +551,7 @@ namespace GalsaVio
                 if (Program.ScriptaMedewerker) {
                     ScriptaMessageBoxNew.Show("Er is nog geen patientdossier, wordt nu aangemaakt", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 }
-                tbPatientNummer.Text = GalsaVioUtil.CreatePatientBeterSys(pubCustomer).ToString();
+                tbPatientNummer.Text = (await GalsaVioUtil.CreatePatientBeterSys(pubCustomer)).ToString(); // await: het patientnummer, niet de Task
             }
             ScriptaForm frm = BeterSysUtil.Formulieren.FomulierInstantieer(BeterSysUtil.Formulieren.ZoekFormulierInPatientDossier(), "");
             frm.pubKeyValueInt = Convert.ToInt32(tbPatientNummer.Text);

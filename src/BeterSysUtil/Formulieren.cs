@@ -118,7 +118,14 @@ namespace BeterSysUtil
             ScriptaMessageBoxNew.Show(tekst, titel);
         }
 
-        public static void ZetAfspraakAlsBehandeld(string patientNummer, string datum) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Zet de afspraken van de patient op die dag (de datum als tekst, zoals in een datumveld) in de agenda op behandeld.
+        /// </summary>
+        public static void ZetAfspraakAlsBehandeld(string patientNummer, string datum)
+        {
+            ScriptaMySql.RunSQL("Update BS" + ScriptaMySql.VestigingString + "Afspraken set AfspraakBehandeld = true where PatientNummer = @patient and AfspraakDatum = @datum",
+                new System.Collections.Generic.Dictionary<string, object> { { "@patient", Convert.ToInt32(patientNummer) }, { "@datum", Convert.ToDateTime(datum).Date } });
+        }
 
         /// <summary>
         /// De tekst met een hoofdletter vooraan (mrt → Mrt); met restKlein wordt de rest kleine letters.
@@ -130,6 +137,12 @@ namespace BeterSysUtil
             return tekst.Substring(0, 1).ToUpper() + (restKlein ? rest.ToLower() : rest);
         }
 
-        public static void BewaarFoutmelding(string bron, object p2, string melding) { throw new NotImplementedException(); }   // p2: only null is passed (probably an Exception)
+        /// <summary>
+        /// Legt de melding vast in het foutenlogboek; een meegegeven fout (Exception) komt bij de details.
+        /// </summary>
+        public static void BewaarFoutmelding(string bron, object fout, string melding)
+        {
+            ScriptaUtil.Formulieren.ScriptaFoutmelding(melding, bron, fout == null ? "" : fout.ToString());
+        }
     }
 }

@@ -216,9 +216,27 @@ namespace ScriptaUtil
             }
         }
 
-        public static void ScriptaFoutmelding(string melding, string bron, string details) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Legt een foutmelding vast in het foutenlogboek van de vestiging (Foutmeldingen) met tijdstip, gebruiker en computer.
+        /// Een fout bij het vastleggen zelf wordt genegeerd: de melding komt uit een foutpad dat gewoon verder moet kunnen.
+        /// </summary>
+        public static void ScriptaFoutmelding(string melding, string bron, string details)
+        {
+            try
+            {
+                int nummer = ScriptaMySql.HaalSysteemTabelIntOpNaam(ScriptaMySql.Vestiging, "FoutmeldingNummer");
+                ScriptaMySql.RunSQL("Insert into BS" + ScriptaMySql.VestigingString + "Foutmeldingen (FoutmeldingNummer, FoutmeldingDatum, FoutmeldingGebruiker, " +
+                    "FoutmeldingComputer, FoutmeldingBron, FoutmeldingTekst, FoutmeldingDetails) values (@nummer, @datum, @gebruiker, @computer, @bron, @melding, @details)",
+                    new System.Collections.Generic.Dictionary<string, object> { { "@nummer", nummer }, { "@datum", DateTime.Now }, { "@gebruiker", ScriptaMySql.Gebruiker },
+                        { "@computer", Environment.MachineName }, { "@bron", bron }, { "@melding", melding }, { "@details", details } });
+            }
+            catch (Exception) { }
+        }
 
-        public static Task ScriptaFoutmeldingAsync(string melding, string bron, string details) { throw new NotImplementedException(); }
+        public static Task ScriptaFoutmeldingAsync(string melding, string bron, string details)
+        {
+            return Task.Run(() => ScriptaFoutmelding(melding, bron, details));
+        }
 
         #endregion
     }
