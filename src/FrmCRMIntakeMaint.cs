@@ -403,6 +403,7 @@ namespace GalsaVio
                 DataTable dtCustomer = new DataTable();
 
                 rtbCustomerData.Text = clCRMUtil.CustomerData(Convert.ToInt32(tbCustomer.Text), ref dtCustomer);
+                pubCustomer = Convert.ToInt32(tbCustomer.Text); // de klant voor de doorverwijzing en het patientdossier
                 // The customer must exist, because row 0 is read without a check. CustomerBeterSys
                 // supplies the patient number.
                 tbPatientNummer.Text = dtCustomer.Rows[0]["CustomerBeterSys"].ToString();
@@ -512,6 +513,7 @@ namespace GalsaVio
             Int32 CustomerNummer = clCRMUtil.ZoekCustomerStart(tbCustomer.Text);
             if (CustomerNummer > 0) {
                 tbCustomer.Text = CustomerNummer.ToString();
+                pubCustomer = CustomerNummer; // de klant voor de doorverwijzing en het patientdossier
                 DataTable dtCustomer = new DataTable();
                 rtbCustomerData.Text = clCRMUtil.CustomerData(Convert.ToInt32(tbCustomer.Text), ref dtCustomer);
                 tbPatientNummer.Text = dtCustomer.Rows[0]["CustomerBeterSys"].ToString();
