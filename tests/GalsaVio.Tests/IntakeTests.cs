@@ -1,0 +1,288 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Edneeis.Controls;
+using Xunit;
+
+namespace GalsaVio.Tests
+{
+    /// Intakes (issue 6): the work list (J10), registering/processing an intake (J11), intake users per type (J12).
+    public class IntakeTests
+    {
+        /// The main window with the program started as "beheer" and the intake master data in place:
+        /// customers 501 (patient 701) and 502, treatments 11 and 12, statuses 2 (follow-up date), 3 (referral), 4 (done),
+        /// practitioner "beheer", and "beheer" sees treatment 11 only.
+        static FrmBSContainer Begin()
+        {
+            Database.Klaar();
+            foreach (string t in new[] { "CRMIntakes", "CRMCustomers", "CRMTrajectSoort", "CRMIntakeGebruikerTrajectSoort", "Artsen", "Afspraken",
+                                         "PatientInteracties", "Behandelingen", "PatientDBC", "CRMExports", "ComputerInstellingen" })
+                Database.Sql("DELETE FROM BS01" + t);
+            Database.Sql("DELETE FROM BS01CRMIntakeStatussen WHERE CRMIntakeStatusNummer > 1");
+            Database.Sql("INSERT INTO BS01CRMCustomers (CustomerNumber, CustomerLastName, CustomerInitials, CustomerSex, CustomerBeterSys) VALUES " +
+                         "(501, 'Jansen', 'J.', 'v', 701), (502, 'Pietersen', 'P.', 'm', 0)");
+            Database.Sql("INSERT INTO BS01CRMTrajectSoort (CRMTrajectSoort, TrajectOmschrijving, CRMKliniek, SpecialismeCode, TrajectOpbrengst, CRMTrajectActief) VALUES " +
+                         "(11, 'Ooglidcorrectie', 'nhc', '0310', 2500, 1), (12, 'Liposuctie', 'NHC', '0310', 4000, 1)");
+            Database.Sql("INSERT INTO BS01CRMIntakeStatussen (CRMIntakeStatusNummer, CRMIntakeStatusOmschrijving, CRMIntakeStatusAfgerond, " +
+                         "CRMIntakeDatumVervolgVerplicht, CRMDoorverwijzen, CRMIntakeStatusPercentage) VALUES " +
+                         "(2, 'Bedenktijd', 0, 1, 0, 50), (3, 'Doorverwezen', 1, 0, 1, 0), (4, 'Behandeld', 1, 0, 0, 100)");
+            Database.Sql("INSERT INTO BS01Artsen (ArtsNummer, Inlognaam) VALUES (1, 'beheer')");
+            Database.Sql("INSERT INTO BS01CRMIntakeGebruikerTrajectSoort (GebruikerTrajectSoortNummer, Gebruiker, CRMTrajectSoort, ToonTrajectSoortGebruiker) VALUES " +
+                         "(1, 'beheer', 11, 1), (2, 'beheer', 12, 0)");
+            Program.Start();
+            Program.dtCustomers = new DataTable();
+            var c = (FrmBSContainer)Application.OpenForms["FrmBSContainer"];
+            if (c == null) { c = new FrmBSContainer(); c.Show(); }
+            return c;
+        }
+
+        static void Intake(int nummer, int klant, int soort, int status)
+        {
+            Database.Sql("INSERT INTO BS01CRMIntakes (CRMIntakeNummer, CRMIntakeCustomer, CRMTrajectSoort, CRMIntakeLocatie, CRMIntakeStatus, CRMIntakeDatumAfspraak, " +
+                         "CRMIntakeOpbrengstGeschat, CRMIntakeOpbrengstGeoffreerd, CRMIntakeGebruiker) VALUES (@n, @k, @s, 1, @st, CURDATE(), 100, 0, 'beheer')",
+                         ("@n", nummer), ("@k", klant), ("@s", soort), ("@st", status));
+        }
+
+        static TabControl Tabs(Form c) => (TabControl)c.Controls["tabControl1"];
+
+        /// Pumps messages until klaar holds (the screens load with async handlers).
+        static void Wacht(Func<bool> klaar, string wat)
+        {
+            var eind = DateTime.Now.AddSeconds(15);
+            while (!klaar())
+            {
+                if (DateTime.Now > eind) throw new TimeoutException(wat);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        static void Menu(Form c, params string[] pad)
+        {
+            ToolStripItemCollection items = ((Form)c).MainMenuStrip.Items;
+            ToolStripMenuItem item = null;
+            foreach (string naam in pad)
+            {
+                item = items.OfType<ToolStripMenuItem>().First(i => i.Text == naam);
+                items = item.DropDownItems;
+            }
+            item.PerformClick();
+        }
+
+        static T Scherm<T>(Form c) where T : Form => Tabs(c).SelectedTab.Controls.OfType<T>().Last(f => f.Visible);
+
+        static T Veld<T>(Control f, string naam) where T : Control => (T)f.Controls.Find(naam, true).First();
+
+        static void Roep(object o, string methode, params object[] args) =>
+            o.GetType().GetMethod(methode, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+
+        static FrmCRMIntakeSelect Lijst(Form c)
+        {
+            Menu(c, "CRM", "Intakes");
+            var lijst = Scherm<FrmCRMIntakeSelect>(c);
+            Wacht(() => lijst.Controls["mcbLocatie"] != null && Veld<DataGridView>(lijst, "dgvSelect2").Columns.Count > 0, "intakelijst");
+            return lijst;
+        }
+
+        static int[] Nummers(DataGridView dgv) =>
+            dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["CRMIntakeNummer"].Value)).OrderBy(n => n).ToArray();
+
+        [Fact]
+        public void J10_IntakeLijst_MijnIntakesEnZoeken()
+        {
+            var c = Begin();
+            Intake(1, 501, 11, 1); Intake(2, 502, 11, 1); Intake(3, 501, 12, 1); Intake(4, 502, 11, 4);
+            var lijst = Lijst(c);
+            var nieuw = Veld<DataGridView>(lijst, "dgvSelect");
+            var bewerkt = Veld<DataGridView>(lijst, "dgvSelect2");
+            // my treatment type (11) only: new intakes 1 and 2, handled intake 4
+            Assert.Equal(new[] { 1, 2 }, Nummers(nieuw));
+            Assert.Equal(new[] { 4 }, Nummers(bewerkt));
+            Assert.Equal("2", Veld<TextBox>(lijst, "tbAantalIntakeNieuw").Text);
+
+            // incremental search on a name
+            Veld<TextBox>(lijst, "tbFormulierNaam").Text = "Pie";
+            Wacht(() => Nummers(nieuw).SequenceEqual(new[] { 2 }), "zoeken");
+
+            // a row click opens the intake on tab "Intake"
+            Roep(lijst, "dgvSelect_CellClick", nieuw, new DataGridViewCellEventArgs(nieuw.Columns["CustomerLastName"].Index, 0));
+            var maint = Scherm<FrmCRMIntakeMaint>(c);
+            Assert.Equal("Intake", Tabs(c).SelectedTab.Name);
+            Wacht(() => Veld<TextBox>(maint, "tbCustomer").Text == "502", "intake 2 geladen");
+            Assert.Equal("11", Mcb(maint, "mcbCRMTrajectSoort").SelectedValue.ToString());
+        }
+
+        [Fact]
+        public void J10_Afhandelen_HaaltIntakeUitNieuweIntakes()
+        {
+            var c = Begin();
+            Intake(1, 501, 11, 1); Intake(2, 502, 11, 1);
+            var lijst = Lijst(c);
+            var nieuw = Veld<DataGridView>(lijst, "dgvSelect");
+            nieuw.ClearSelection();
+            nieuw.Rows[nieuw.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CRMIntakeNummer"].Value.ToString() == "1").Index].Selected = true;
+            Roep(lijst, "Afhandelen", null, EventArgs.Empty);
+            Wacht(() => Nummers(nieuw).SequenceEqual(new[] { 2 }), "afhandelen");
+            Assert.Equal(1, Convert.ToInt32(Database.Tabel("SELECT CRMIntakeAfgerond FROM BS01CRMIntakes WHERE CRMIntakeNummer = 1").Rows[0][0]));
+        }
+
+        [Fact]
+        public void J10_ExportNieuw_SchrijftWerkmapEnLogregel()
+        {
+            var c = Begin();
+            Intake(1, 501, 11, 1); Intake(2, 502, 11, 1);
+            var lijst = Lijst(c);
+            var dt = (DataTable)Veld<DataGridView>(lijst, "dgvSelect").DataSource;
+            string map = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Leads", "DownloadCRM");
+            string dag = DateTime.Today.ToShortDateString();
+            Roep(lijst, "ExportNieuw", null, EventArgs.Empty);
+            Wacht(() => Database.Tabel("SELECT * FROM BS01CRMExports").Rows.Count == 1, "exportlog");
+            var log = Database.Tabel("SELECT * FROM BS01CRMExports").Rows[0];
+            string bestand = Path.Combine(map, "IntakesNieuw_" + dag + "_" + dag + "_" + log["CRMTrajectExport"].ToString().PadLeft(4, '0') + ".xls");
+            Wacht(() => File.Exists(bestand), "werkmap");
+            Thread.Sleep(300);
+            Assert.Equal(2, Convert.ToInt32(log["CRMAantalRegels"]));
+            using (var fs = File.OpenRead(bestand))
+            {
+                var blad = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
+                var koppen = blad.GetRow(0).Cells.Select(k => k.StringCellValue).ToList();
+                Assert.Equal(dt.Rows.Count, blad.LastRowNum);
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    Assert.Equal(dt.Rows[i]["CustomerLastName"].ToString(), blad.GetRow(i + 1).GetCell(koppen.IndexOf("CustomerLastName")).StringCellValue);
+                    Assert.Equal(Convert.ToDouble(dt.Rows[i]["CRMIntakeNummer"]), blad.GetRow(i + 1).GetCell(koppen.IndexOf("CRMIntakeNummer")).NumericCellValue);
+                }
+            }
+            File.Delete(bestand);
+        }
+
+        [Fact]
+        public void J12_IntakeGebruikers_ToonPerSoortBepaaltMijnIntakes()
+        {
+            var c = Begin();
+            Database.Sql("DELETE FROM BS01CRMIntakeGebruikerTrajectSoort");
+            Intake(1, 501, 11, 1); Intake(2, 502, 12, 1);
+            Menu(c, "CRM", "CRM stam", "Intake gebruikers/trajectsoort");
+            var scherm = Scherm<FrmCRMIntakeTrajectGebruiker>(c);
+            Wacht(() => scherm.Controls["mcbGebruikers"] != null, "gebruikers");
+            // every active user gets a row per active treatment type, hidden at first
+            Assert.Equal(4, Database.Tabel("SELECT * FROM BS01CRMIntakeGebruikerTrajectSoort WHERE ToonTrajectSoortGebruiker = 0").Rows.Count);
+
+            ((MultiColumnComboBox)scherm.Controls["mcbGebruikers"]).SelectedValue = "beheer";
+            var dgv = Veld<DataGridView>(scherm, "dgvSelect");
+            Wacht(() => dgv.Rows.Count == 2, "soorten van beheer");
+            int rij = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CRMTrajectSoort"].Value.ToString() == "12").Index;
+            Roep(scherm, "dgvSelect_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["KnToon"].Index, rij));
+            Wacht(() => Database.Tabel("SELECT * FROM BS01CRMIntakeGebruikerTrajectSoort WHERE ToonTrajectSoortGebruiker = 1").Rows.Count == 1, "toon");
+
+            var lijst = Lijst(c);
+            Assert.Equal(new[] { 2 }, Nummers(Veld<DataGridView>(lijst, "dgvSelect")));
+        }
+
+        static MultiColumnComboBox Mcb(Control f, string naam) => (MultiColumnComboBox)f.Controls[naam];
+
+        /// Nieuw in the intake list, then the customer search for 501 and treatment 11 on the new intake.
+        static FrmCRMIntakeMaint NieuweIntake(Form c)
+        {
+            var lijst = Lijst(c);
+            Veld<Button>(lijst, "knScriptaNieuw").PerformClick();
+            var maint = Scherm<FrmCRMIntakeMaint>(c);
+            Assert.Equal("CRM Intake\r\nNieuw", Tabs(c).SelectedTab.Name);
+            Wacht(() => maint.Controls["mcbCampagne"] != null && Veld<TextBox>(maint, "tbMedewerker").Text == "beheer", "nieuwe intake");
+            Veld<TextBox>(maint, "tbCustomer").Text = "501";
+            Veld<Button>(maint, "knZoekPatient").PerformClick();
+            Assert.Equal("701", Veld<TextBox>(maint, "tbPatientNummer").Text);
+            Mcb(maint, "mcbCRMTrajectSoort").SelectedValue = 11;
+            Mcb(maint, "mcbLocatie").SelectedValue = 1;
+            return maint;
+        }
+
+        /// Bewaar; every message box is answered OK. Waits until klaar holds or a box came.
+        static System.Collections.Generic.List<string> Bewaar(FrmCRMIntakeMaint maint, Func<bool> klaar)
+        {
+            bool melding = false;
+            return Database.Dialogen(() =>
+            {
+                Veld<Button>(maint, "knBewaar").PerformClick();
+                Wacht(() => melding || klaar(), "bewaren");
+            }, f => { melding = true; return DialogResult.OK; });
+        }
+
+        [Fact]
+        public void J11_NieuweIntakeMetAantekening_SchrijftPatientgegevens()
+        {
+            var c = Begin();
+            Database.Sql("INSERT INTO BS01Afspraken (AfspraakNummer, PatientNummer, AfspraakDatum) VALUES (1, 701, CURDATE()), (2, 701, CURDATE() + INTERVAL 1 DAY)");
+            var maint = NieuweIntake(c);
+            Assert.Equal("2500", Veld<TextBox>(maint, "tbOpbrengstGeschat").Text);
+            Veld<TextBox>(maint, "tbOpbrengstGeoffreerd").Text = "3000";
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 2;
+            Assert.Equal("1500", Veld<TextBox>(maint, "tbOpbrengstGerealiseerd").Text);
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 4;
+            Veld<TextBox>(maint, "tbAanteningAdd").Text = "Intake besproken";
+
+            var meldingen = Bewaar(maint, () => Database.Tabel("SELECT * FROM BS01PatientInteracties").Rows.Count == 1);
+            Assert.Empty(meldingen);
+            var intake = Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows.Cast<DataRow>().Single();
+            Assert.Equal(501, Convert.ToInt32(intake["CRMIntakeCustomer"]));
+            Assert.Equal(4, Convert.ToInt32(intake["CRMIntakeStatus"]));
+            Assert.StartsWith("Intake besproken (beheer", intake["CRMIntakeAantekening"].ToString());
+            var interactie = Database.Tabel("SELECT * FROM BS01PatientInteracties").Rows[0];
+            Assert.Equal(intake["CRMIntakeNummer"], interactie["InteractieDocument"]);
+            Assert.Equal(701, Convert.ToInt32(interactie["PatientNummer"]));
+            var behandeling = Database.Tabel("SELECT * FROM BS01Behandelingen").Rows.Cast<DataRow>().Single();
+            Assert.Equal(Convert.ToInt32(intake["CRMIntakeDBCNummer"]), Convert.ToInt32(behandeling["DBCNummer"]));
+            Assert.Single(Database.Tabel("SELECT * FROM BS01PatientDBC WHERE PatientNummer = 701").Rows);
+            Assert.Equal("1,0", string.Join(",", Database.Tabel("SELECT AfspraakBehandeld FROM BS01Afspraken ORDER BY AfspraakNummer").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0]))));
+        }
+
+        [Fact]
+        public void J11_StatusMetVervolgdatum_WeigertBewarenZonderDatum()
+        {
+            var c = Begin();
+            var maint = NieuweIntake(c);
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 2;
+            var meldingen = Bewaar(maint, () => false);
+            Assert.Contains(meldingen, m => m.Contains("Vervolgdatum is bij deze status verplicht"));
+            Assert.Empty(Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows);
+        }
+
+        [Fact]
+        public void J11_Doorverwijzing_MaaktTweedeIntake()
+        {
+            var c = Begin();
+            var maint = NieuweIntake(c);
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 3;
+            Mcb(maint, "mcbCRMDoorverwezen").SelectedValue = 12;
+            var meldingen = Bewaar(maint, () => Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows.Count == 2 && !maint.Visible);
+            Assert.Empty(meldingen);
+            var intakes = Database.Tabel("SELECT * FROM BS01CRMIntakes ORDER BY CRMIntakeNummer").Rows;
+            // the referral intake is made first and the processed intake points to it
+            Assert.Equal(intakes[0]["CRMIntakeNummer"].ToString(), intakes[1]["CRMIntakeDoorverwezenNaar"].ToString());
+            Assert.Equal("beheer", intakes[0]["CRMIntakeDoorverwezenDoor"]);
+            Assert.Equal(501, Convert.ToInt32(intakes[0]["CRMIntakeCustomer"]));
+        }
+
+        [Fact]
+        public void J11_BeterSys_MaaktPatientEnOpentDossier()
+        {
+            var c = Begin();
+            Intake(1, 502, 11, 1);
+            var lijst = Lijst(c);
+            var nieuw = Veld<DataGridView>(lijst, "dgvSelect");
+            Roep(lijst, "dgvSelect_CellClick", nieuw, new DataGridViewCellEventArgs(nieuw.Columns["knBewerk"].Index, 0));
+            var maint = Scherm<FrmCRMIntakeMaint>(c);
+            Wacht(() => Veld<TextBox>(maint, "tbPatientNummer").Text == "0", "intake zonder patient");
+            Veld<Button>(maint, "knBeterSys").PerformClick();
+            Wacht(() => Tabs(c).SelectedTab.Name.Contains("Patient"), "patientdossier");
+            int patient = Convert.ToInt32(Database.Tabel("SELECT CustomerBeterSys FROM BS01CRMCustomers WHERE CustomerNumber = 502").Rows[0][0]);
+            Assert.Single(Database.Tabel("SELECT * FROM BS01Patient WHERE PatientNummer = @p AND PatientAchternaam = 'Pietersen'", ("@p", patient)).Rows);
+            Assert.Equal(patient + " Patient\r\nPietersen", Tabs(c).SelectedTab.Name);
+        }
+    }
+}
