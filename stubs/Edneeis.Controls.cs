@@ -51,6 +51,20 @@ namespace Edneeis.Controls
         }
         protected override bool AllowSelection { get { return !leegMaken && base.AllowSelection; } }
 
+        // Callers set the value with the text of a field ("11" for a number column). On .NET the bound list converts it to
+        // the column's type before searching (text that is no number throws); Mono compares with Equals and finds nothing.
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                DataTable dt = DataSource as DataTable;
+                if (value != null && dt != null && dt.Columns.Contains(ValueMember) && value.GetType() != dt.Columns[ValueMember].DataType)
+                    value = Convert.ChangeType(value, dt.Columns[ValueMember].DataType);
+                base.SelectedValue = value;
+            }
+        }
+
         /// <summary>Value of the selected row in column kolomNaam, "" when nothing is selected.</summary>
         public string GetSelectedColumn(string kolomNaam)
         {
