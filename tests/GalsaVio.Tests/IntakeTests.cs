@@ -109,12 +109,43 @@ namespace GalsaVio.Tests
             Veld<TextBox>(lijst, "tbFormulierNaam").Text = "Pie";
             Wacht(() => Nummers(nieuw).SequenceEqual(new[] { 2 }), "zoeken");
 
+            // Down and Lock keep the height of the upper grid for this user and computer
+            Veld<Button>(lijst, "knDown").PerformClick();
+            Veld<Button>(lijst, "knLock").PerformClick();
+            Wacht(() => Database.Tabel("SELECT * FROM BS01ComputerInstellingen WHERE ComputerInstelling = 100 AND Gebruiker = 'beheer'").Rows.Count == 1, "lock");
+            Assert.Equal(bewerkt.Height, Convert.ToInt32(Database.Tabel("SELECT nWaarde FROM BS01ComputerInstellingen").Rows[0][0]));
+
             // a row click opens the intake on tab "Intake"
             Roep(lijst, "dgvSelect_CellClick", nieuw, new DataGridViewCellEventArgs(nieuw.Columns["CustomerLastName"].Index, 0));
             var maint = Scherm<FrmCRMIntakeMaint>(c);
             Assert.Equal("Intake", Tabs(c).SelectedTab.Name);
             Wacht(() => Veld<TextBox>(maint, "tbCustomer").Text == "502", "intake 2 geladen");
             Assert.Equal("11", Mcb(maint, "mcbCRMTrajectSoort").SelectedValue.ToString());
+            // Edit (right CRMINTAANT) rewrites the stored note
+            var edit = Veld<Button>(maint, "knEdit");
+            edit.PerformClick();
+            Veld<TextBox>(maint, "tbAantekening").Text = "Gecorrigeerd";
+            edit.PerformClick();
+            Wacht(() => Database.Tabel("SELECT * FROM BS01CRMIntakes WHERE CRMIntakeAantekening = 'Gecorrigeerd'").Rows.Count == 1, "edit");
+        }
+
+        [Fact]
+        public void J10_RijOpties_CRMDossierEnDelete()
+        {
+            var c = Begin();
+            Intake(1, 501, 11, 1); Intake(2, 502, 11, 1);
+            var lijst = Lijst(c);
+            var nieuw = Veld<DataGridView>(lijst, "dgvSelect");
+            var klik = new DataGridViewCellEventArgs(nieuw.Columns["knOpties"].Index, 1);
+            Roep(lijst, "dgvSelect_CellClick", nieuw, klik);
+            Roep(lijst, "CRMDossier", null, EventArgs.Empty);
+            Assert.Equal("502 CRM\r\nPietersen", Tabs(c).SelectedTab.Name);
+            Assert.Equal(502, Scherm<FrmCRMCustomerStam>(c).pubCustomer);
+            Tabs(c).SelectedTab = Tabs(c).TabPages["Intake"];
+            Roep(lijst, "dgvSelect_CellClick", nieuw, klik);
+            Roep(lijst, "DeleteIntake", null, EventArgs.Empty);
+            Wacht(() => Nummers(nieuw).SequenceEqual(new[] { 1 }), "delete");
+            Assert.Single(Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows);
         }
 
         [Fact]
@@ -173,17 +204,19 @@ namespace GalsaVio.Tests
             // every active user gets a row per active treatment type, hidden at first
             Assert.Equal(4, Database.Tabel("SELECT * FROM BS01CRMIntakeGebruikerTrajectSoort WHERE ToonTrajectSoortGebruiker = 0").Rows.Count);
 
-            ((MultiColumnComboBox)scherm.Controls["mcbGebruikers"]).SelectedValue = "beheer";
+            ((MultiColumnComboBox)scherm.Controls["mcbGebruikers"]).SelectedValue = "medewerker";
             var dgv = Veld<DataGridView>(scherm, "dgvSelect");
-            Wacht(() => dgv.Rows.Count == 2, "soorten van beheer");
+            Wacht(() => dgv.Rows.Count == 2, "soorten van medewerker");
             int rij = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CRMTrajectSoort"].Value.ToString() == "12").Index;
             Roep(scherm, "dgvSelect_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["KnToon"].Index, rij));
             Wacht(() => Database.Tabel("SELECT * FROM BS01CRMIntakeGebruikerTrajectSoort WHERE ToonTrajectSoortGebruiker = 1").Rows.Count == 1, "toon");
 
+            // the manager looks at the intakes of medewerker: treatment 12 only
             var lijst = Lijst(c);
-            Assert.Equal(new[] { 2 }, Nummers(Veld<DataGridView>(lijst, "dgvSelect")));
+            Assert.Empty(Nummers(Veld<DataGridView>(lijst, "dgvSelect")));
+            Mcb(lijst, "mcbGebruiker").SelectedValue = "medewerker";
+            Wacht(() => Nummers(Veld<DataGridView>(lijst, "dgvSelect")).SequenceEqual(new[] { 2 }), "mijn intakes van medewerker");
         }
-
         static MultiColumnComboBox Mcb(Control f, string naam) => (MultiColumnComboBox)f.Controls[naam];
 
         /// Nieuw in the intake list, then the customer search for 501 and treatment 11 on the new intake.
