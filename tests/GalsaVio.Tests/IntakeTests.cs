@@ -11,33 +11,44 @@ using Xunit;
 namespace GalsaVio.Tests
 {
     /// Intakes (issue 6): the work list (J10), registering/processing an intake (J11), intake users per type (J12).
-    public class IntakeTests
+    public class IntakeTests : IDisposable
     {
+        FrmBSContainer hoofdvenster;
+
         /// The main window with the program started as "beheer" and the intake master data in place:
-        /// customers 501 (patient 701) and 502, treatments 11 and 12, statuses 2 (follow-up date), 3 (referral), 4 (done),
-        /// practitioner "beheer", and "beheer" sees treatment 11 only.
-        static FrmBSContainer Begin()
+        /// customers 661 (patient 761) and 662, treatments 61 and 62, statuses 62 (follow-up date), 63 (referral), 64 (done),
+        /// practitioner "beheer", and "beheer" sees treatment 61 only.
+        FrmBSContainer Begin()
         {
             Database.Klaar();
-            foreach (string t in new[] { "CRMIntakes", "CRMCustomers", "CRMTrajectSoort", "CRMIntakeGebruikerTrajectSoort", "Artsen", "Afspraken",
-                                         "PatientInteracties", "Behandelingen", "PatientDBC", "CRMExports", "ComputerInstellingen" })
-                Database.Sql("DELETE FROM BS01" + t);
-            Database.Sql("DELETE FROM BS01CRMIntakeStatussen WHERE CRMIntakeStatusNummer > 1");
+            Opruimen();
             Database.Sql("INSERT INTO BS01CRMCustomers (CustomerNumber, CustomerLastName, CustomerInitials, CustomerSex, CustomerBeterSys) VALUES " +
-                         "(501, 'Jansen', 'J.', 'v', 701), (502, 'Pietersen', 'P.', 'm', 0)");
+                         "(661, 'Jansen', 'J.', 'v', 761), (662, 'Pietersen', 'P.', 'm', 0)");
             Database.Sql("INSERT INTO BS01CRMTrajectSoort (CRMTrajectSoort, TrajectOmschrijving, CRMKliniek, SpecialismeCode, TrajectOpbrengst, CRMTrajectActief) VALUES " +
-                         "(11, 'Ooglidcorrectie', 'nhc', '0310', 2500, 1), (12, 'Liposuctie', 'NHC', '0310', 4000, 1)");
+                         "(61, 'Ooglidcorrectie', 'nhc', '0310', 2500, 1), (62, 'Liposuctie', 'NHC', '0310', 4000, 1)");
             Database.Sql("INSERT INTO BS01CRMIntakeStatussen (CRMIntakeStatusNummer, CRMIntakeStatusOmschrijving, CRMIntakeStatusAfgerond, " +
                          "CRMIntakeDatumVervolgVerplicht, CRMDoorverwijzen, CRMIntakeStatusPercentage) VALUES " +
-                         "(2, 'Bedenktijd', 0, 1, 0, 50), (3, 'Doorverwezen', 1, 0, 1, 0), (4, 'Behandeld', 1, 0, 0, 100)");
+                         "(62, 'Bedenktijd', 0, 1, 0, 50), (63, 'Doorverwezen', 1, 0, 1, 0), (64, 'Behandeld', 1, 0, 0, 100)");
             Database.Sql("INSERT INTO BS01Artsen (ArtsNummer, Inlognaam) VALUES (1, 'beheer')");
             Database.Sql("INSERT INTO BS01CRMIntakeGebruikerTrajectSoort (GebruikerTrajectSoortNummer, Gebruiker, CRMTrajectSoort, ToonTrajectSoortGebruiker) VALUES " +
-                         "(1, 'beheer', 11, 1), (2, 'beheer', 12, 0)");
-            Program.Start();
-            Program.dtCustomers = new DataTable();
-            var c = (FrmBSContainer)Application.OpenForms["FrmBSContainer"];
-            if (c == null) { c = new FrmBSContainer(); c.Show(); }
-            return c;
+                         "(1, 'beheer', 61, 1), (2, 'beheer', 62, 0)");
+            // a main window left open by another test would get the tabs (the code finds it by name)
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "FrmBSContainer").ToList()) f.Close();
+            return hoofdvenster = StartTests.OpenHoofdvenster();
+        }
+
+        static void Opruimen()
+        {
+            foreach (string t in new[] { "CRMIntakes", "CRMCustomers", "CRMTrajectSoort", "CRMIntakeGebruikerTrajectSoort", "Artsen", "Afspraken", "Patient", "PatientAdres",
+                                         "PatientInteracties", "Behandelingen", "PatientDBC", "ZorgActiviteiten", "CRMExports", "ComputerInstellingen" })
+                Database.Sql("DELETE FROM BS01" + t);
+            Database.Sql("DELETE FROM BS01CRMIntakeStatussen WHERE CRMIntakeStatusNummer IN (62, 63, 64)");
+        }
+
+        public void Dispose()
+        {
+            hoofdvenster?.Close();
+            Opruimen();
         }
 
         static void Intake(int nummer, int klant, int soort, int status)
@@ -96,11 +107,11 @@ namespace GalsaVio.Tests
         public void J10_IntakeLijst_MijnIntakesEnZoeken()
         {
             var c = Begin();
-            Intake(1, 501, 11, 1); Intake(2, 502, 11, 1); Intake(3, 501, 12, 1); Intake(4, 502, 11, 4);
+            Intake(1, 661, 61, 1); Intake(2, 662, 61, 1); Intake(3, 661, 62, 1); Intake(4, 662, 61, 64);
             var lijst = Lijst(c);
             var nieuw = Veld<DataGridView>(lijst, "dgvSelect");
             var bewerkt = Veld<DataGridView>(lijst, "dgvSelect2");
-            // my treatment type (11) only: new intakes 1 and 2, handled intake 4
+            // my treatment type (61) only: new intakes 1 and 2, handled intake 4
             Assert.Equal(new[] { 1, 2 }, Nummers(nieuw));
             Assert.Equal(new[] { 4 }, Nummers(bewerkt));
             Assert.Equal("2", Veld<TextBox>(lijst, "tbAantalIntakeNieuw").Text);
@@ -119,8 +130,8 @@ namespace GalsaVio.Tests
             Roep(lijst, "dgvSelect_CellClick", nieuw, new DataGridViewCellEventArgs(nieuw.Columns["CustomerLastName"].Index, 0));
             var maint = Scherm<FrmCRMIntakeMaint>(c);
             Assert.Equal("Intake", Tabs(c).SelectedTab.Name);
-            Wacht(() => Veld<TextBox>(maint, "tbCustomer").Text == "502", "intake 2 geladen");
-            Assert.Equal("11", Mcb(maint, "mcbCRMTrajectSoort").SelectedValue.ToString());
+            Wacht(() => Veld<TextBox>(maint, "tbCustomer").Text == "662", "intake 2 geladen");
+            Assert.Equal("61", Mcb(maint, "mcbCRMTrajectSoort").SelectedValue.ToString());
             // Edit (right CRMINTAANT) rewrites the stored note
             var edit = Veld<Button>(maint, "knEdit");
             edit.PerformClick();
@@ -133,14 +144,14 @@ namespace GalsaVio.Tests
         public void J10_RijOpties_CRMDossierEnDelete()
         {
             var c = Begin();
-            Intake(1, 501, 11, 1); Intake(2, 502, 11, 1);
+            Intake(1, 661, 61, 1); Intake(2, 662, 61, 1);
             var lijst = Lijst(c);
             var nieuw = Veld<DataGridView>(lijst, "dgvSelect");
             var klik = new DataGridViewCellEventArgs(nieuw.Columns["knOpties"].Index, 1);
             Roep(lijst, "dgvSelect_CellClick", nieuw, klik);
             Roep(lijst, "CRMDossier", null, EventArgs.Empty);
-            Assert.Equal("502 CRM\r\nPietersen", Tabs(c).SelectedTab.Name);
-            Assert.Equal(502, Scherm<FrmCRMCustomerStam>(c).pubCustomer);
+            Assert.Equal("662 CRM\r\nPietersen", Tabs(c).SelectedTab.Name);
+            Assert.Equal(662, Scherm<FrmCRMCustomerStam>(c).pubCustomer);
             Tabs(c).SelectedTab = Tabs(c).TabPages["Intake"];
             Roep(lijst, "dgvSelect_CellClick", nieuw, klik);
             Roep(lijst, "DeleteIntake", null, EventArgs.Empty);
@@ -152,7 +163,7 @@ namespace GalsaVio.Tests
         public void J10_Afhandelen_HaaltIntakeUitNieuweIntakes()
         {
             var c = Begin();
-            Intake(1, 501, 11, 1); Intake(2, 502, 11, 1);
+            Intake(1, 661, 61, 1); Intake(2, 662, 61, 1);
             var lijst = Lijst(c);
             var nieuw = Veld<DataGridView>(lijst, "dgvSelect");
             nieuw.ClearSelection();
@@ -166,7 +177,7 @@ namespace GalsaVio.Tests
         public void J10_ExportNieuw_SchrijftWerkmapEnLogregel()
         {
             var c = Begin();
-            Intake(1, 501, 11, 1); Intake(2, 502, 11, 1);
+            Intake(1, 661, 61, 1); Intake(2, 662, 61, 1);
             var lijst = Lijst(c);
             var dt = (DataTable)Veld<DataGridView>(lijst, "dgvSelect").DataSource;
             string map = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Leads", "DownloadCRM");
@@ -197,7 +208,7 @@ namespace GalsaVio.Tests
         {
             var c = Begin();
             Database.Sql("DELETE FROM BS01CRMIntakeGebruikerTrajectSoort");
-            Intake(1, 501, 11, 1); Intake(2, 502, 12, 1);
+            Intake(1, 661, 61, 1); Intake(2, 662, 62, 1);
             Menu(c, "CRM", "CRM stam", "Intake gebruikers/trajectsoort");
             var scherm = Scherm<FrmCRMIntakeTrajectGebruiker>(c);
             Wacht(() => scherm.Controls["mcbGebruikers"] != null, "gebruikers");
@@ -207,11 +218,11 @@ namespace GalsaVio.Tests
             ((MultiColumnComboBox)scherm.Controls["mcbGebruikers"]).SelectedValue = "medewerker";
             var dgv = Veld<DataGridView>(scherm, "dgvSelect");
             Wacht(() => dgv.Rows.Count == 2, "soorten van medewerker");
-            int rij = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CRMTrajectSoort"].Value.ToString() == "12").Index;
+            int rij = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CRMTrajectSoort"].Value.ToString() == "62").Index;
             Roep(scherm, "dgvSelect_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["KnToon"].Index, rij));
             Wacht(() => Database.Tabel("SELECT * FROM BS01CRMIntakeGebruikerTrajectSoort WHERE ToonTrajectSoortGebruiker = 1").Rows.Count == 1, "toon");
 
-            // the manager looks at the intakes of medewerker: treatment 12 only
+            // the manager looks at the intakes of medewerker: treatment 62 only
             var lijst = Lijst(c);
             Assert.Empty(Nummers(Veld<DataGridView>(lijst, "dgvSelect")));
             Mcb(lijst, "mcbGebruiker").SelectedValue = "medewerker";
@@ -219,7 +230,7 @@ namespace GalsaVio.Tests
         }
         static MultiColumnComboBox Mcb(Control f, string naam) => (MultiColumnComboBox)f.Controls[naam];
 
-        /// Nieuw in the intake list, then the customer search for 501 and treatment 11 on the new intake.
+        /// Nieuw in the intake list, then the customer search for 661 and treatment 61 on the new intake.
         static FrmCRMIntakeMaint NieuweIntake(Form c)
         {
             var lijst = Lijst(c);
@@ -227,10 +238,10 @@ namespace GalsaVio.Tests
             var maint = Scherm<FrmCRMIntakeMaint>(c);
             Assert.Equal("CRM Intake\r\nNieuw", Tabs(c).SelectedTab.Name);
             Wacht(() => maint.Controls["mcbCampagne"] != null && Veld<TextBox>(maint, "tbMedewerker").Text == "beheer", "nieuwe intake");
-            Veld<TextBox>(maint, "tbCustomer").Text = "501";
+            Veld<TextBox>(maint, "tbCustomer").Text = "661";
             Veld<Button>(maint, "knZoekPatient").PerformClick();
-            Assert.Equal("701", Veld<TextBox>(maint, "tbPatientNummer").Text);
-            Mcb(maint, "mcbCRMTrajectSoort").SelectedValue = 11;
+            Assert.Equal("761", Veld<TextBox>(maint, "tbPatientNummer").Text);
+            Mcb(maint, "mcbCRMTrajectSoort").SelectedValue = 61;
             Mcb(maint, "mcbLocatie").SelectedValue = 1;
             return maint;
         }
@@ -250,27 +261,27 @@ namespace GalsaVio.Tests
         public void J11_NieuweIntakeMetAantekening_SchrijftPatientgegevens()
         {
             var c = Begin();
-            Database.Sql("INSERT INTO BS01Afspraken (AfspraakNummer, PatientNummer, AfspraakDatum) VALUES (1, 701, CURDATE()), (2, 701, CURDATE() + INTERVAL 1 DAY)");
+            Database.Sql("INSERT INTO BS01Afspraken (AfspraakNummer, PatientNummer, AfspraakDatum) VALUES (1, 761, CURDATE()), (2, 761, CURDATE() + INTERVAL 1 DAY)");
             var maint = NieuweIntake(c);
             Assert.Equal("2500", Veld<TextBox>(maint, "tbOpbrengstGeschat").Text);
             Veld<TextBox>(maint, "tbOpbrengstGeoffreerd").Text = "3000";
-            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 2;
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 62;
             Assert.Equal("1500", Veld<TextBox>(maint, "tbOpbrengstGerealiseerd").Text);
-            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 4;
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 64;
             Veld<TextBox>(maint, "tbAanteningAdd").Text = "Intake besproken";
 
             var meldingen = Bewaar(maint, () => Database.Tabel("SELECT * FROM BS01PatientInteracties").Rows.Count == 1);
             Assert.Empty(meldingen);
             var intake = Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows.Cast<DataRow>().Single();
-            Assert.Equal(501, Convert.ToInt32(intake["CRMIntakeCustomer"]));
-            Assert.Equal(4, Convert.ToInt32(intake["CRMIntakeStatus"]));
+            Assert.Equal(661, Convert.ToInt32(intake["CRMIntakeCustomer"]));
+            Assert.Equal(64, Convert.ToInt32(intake["CRMIntakeStatus"]));
             Assert.StartsWith("Intake besproken (beheer", intake["CRMIntakeAantekening"].ToString());
             var interactie = Database.Tabel("SELECT * FROM BS01PatientInteracties").Rows[0];
             Assert.Equal(intake["CRMIntakeNummer"], interactie["InteractieDocument"]);
-            Assert.Equal(701, Convert.ToInt32(interactie["PatientNummer"]));
+            Assert.Equal(761, Convert.ToInt32(interactie["PatientNummer"]));
             var behandeling = Database.Tabel("SELECT * FROM BS01Behandelingen").Rows.Cast<DataRow>().Single();
             Assert.Equal(Convert.ToInt32(intake["CRMIntakeDBCNummer"]), Convert.ToInt32(behandeling["DBCNummer"]));
-            Assert.Single(Database.Tabel("SELECT * FROM BS01PatientDBC WHERE PatientNummer = 701").Rows);
+            Assert.Single(Database.Tabel("SELECT * FROM BS01PatientDBC WHERE PatientNummer = 761").Rows);
             Assert.Equal("1,0", string.Join(",", Database.Tabel("SELECT AfspraakBehandeld FROM BS01Afspraken ORDER BY AfspraakNummer").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0]))));
         }
 
@@ -279,7 +290,7 @@ namespace GalsaVio.Tests
         {
             var c = Begin();
             var maint = NieuweIntake(c);
-            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 2;
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 62;
             var meldingen = Bewaar(maint, () => false);
             Assert.Contains(meldingen, m => m.Contains("Vervolgdatum is bij deze status verplicht"));
             Assert.Empty(Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows);
@@ -290,22 +301,22 @@ namespace GalsaVio.Tests
         {
             var c = Begin();
             var maint = NieuweIntake(c);
-            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 3;
-            Mcb(maint, "mcbCRMDoorverwezen").SelectedValue = 12;
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 63;
+            Mcb(maint, "mcbCRMDoorverwezen").SelectedValue = 62;
             var meldingen = Bewaar(maint, () => Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows.Count == 2 && !maint.Visible);
             Assert.Empty(meldingen);
             var intakes = Database.Tabel("SELECT * FROM BS01CRMIntakes ORDER BY CRMIntakeNummer").Rows;
             // the referral intake is made first and the processed intake points to it
             Assert.Equal(intakes[0]["CRMIntakeNummer"].ToString(), intakes[1]["CRMIntakeDoorverwezenNaar"].ToString());
             Assert.Equal("beheer", intakes[0]["CRMIntakeDoorverwezenDoor"]);
-            Assert.Equal(501, Convert.ToInt32(intakes[0]["CRMIntakeCustomer"]));
+            Assert.Equal(661, Convert.ToInt32(intakes[0]["CRMIntakeCustomer"]));
         }
 
         [Fact]
         public void J11_BeterSys_MaaktPatientEnOpentDossier()
         {
             var c = Begin();
-            Intake(1, 502, 11, 1);
+            Intake(1, 662, 61, 1);
             var lijst = Lijst(c);
             var nieuw = Veld<DataGridView>(lijst, "dgvSelect");
             Roep(lijst, "dgvSelect_CellClick", nieuw, new DataGridViewCellEventArgs(nieuw.Columns["knBewerk"].Index, 0));
@@ -313,7 +324,7 @@ namespace GalsaVio.Tests
             Wacht(() => Veld<TextBox>(maint, "tbPatientNummer").Text == "0", "intake zonder patient");
             Veld<Button>(maint, "knBeterSys").PerformClick();
             Wacht(() => Tabs(c).SelectedTab.Name.Contains("Patient"), "patientdossier");
-            int patient = Convert.ToInt32(Database.Tabel("SELECT CustomerBeterSys FROM BS01CRMCustomers WHERE CustomerNumber = 502").Rows[0][0]);
+            int patient = Convert.ToInt32(Database.Tabel("SELECT CustomerBeterSys FROM BS01CRMCustomers WHERE CustomerNumber = 662").Rows[0][0]);
             Assert.Single(Database.Tabel("SELECT * FROM BS01Patient WHERE PatientNummer = @p AND PatientAchternaam = 'Pietersen'", ("@p", patient)).Rows);
             Assert.Equal(patient + " Patient\r\nPietersen", Tabs(c).SelectedTab.Name);
         }
