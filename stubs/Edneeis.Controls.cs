@@ -51,16 +51,18 @@ namespace Edneeis.Controls
         }
         protected override bool AllowSelection { get { return !leegMaken && base.AllowSelection; } }
 
-        // Callers set the value with the text of a field ("11" for a number column). On .NET the bound list converts it to
-        // the column's type before searching (text that is no number throws); Mono compares with Equals and finds nothing.
+        /// <summary>
+        /// Callers set the value as text (e.g. from the bound text box, "3") while the value column is a number:
+        /// the value is converted to the type of the ValueMember column first.
+        /// </summary>
         public new object SelectedValue
         {
             get { return base.SelectedValue; }
             set
             {
                 DataTable dt = DataSource as DataTable;
-                if (value != null && dt != null && dt.Columns.Contains(ValueMember) && value.GetType() != dt.Columns[ValueMember].DataType)
-                    value = Convert.ChangeType(value, dt.Columns[ValueMember].DataType);
+                if (value is string && dt != null && dt.Columns.Contains(ValueMember) && dt.Columns[ValueMember].DataType != typeof(string))
+                    try { value = Convert.ChangeType(value, dt.Columns[ValueMember].DataType); } catch (FormatException) { }
                 base.SelectedValue = value;
             }
         }
