@@ -67,7 +67,7 @@ namespace ScriptaUtil
             ["FrmCRMCreateBehandeling"] = Def("CRMTraject", TrajectAanmaak),
             ["FrmCRMCustomerTraject"] = Def("CRMTraject", TrajectAanmaak),
             ["FrmCRMCustomerMailCreate"] = Def("CRMEMailCustomer"),
-            ["FrmCRMIntakeMaint"] = Def("CRMIntakes"),
+            ["FrmCRMIntakeMaint"] = Def("CRMIntakes", "tbIntakeType=CRMTrajectSoort"),   // het veld van de keuze Behandeling
             ["FrmCRMCustomerStam"] = Def("CRMCustomers"),
             ["FrmCRMCustomerMerge1"] = new Definitie("CRMCustomers", new[] { "tb1" }, new string[0]),
             ["FrmCRMCustomerMerge2"] = new Definitie("CRMCustomers", new[] { "tb2" }, new string[0]),

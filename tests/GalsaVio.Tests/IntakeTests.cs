@@ -275,6 +275,7 @@ namespace GalsaVio.Tests
             var intake = Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows.Cast<DataRow>().Single();
             Assert.Equal(661, Convert.ToInt32(intake["CRMIntakeCustomer"]));
             Assert.Equal(64, Convert.ToInt32(intake["CRMIntakeStatus"]));
+            Assert.Equal(61, Convert.ToInt32(intake["CRMTrajectSoort"]));
             Assert.StartsWith("Intake besproken (beheer", intake["CRMIntakeAantekening"].ToString());
             var interactie = Database.Tabel("SELECT * FROM BS01PatientInteracties").Rows[0];
             Assert.Equal(intake["CRMIntakeNummer"], interactie["InteractieDocument"]);
