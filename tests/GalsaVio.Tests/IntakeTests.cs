@@ -213,7 +213,8 @@ namespace GalsaVio.Tests
             var scherm = Scherm<FrmCRMIntakeTrajectGebruiker>(c);
             Wacht(() => scherm.Controls["mcbGebruikers"] != null, "gebruikers");
             // every active user gets a row per active treatment type, hidden at first
-            Assert.Equal(4, Database.Tabel("SELECT * FROM BS01CRMIntakeGebruikerTrajectSoort WHERE ToonTrajectSoortGebruiker = 0").Rows.Count);
+            int gebruikers = Database.Tabel("SELECT * FROM BSccGebruikers WHERE Actief = 1 AND Vestiging = 1").Rows.Count;
+            Assert.Equal(2 * gebruikers, Database.Tabel("SELECT * FROM BS01CRMIntakeGebruikerTrajectSoort WHERE ToonTrajectSoortGebruiker = 0").Rows.Count);
 
             ((MultiColumnComboBox)scherm.Controls["mcbGebruikers"]).SelectedValue = "medewerker";
             var dgv = Veld<DataGridView>(scherm, "dgvSelect");
