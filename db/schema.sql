@@ -373,6 +373,7 @@ CREATE TABLE IF NOT EXISTS BS01Patient (
   PatientCodeNaamGebruik int,
   PatientGeboorteDatum date,
   PatientDatumInvoer date,
+  PatientBSN varchar(9), -- burgerservicenummer; needed for insured care (Patient.pubPatientGegevensCompleet)
   PRIMARY KEY (PatientNummer)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

@@ -107,11 +107,42 @@ namespace BeterSysUtil
 
         public static Task<bool> SaveStamgegevens2014(Form formulier) { throw new NotImplementedException(); }
 
-        public static string ZoekFormulierInPatientDossier() { throw new NotImplementedException(); }
+        #region Patientdossier
 
-        public static Task<string> MaakPatientTab(int patientNummer) { throw new NotImplementedException(); }
+        /// <summary>
+        /// De naam van het BeterSys-formulier dat het dossier van een patient toont.
+        /// </summary>
+        public static string ZoekFormulierInPatientDossier()
+        {
+            return "FrmBSPatientDossier";
+        }
 
-        public static void OpenPatientDossier(int patientNummer) { throw new NotImplementedException(); }
+        /// <summary>
+        /// De naam van het tabblad van een patient: "{nummer} Patient\r\n{achternaam}".
+        /// </summary>
+        public static async Task<string> MaakPatientTab(int patientNummer)
+        {
+            return await Task.Run(() => PatientTabNaam(patientNummer));
+        }
+
+        private static string PatientTabNaam(int patientNummer)
+        {
+            DataTable dtPatient = ScriptaMySql.dtParameters("Select PatientAchternaam from BS" + ScriptaMySql.VestigingString + "Patient where PatientNummer = @patient",
+                new System.Collections.Generic.Dictionary<string, object> { { "@patient", patientNummer } });
+            return patientNummer.ToString() + " Patient\r\n" + (dtPatient.Rows.Count == 0 ? "Onbekend" : dtPatient.Rows[0]["PatientAchternaam"].ToString());
+        }
+
+        /// <summary>
+        /// Opent het dossier van de patient op zijn eigen tabblad (menu "msPatient").
+        /// </summary>
+        public static void OpenPatientDossier(int patientNummer)
+        {
+            var FormPatient = FomulierInstantieer(ZoekFormulierInPatientDossier()) as FrmBeterSys;
+            FormPatient.pubPatientNummer = patientNummer;
+            FormulierOpTabblad(FormPatient, PatientTabNaam(patientNummer), "msPatient");
+        }
+
+        #endregion
 
         public static void MessageBoxScripta(string tekst, string titel) { throw new NotImplementedException(); }
 
