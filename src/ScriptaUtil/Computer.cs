@@ -22,7 +22,8 @@ namespace ScriptaUtil
         {
             try
             {
-                Directory.CreateDirectory(map);
+                // volledig pad: onder Mono met MONO_IOMAP=all maakt alleen dat de submappen aan waar FileStream het pad heen legt
+                Directory.CreateDirectory(Path.GetFullPath(map));
                 return true;
             }
             catch (Exception)

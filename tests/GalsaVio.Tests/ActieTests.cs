@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using static GalsaVio.Tests.Database;
+
+namespace GalsaVio.Tests
+{
+    /// Issue 5: actions and their outcomes (J6 phone, J7 action and ActieOpvolgen, J8 mail).
+    public class ActieTests
+    {
+        static readonly Lazy<bool> gegevens = new Lazy<bool>(() =>
+        {
+            Klaar();
+            // result types 501-505: intake, close (unsuccessful, status 7), call back, appointment, mail
+            Sql(@"INSERT INTO BS01CRMResultTypes (ResultTypeNumber, ResultTypeDescription, ResultTypeActief, ResultCloseTraject, ResultTypeEmail,
+                  ResultTypeTerugbellen, ResultTypeSuccess, ResultCreateIntake, ResultCreateAfspraak, ResultTrajectStatus) VALUES
+                  (501,'Intake',1,0,0,0,1,1,0,NULL), (502,'Afgesloten',1,1,0,0,0,0,0,7), (503,'Terugbellen',1,0,0,1,1,0,0,NULL),
+                  (504,'Afspraak',1,0,0,0,1,0,1,NULL), (505,'Mailen',1,0,1,0,1,0,0,NULL)");
+            Sql("INSERT INTO BS01CRMTrajectSoort (CRMTrajectSoort, TrajectSoortCode, TrajectOmschrijving, CRMTrajectStatus, TrajectOpbrengst, CRMTrajectActief) VALUES (1,'OOG','Ooglidcorrectie',1,1500,1)");
+            Sql("INSERT INTO BS01CRMCampaigns (CampaignNumber, CampaignDescription, CampaignActive) VALUES (1,'Website',1)");
+            return true;
+        });
+
+        public ActieTests()
+        {
+            _ = gegevens.Value;
+            Assert.True(Program.Start());
+            // ActieOpvolgen keeps the result types it read first: start each test from the table
+            typeof(clCRMUtil).GetField("dtResultTypes", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DataTable());
+        }
+
+        static void Klant(int nr, string naam, string email = "", int patient = 0, string geboren = "1975-03-02")
+        {
+            Sql(@"INSERT INTO BS01CRMCustomers (CustomerNumber, CustomerLastName, CustomerFirstName, CustomerInitials, CustomerSex, CustomerBirthDate,
+                  CustomerStraat, CustomerHuisnummer, CustomerPostCode, CustomerPlaats, CustomerEmail, CustomerBeterSys)
+                  VALUES (@nr, @naam, 'Anna', 'A.', 'v', @geboren, 'Dorpsstraat', '12', '1234AB', 'Utrecht', @email, @patient)",
+                ("@nr", nr), ("@naam", naam), ("@geboren", geboren), ("@email", email), ("@patient", patient));
+            Sql("INSERT INTO BS01CRMCustomerPhoneNumbers (CustomerPhoneNumber, CustomerNumber, PhoneNumber, PhoneDescription) VALUES (@nr, @nr, '030-1234567', 'thuis')", ("@nr", nr));
+        }
+
+        static void Traject(int nr, int klant, int contact)
+        {
+            Sql(@"INSERT INTO BS01CRMTraject (CRMTraject, RelatieNummer, CRMTrajectSoort, CRMTrajectStatus, CRMTrajectLopend, TrajectCampagne, Omschrijving, TrajectOpbrengst)
+                  VALUES (@nr, @klant, 1, 1, 1, 1, 'Ooglid bellen', 1500)", ("@nr", nr), ("@klant", klant));
+            Sql(@"INSERT INTO BS01CRMContacts (ContactNumber, CustomerNumber, CRMTrajectNummer, CampaignNumber, ContactType, Gebruiker, GebruikerFollowUp, ContactName, ContactDate, ContactFollowUp)
+                  VALUES (@c, @klant, @nr, 1, 1, 'beheer', 'beheer', 'Ooglid bellen', NOW(), CURDATE())", ("@c", contact), ("@klant", klant), ("@nr", nr));
+        }
+
+        static object Waarde(string sql, params (string, object)[] p)
+        {
+            var t = Tabel(sql, p);
+            return t.Rows.Count == 0 ? null : t.Rows[0][0];
+        }
+
+        /// Runs start with a message loop until klaar() holds. Every modal form is given to bedien until it returns
+        /// true (handled); message boxes are answered OK and their texts collected. Errors of async code fail the test.
+        static List<string> Draai(Action start, Func<bool> klaar, Func<Form, bool> bedien = null)
+        {
+            var teksten = new List<string>(); var gedaan = new HashSet<Form>(); var fouten = new List<Exception>();
+            ThreadExceptionEventHandler fout = (s, e) => fouten.Add(e.Exception);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Application.ThreadException += fout;
+            using var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !gedaan.Contains(f)).ToList())
+                    if (bedien != null && bedien(f)) gedaan.Add(f);
+                    else if (f.GetType().Name.Contains("MessageBox")) { gedaan.Add(f); teksten.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)); f.DialogResult = DialogResult.OK; }
+            };
+            timer.Start();
+            try
+            {
+                start();
+                for (var eind = DateTime.Now.AddSeconds(30); !klaar() && fouten.Count == 0; Thread.Sleep(20))
+                {
+                    Assert.True(DateTime.Now < eind, "te lang gewacht; meldingen: " + string.Join(" | ", teksten));
+                    Application.DoEvents();
+                }
+            }
+            finally { timer.Stop(); Application.ThreadException -= fout; }
+            Assert.True(fouten.Count == 0, string.Join("\n", fouten));
+            return teksten;
+        }
+
+        /// The main window as far as the tab code needs it: a form "FrmBSContainer" with "tabControl1".
+        static TabControl Hoofdvenster()
+        {
+            var oud = Application.OpenForms["FrmBSContainer"];
+            if (oud != null) return (TabControl)oud.Controls["tabControl1"];
+            var venster = new Form { Name = "FrmBSContainer" };
+            var tabs = new TabControl { Name = "tabControl1", Dock = DockStyle.Fill };
+            venster.Controls.Add(tabs);
+            venster.Show();
+            return tabs;
+        }
+
+        [Fact]
+        public void J6_BellenSchrijftBatchbestandMetGekozenNummer()
+        {
+            Klant(2006, "Bel");
+            Sql("INSERT INTO BS01CRMCustomerPhoneNumbers (CustomerPhoneNumber, CustomerNumber, PhoneNumber) VALUES (9006, 2006, '06 12 34 56 78')");
+            string bestand = @"c:\myfiles\GalsaVio\bel.bat";
+            File.Delete(bestand);
+            Exception fout = null;
+            Draai(() => fout = Record.Exception(() => clCRMUtil.CallClientXelion("2006")), () => true, f =>
+            {
+                if (!(f is FrmCRMTelephoneSelect)) return false;
+                var dgv = (DataGridView)f.Controls["dgvSelect"];
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns["knKies"].Index, 1) });
+                return true;
+            });
+            // under Mono (MONO_IOMAP=all) the file lands in ./c:/myfiles/GalsaVio/; bel.bat cannot be started here
+            Assert.IsType<System.ComponentModel.Win32Exception>(fout);
+            Assert.Equal("javaws -Xnosplash -open \"call=0612345678\" \"%APPDATA%\\Xelion\\xcc.jnlp\"", File.ReadAllText(bestand).TrimEnd());
+        }
+
+        [Fact]
+        public void Opvolgen_IntakeGemaakt()
+        {
+            Klant(2001, "Intake"); Traject(3001, 2001, 4001);
+            Draai(() => clCRMUtil.ActieOpvolgen(501, 2001, 3001, 1, 4001, 1), () => Tabel("SELECT 1 FROM BS01CRMTraject WHERE CRMTraject = 3001 AND CRMIntakeID > 0").Rows.Count == 1);
+            var intake = Tabel("SELECT * FROM BS01CRMIntakes WHERE CRMIntakeCustomer = 2001").Rows[0];
+            Assert.Equal("NHC Intake", intake["CRMIntakeType"]);
+            Assert.Equal(3001, intake["CRMTrajectID"]);
+            Assert.Equal(intake["CRMIntakeNummer"], Waarde("SELECT CRMIntakeID FROM BS01CRMTraject WHERE CRMTraject = 3001"));
+            Assert.Equal("beheer", Waarde("SELECT TrajectGebruikerEigenaar FROM BS01CRMTraject WHERE CRMTraject = 3001"));
+            Assert.Equal(501, Waarde("SELECT ResultType FROM BS01CRMContacts WHERE ContactNumber = 4001"));
+        }
+
+        [Fact]
+        public void Opvolgen_TrajectAfgesloten()
+        {
+            Klant(2002, "Sluit"); Traject(3002, 2002, 4002);
+            Draai(() => clCRMUtil.ActieOpvolgen(502, 2002, 3002, 1, 4002, 1),
+                () => Tabel("SELECT 1 FROM BS01CRMTraject WHERE CRMTraject = 3002 AND NOT CRMTrajectLopend AND TrajectNietSuccesvol AND CRMTrajectStatus = 7 AND CRMTrajectResult = 502").Rows.Count == 1);
+        }
+
+        [Fact]
+        public void Opvolgen_AfspraakMaaktPatientEnKoppeltKlant()
+        {
+            var tabs = Hoofdvenster();
+            Klant(2004, "Nieuwe", "anna@example.nl", 0, "1981-06-07"); Traject(3004, 2004, 4004);
+            Draai(() => clCRMUtil.ActieOpvolgen(504, 2004, 3004, 1, 4004, 1), () => tabs.TabPages.Cast<TabPage>().Any(t => t.Text.StartsWith("Nieuw")));
+            int patient = Convert.ToInt32(Waarde("SELECT CustomerBeterSys FROM BS01CRMCustomers WHERE CustomerNumber = 2004"));
+            Assert.True(patient > 0);
+            Assert.Equal("Nieuwe", Waarde("SELECT PatientAchternaam FROM BS01Patient WHERE PatientNummer = @p", ("@p", patient)));
+            var formulier = (BeterSys.FrmBSPatientNieuw)tabs.TabPages["Nieuw\r\n" + patient].Controls[0];
+            Assert.Equal(patient, formulier.pubPatientNummer);
+            Assert.Contains(patient + ": A. Nieuwe", formulier.lblPatient.Text);
+        }
+
+        [Fact]
+        public void Opvolgen_AfspraakBestaandePatientSynchroniseertEnPlant()
+        {
+            var tabs = Hoofdvenster();
+            // customers above 20000 share their number with the patient
+            Sql("INSERT INTO BS01Patient (PatientNummer, PAdrNummer, PatientAchternaam, PatientVoorletters, PatientGeslacht, PatientGeboorteDatum, PatientBSN) VALUES (20005, 0, 'Oud', 'X.', 'm', '1970-01-01', '123456782')");
+            Klant(20005, "Plan", "plan@example.nl", 20005); Traject(3005, 20005, 4005);
+            Draai(() => clCRMUtil.ActieOpvolgen(504, 20005, 3005, 1, 4005, 1), () => tabs.TabPages.ContainsKey("Plannen\r\n20005"));
+            var patient = Tabel("SELECT * FROM BS01Patient JOIN BS01PatientAdres USING (PAdrNummer) WHERE BS01Patient.PatientNummer = 20005").Rows[0];
+            Assert.Equal("Plan", patient["PatientAchternaam"]);
+            Assert.Equal("1234AB", patient["PAdrPostcode"]);
+            Assert.Equal("030-1234567", patient["PAdrTelefoon1"]);
+            Assert.IsType<BeterSys.FrmBSAfspraakPlannen>(tabs.TabPages["Plannen\r\n20005"].Controls[0]);
+        }
+    }
+}
