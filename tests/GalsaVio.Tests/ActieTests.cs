@@ -26,6 +26,7 @@ namespace GalsaVio.Tests
                   (501,'Intake',1,0,0,0,1,1,0,NULL), (502,'Afgesloten',1,1,0,0,0,0,0,7), (503,'Terugbellen',1,0,0,1,1,0,0,NULL),
                   (504,'Afspraak',1,0,0,0,1,0,1,NULL), (505,'Mailen',1,0,1,0,1,0,0,NULL)");
             Sql("INSERT INTO BS01CRMTrajectSoort (CRMTrajectSoort, TrajectSoortCode, TrajectOmschrijving, CRMTrajectStatus, TrajectOpbrengst, CRMTrajectActief) VALUES (1,'OOG','Ooglidcorrectie',1,1500,1)");
+            Sql("INSERT INTO BS01CRMEMailAfzenders VALUES (1, 'Kliniek', 'info@kliniek.example', 'Kliniek Zuid', 1)");
             Sql("INSERT INTO BS01CRMCampaigns (CampaignNumber, CampaignDescription, CampaignActive) VALUES (1,'Website',1)");
             return true;
         });
@@ -172,6 +173,30 @@ namespace GalsaVio.Tests
             Assert.Equal("1234AB", patient["PAdrPostcode"]);
             Assert.Equal("030-1234567", patient["PAdrTelefoon1"]);
             Assert.IsType<BeterSys.FrmBSAfspraakPlannen>(tabs.TabPages["Plannen\r\n20005"].Controls[0]);
+        }
+    
+        [Fact]
+        public void Mail_ZonderAfzenderOfOnderwerpGeweigerd()
+        {
+            Klant(2009, "Weiger", "weiger@example.nl");
+            var mail = new FrmCRMCustomerMailCreate { pubCustomer = 2009 };
+            var teksten = Draai(() => mail.ShowDialog(), () => true, f =>
+            {
+                if (f != mail || f.Controls["mcbEMailAfzender"] == null) return false;
+                f.BeginInvoke(new Action(() =>
+                {
+                    var verstuur = (Button)f.Controls["knVerstuur"];
+                    verstuur.PerformClick();
+                    ((ComboBox)f.Controls["mcbEMailAfzender"]).SelectedIndex = 0;
+                    verstuur.PerformClick();
+                    f.Close();
+                }));
+                return true;
+            });
+            Assert.Contains(teksten, t => t.Contains("Kies nog een afzender"));
+            Assert.Contains(teksten, t => t.Contains("Geef nog een onderwerp"));
+            Assert.Empty(Tabel("SELECT * FROM BS01CRMEMailCustomer WHERE CustomerNumber = 2009").Rows);
+            Assert.Throws<InvalidOperationException>(() => new ScriptaUtil.EMailObject { pubAfzender = "info@kliniek.example", pubGeadresseerde = "a@example.nl" }.Verstuur().GetAwaiter().GetResult());
         }
     }
 }
