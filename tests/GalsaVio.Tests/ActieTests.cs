@@ -70,18 +70,20 @@ namespace GalsaVio.Tests
             ThreadExceptionEventHandler fout = (s, e) => fouten.Add(e.Exception);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Application.ThreadException += fout;
+            var eind = DateTime.Now.AddSeconds(30);
             using var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !gedaan.Contains(f)).ToList())
-                    if (bedien != null && bedien(f)) gedaan.Add(f);
+                    if (fouten.Count > 0 || DateTime.Now > eind) f.DialogResult = DialogResult.Cancel;   // stuck: let the test fail
+                    else if (bedien != null && bedien(f)) gedaan.Add(f);
                     else if (f.GetType().Name.Contains("MessageBox")) { gedaan.Add(f); teksten.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)); f.DialogResult = DialogResult.OK; }
             };
             timer.Start();
             try
             {
                 start();
-                for (var eind = DateTime.Now.AddSeconds(30); !klaar() && fouten.Count == 0; Thread.Sleep(20))
+                for (; !klaar() && fouten.Count == 0; Thread.Sleep(20))
                 {
                     Assert.True(DateTime.Now < eind, "te lang gewacht; meldingen: " + string.Join(" | ", teksten));
                     Application.DoEvents();
@@ -197,6 +199,103 @@ namespace GalsaVio.Tests
             Assert.Contains(teksten, t => t.Contains("Geef nog een onderwerp"));
             Assert.Empty(Tabel("SELECT * FROM BS01CRMEMailCustomer WHERE CustomerNumber = 2009").Rows);
             Assert.Throws<InvalidOperationException>(() => new ScriptaUtil.EMailObject { pubAfzender = "info@kliniek.example", pubGeadresseerde = "a@example.nl" }.Verstuur().GetAwaiter().GetResult());
+        }
+    
+        /// FrmCRMCreateActie once its Shown has finished (it hides the key fields last).
+        static bool Gereed(Form f, out FrmCRMCreateActie actie)
+        {
+            actie = f as FrmCRMCreateActie;
+            return actie != null && !actie.Controls["tbKeyValue"].Visible;
+        }
+
+        static bool Nieuw(int klant) => Tabel("SELECT 1 FROM BS01CRMContacts WHERE CustomerNumber = @k AND NieuweActie", ("@k", klant)).Rows.Count > 0;
+
+        [Fact]
+        public void J7_ActieBewarenEnSluitenZonderBewaren()
+        {
+            Klant(2007, "Actie"); Traject(3007, 2007, 4007);
+            bool gesloten = false;
+            Draai(() => clCRMUtil.CreateNewAction(2007, 3007, 1, 1), () => gesloten && !Nieuw(2007), f =>
+            {
+                if (!Gereed(f, out var actie)) return false;
+                Assert.True(Nieuw(2007));
+                actie.BeginInvoke(new Action(() => { ((Button)actie.Controls["knSluit"]).PerformClick(); gesloten = true; }));
+                return true;
+            });
+            Assert.Single(Tabel("SELECT * FROM BS01CRMContacts WHERE CustomerNumber = 2007").Rows);
+
+            var morgen = DateTime.Today.AddDays(1);
+            Draai(() => clCRMUtil.CreateNewAction(2007, 3007, 1, 1),
+                () => Tabel("SELECT 1 FROM BS01CRMContacts WHERE CustomerNumber = 2007 AND NOT NieuweActie AND GebruikerFollowUp = 'medewerker' AND ContactFollowUp = @d", ("@d", morgen)).Rows.Count == 1, f =>
+            {
+                if (!Gereed(f, out var actie)) return false;
+                actie.BeginInvoke(new Action(() =>
+                {
+                    actie.Controls["mcbGebruiker"].GetType().GetProperty("SelectedValue").SetValue(actie.Controls["mcbGebruiker"], "medewerker");
+                    actie.Controls["tbContactDate"].Text = morgen.ToShortDateString();
+                    actie.Controls["tbContactName"].Text = "Offerte nabellen";
+                    ((Button)actie.Controls["knBewaar"]).PerformClick();
+                }));
+                return true;
+            });
+            Assert.Equal("Offerte nabellen", Waarde("SELECT ContactName FROM BS01CRMContacts WHERE CustomerNumber = 2007 AND ContactNumber <> 4007"));
+        }
+
+        [Fact]
+        public void J7_NieuweBehandelingOpvolgenMetGo()
+        {
+            Klant(2008, "Opvolg");
+            Draai(() => clCRMUtil.CreateNewAction(2008, 0, 1, 1), () => Tabel("SELECT 1 FROM BS01CRMIntakes WHERE CRMIntakeCustomer = 2008").Rows.Count == 1, f =>
+            {
+                if (!Gereed(f, out var actie)) return false;
+                actie.BeginInvoke(new Action(() =>
+                {
+                    ((ComboBox)actie.Controls["mcbTrajectSoort"]).SelectedValue = 1;
+                    ((ComboBox)actie.Controls["CRMVervolgActie"]).SelectedValue = 501;
+                    actie.Controls["tbContactName"].Text = "Intake ooglid";
+                    actie.Controls["tbContactNote"].Text = "Wil een intake";
+                    ((Button)actie.Controls["knUitvoerenVervolg"]).PerformClick();
+                }));
+                return true;
+            });
+            var contact = Tabel("SELECT * FROM BS01CRMContacts JOIN BS01CRMTraject ON CRMTraject = CRMTrajectNummer WHERE CustomerNumber = 2008").Rows[0];
+            Assert.Equal(true, contact["ContactFollowedUp"]);
+            Assert.Equal(501, contact["ResultType"]);
+            Assert.Equal(1, contact["CRMTrajectSoort"]);
+            Assert.Equal(501, contact["CRMTrajectResult"]);
+            Assert.Contains("Wil een intake", contact["ContactNote"].ToString());
+        }
+
+        [Fact]
+        public void J8_MailMetSjabloonKomtAanBijMailserver()
+        {
+            Klant(2010, "Jansen", "jansen@example.nl"); Traject(3010, 2010, 4010);
+            Sql("INSERT INTO BS01CRMEMailDefault VALUES (1, 'Welkom', 'Uw intake', 'Beste mevrouw [CustomerLastName], tot ziens.', 1, 1)");
+            var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); int poort = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            string map = Path.Combine(Path.GetTempPath(), "actie-mail-" + poort), nieuw = Path.Combine(map, "new");
+            using var server = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"-m aiosmtpd -n -l 127.0.0.1:{poort} -c aiosmtpd.handlers.Mailbox {map}") { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 100 && Record.Exception(() => new TcpClient("127.0.0.1", poort).Close()) != null; i++) Thread.Sleep(100);
+                ScriptaUtil.EMailObject.SmtpPoort = poort;
+                Draai(() => clCRMUtil.ActieOpvolgen(505, 2010, 3010, 1, 4010, 1),
+                    () => Tabel("SELECT 1 FROM BS01CRMEMailCustomer WHERE CustomerNumber = 2010 AND CustomerEMailVerstuurd").Rows.Count == 1, f =>
+                {
+                    if (!(f is FrmCRMCustomerMailCreate) || f.Controls["mcbEMailAfzender"] == null) return false;
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        ((ComboBox)f.Controls["mcbEMailAfzender"]).SelectedValue = 1;
+                        ((ComboBox)f.Controls["mcbEMailDefault"]).SelectedIndex = 0;
+                        ((Button)f.Controls["knVerstuur"]).PerformClick();
+                    }));
+                    return true;
+                });
+                string mail = File.ReadAllText(Directory.GetFiles(nieuw).Single());
+                Assert.Contains("Beste mevrouw Jansen", System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(mail.IndexOf("\n\n")))));
+                Assert.Contains("info@kliniek.example", mail);
+                Assert.Contains("jansen@example.nl", mail);
+            }
+            finally { server.Kill(); Directory.Delete(map, true); }
         }
     }
 }
