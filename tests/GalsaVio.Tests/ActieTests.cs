@@ -15,28 +15,37 @@ using static GalsaVio.Tests.Database;
 namespace GalsaVio.Tests
 {
     /// Issue 5: actions and their outcomes (J6 phone, J7 action and ActieOpvolgen, J8 mail).
-    public class ActieTests
+    public class ActieTests : IDisposable
     {
-        static readonly Lazy<bool> gegevens = new Lazy<bool>(() =>
+        // customers 20001-20010 (above 20000 the customer number is also the patient number); everything is removed again
+        const string Mijn = " BETWEEN 20001 AND 20010";
+
+        public ActieTests()
         {
             Klaar();
+            Dispose();
             // result types 501-505: intake, close (unsuccessful, status 7), call back, appointment, mail
             Sql(@"INSERT INTO BS01CRMResultTypes (ResultTypeNumber, ResultTypeDescription, ResultTypeActief, ResultCloseTraject, ResultTypeEmail,
                   ResultTypeTerugbellen, ResultTypeSuccess, ResultCreateIntake, ResultCreateAfspraak, ResultTrajectStatus) VALUES
                   (501,'Intake',1,0,0,0,1,1,0,NULL), (502,'Afgesloten',1,1,0,0,0,0,0,7), (503,'Terugbellen',1,0,0,1,1,0,0,NULL),
-                  (504,'Afspraak',1,0,0,0,1,0,1,NULL), (505,'Mailen',1,0,1,0,1,0,0,NULL)");
-            Sql("INSERT INTO BS01CRMTrajectSoort (CRMTrajectSoort, TrajectSoortCode, TrajectOmschrijving, CRMTrajectStatus, TrajectOpbrengst, CRMTrajectActief) VALUES (1,'OOG','Ooglidcorrectie',1,1500,1)");
-            Sql("INSERT INTO BS01CRMEMailAfzenders VALUES (1, 'Kliniek', 'info@kliniek.example', 'Kliniek Zuid', 1)");
-            Sql("INSERT INTO BS01CRMCampaigns (CampaignNumber, CampaignDescription, CampaignActive) VALUES (1,'Website',1)");
-            return true;
-        });
-
-        public ActieTests()
-        {
-            _ = gegevens.Value;
+                  (504,'Afspraak',1,0,0,0,1,0,1,NULL), (505,'Mailen',1,0,1,0,1,0,0,NULL);
+                  INSERT INTO BS01CRMTrajectSoort (CRMTrajectSoort, TrajectSoortCode, TrajectOmschrijving, CRMTrajectStatus, TrajectOpbrengst, CRMTrajectActief) VALUES (505,'OOG','Ooglidcorrectie',1,1500,1);
+                  INSERT INTO BS01CRMEMailAfzenders VALUES (505, 'Actie', 'info@actie.example', 'Kliniek Actie', 1);
+                  INSERT INTO BS01CRMCampaigns (CampaignNumber, CampaignDescription, CampaignActive) VALUES (505,'Website',1)");
             Assert.True(Program.Start());
             // ActieOpvolgen keeps the result types it read first: start each test from the table
             typeof(clCRMUtil).GetField("dtResultTypes", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DataTable());
+        }
+
+        public void Dispose()
+        {
+            Sql("DELETE FROM BS01CRMContacts WHERE CustomerNumber" + Mijn + "; DELETE FROM BS01CRMTraject WHERE RelatieNummer" + Mijn +
+                "; DELETE FROM BS01CRMIntakes WHERE CRMIntakeCustomer" + Mijn + "; DELETE FROM BS01CRMEMailCustomer WHERE CustomerNumber" + Mijn +
+                "; DELETE FROM BS01PatientAdres WHERE PatientNummer" + Mijn + "; DELETE FROM BS01Patient WHERE PatientNummer" + Mijn +
+                "; DELETE FROM BS01CRMCustomerPhoneNumbers WHERE CustomerNumber" + Mijn + "; DELETE FROM BS01CRMCustomers WHERE CustomerNumber" + Mijn +
+                "; DELETE FROM BS01CRMResultTypes WHERE ResultTypeNumber BETWEEN 501 AND 505; DELETE FROM BS01CRMTrajectSoort WHERE CRMTrajectSoort = 505" +
+                "; DELETE FROM BS01CRMEMailAfzenders WHERE CRMEMailAfzenderNummer = 505; DELETE FROM BS01CRMEMailDefault WHERE EMailDefaultNumber = 505" +
+                "; DELETE FROM BS01CRMCampaigns WHERE CampaignNumber = 505");
         }
 
         static void Klant(int nr, string naam, string email = "", int patient = 0, string geboren = "1975-03-02")
@@ -48,12 +57,12 @@ namespace GalsaVio.Tests
             Sql("INSERT INTO BS01CRMCustomerPhoneNumbers (CustomerPhoneNumber, CustomerNumber, PhoneNumber, PhoneDescription) VALUES (@nr, @nr, '030-1234567', 'thuis')", ("@nr", nr));
         }
 
-        static void Traject(int nr, int klant, int contact)
+        static void Traject(int nr, int klant, int contact, string wie = "medewerker")
         {
             Sql(@"INSERT INTO BS01CRMTraject (CRMTraject, RelatieNummer, CRMTrajectSoort, CRMTrajectStatus, CRMTrajectLopend, TrajectCampagne, Omschrijving, TrajectOpbrengst)
-                  VALUES (@nr, @klant, 1, 1, 1, 1, 'Ooglid bellen', 1500)", ("@nr", nr), ("@klant", klant));
+                  VALUES (@nr, @klant, 505, 1, 1, 505, 'Ooglid bellen', 1500)", ("@nr", nr), ("@klant", klant));
             Sql(@"INSERT INTO BS01CRMContacts (ContactNumber, CustomerNumber, CRMTrajectNummer, CampaignNumber, ContactType, Gebruiker, GebruikerFollowUp, ContactName, ContactDate, ContactFollowUp)
-                  VALUES (@c, @klant, @nr, 1, 1, 'beheer', 'beheer', 'Ooglid bellen', NOW(), CURDATE())", ("@c", contact), ("@klant", klant), ("@nr", nr));
+                  VALUES (@c, @klant, @nr, 505, 1, 'beheer', @wie, 'Ooglid bellen', NOW(), CURDATE())", ("@c", contact), ("@klant", klant), ("@nr", nr), ("@wie", wie));
         }
 
         static object Waarde(string sql, params (string, object)[] p)
@@ -94,45 +103,38 @@ namespace GalsaVio.Tests
             return teksten;
         }
 
-        /// The main window as far as the tab code needs it: a form "FrmBSContainer" with "tabControl1".
-        static TabControl Hoofdvenster()
-        {
-            var oud = Application.OpenForms["FrmBSContainer"];
-            if (oud != null) return (TabControl)oud.Controls["tabControl1"];
-            var venster = new Form { Name = "FrmBSContainer" };
-            var tabs = new TabControl { Name = "tabControl1", Dock = DockStyle.Fill };
-            venster.Controls.Add(tabs);
-            venster.Show();
-            return tabs;
-        }
-
         [Fact]
-        public void J6_BellenSchrijftBatchbestandMetGekozenNummer()
+        public void J6_BelInDagelijkseLijstSchrijftBatchbestandMetGekozenNummer()
         {
-            Klant(2006, "Bel");
-            Sql("INSERT INTO BS01CRMCustomerPhoneNumbers (CustomerPhoneNumber, CustomerNumber, PhoneNumber) VALUES (9006, 2006, '06 12 34 56 78')");
+            Klant(20006, "Bel"); Traject(3006, 20006, 4006, "beheer");
+            Sql("INSERT INTO BS01CRMCustomerPhoneNumbers (CustomerPhoneNumber, CustomerNumber, PhoneNumber) VALUES (29006, 20006, '06 12 34 56 78')");
             string bestand = @"c:\myfiles\GalsaVio\bel.bat";
             File.Delete(bestand);
+            using var venster = StartTests.OpenHoofdvenster();
+            var lijst = StartTests.Grid(((TabControl)venster.Controls["tabControl1"]).TabPages["CRM"].Controls.OfType<FrmCRMStart>().Single());
+            int regel = lijst.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ContactNumber"].Value.ToString() == "4006").Index;
             Exception fout = null;
-            Draai(() => fout = Record.Exception(() => clCRMUtil.CallClientXelion("2006")), () => true, f =>
+            Draai(() => fout = Record.Exception(() => Klik(lijst, "knBel", regel)), () => true, f =>
             {
                 if (!(f is FrmCRMTelephoneSelect)) return false;
-                var dgv = (DataGridView)f.Controls["dgvSelect"];
-                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns["knKies"].Index, 1) });
+                Klik((DataGridView)f.Controls["dgvSelect"], "knKies", 1);
                 return true;
             });
-            // under Mono (MONO_IOMAP=all) the file lands in ./c:/myfiles/GalsaVio/; bel.bat cannot be started here
-            Assert.IsType<System.ComponentModel.Win32Exception>(fout);
+            // bel.bat cannot be started here (no Windows, no Xelion client): the click ends in that error
+            Assert.IsType<System.ComponentModel.Win32Exception>(fout.InnerException);
+            // under Mono with MONO_IOMAP=all the file is ./c:/myfiles/GalsaVio/bel.bat in the working folder
             Assert.Equal("javaws -Xnosplash -open \"call=0612345678\" \"%APPDATA%\\Xelion\\xcc.jnlp\"", File.ReadAllText(bestand).TrimEnd());
         }
+
+        static void Klik(DataGridView dgv, string kolom, int regel) => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns[kolom].Index, regel) });
 
         [Fact]
         public void Opvolgen_IntakeGemaakt()
         {
-            Klant(2001, "Intake"); Traject(3001, 2001, 4001);
-            Draai(() => clCRMUtil.ActieOpvolgen(501, 2001, 3001, 1, 4001, 1), () => Tabel("SELECT 1 FROM BS01CRMTraject WHERE CRMTraject = 3001 AND CRMIntakeID > 0").Rows.Count == 1);
-            var intake = Tabel("SELECT * FROM BS01CRMIntakes WHERE CRMIntakeCustomer = 2001").Rows[0];
+            Klant(20001, "Intake"); Traject(3001, 20001, 4001);
+            Draai(() => clCRMUtil.ActieOpvolgen(501, 20001, 3001, 1, 4001, 1), () => Tabel("SELECT 1 FROM BS01CRMTraject WHERE CRMTraject = 3001 AND CRMIntakeID > 0").Rows.Count == 1);
+            var intake = Tabel("SELECT * FROM BS01CRMIntakes WHERE CRMIntakeCustomer = 20001").Rows[0];
             Assert.Equal("NHC Intake", intake["CRMIntakeType"]);
             Assert.Equal(3001, intake["CRMTrajectID"]);
             Assert.Equal(intake["CRMIntakeNummer"], Waarde("SELECT CRMIntakeID FROM BS01CRMTraject WHERE CRMTraject = 3001"));
@@ -143,18 +145,18 @@ namespace GalsaVio.Tests
         [Fact]
         public void Opvolgen_TrajectAfgesloten()
         {
-            Klant(2002, "Sluit"); Traject(3002, 2002, 4002);
-            Draai(() => clCRMUtil.ActieOpvolgen(502, 2002, 3002, 1, 4002, 1),
+            Klant(20002, "Sluit"); Traject(3002, 20002, 4002);
+            Draai(() => clCRMUtil.ActieOpvolgen(502, 20002, 3002, 1, 4002, 1),
                 () => Tabel("SELECT 1 FROM BS01CRMTraject WHERE CRMTraject = 3002 AND NOT CRMTrajectLopend AND TrajectNietSuccesvol AND CRMTrajectStatus = 7 AND CRMTrajectResult = 502").Rows.Count == 1);
         }
 
         [Fact]
         public void Opvolgen_AfspraakMaaktPatientEnKoppeltKlant()
         {
-            var tabs = Hoofdvenster();
-            Klant(2004, "Nieuwe", "anna@example.nl", 0, "1981-06-07"); Traject(3004, 2004, 4004);
-            Draai(() => clCRMUtil.ActieOpvolgen(504, 2004, 3004, 1, 4004, 1), () => tabs.TabPages.Cast<TabPage>().Any(t => t.Text.StartsWith("Nieuw")));
-            int patient = Convert.ToInt32(Waarde("SELECT CustomerBeterSys FROM BS01CRMCustomers WHERE CustomerNumber = 2004"));
+            using var venster = StartTests.OpenHoofdvenster(); var tabs = (TabControl)venster.Controls["tabControl1"];
+            Klant(20004, "Nieuwe", "anna@example.nl", 0, "1981-06-07"); Traject(3004, 20004, 4004);
+            Draai(() => clCRMUtil.ActieOpvolgen(504, 20004, 3004, 1, 4004, 1), () => tabs.TabPages.Cast<TabPage>().Any(t => t.Text.StartsWith("Nieuw")));
+            int patient = Convert.ToInt32(Waarde("SELECT CustomerBeterSys FROM BS01CRMCustomers WHERE CustomerNumber = 20004"));
             Assert.True(patient > 0);
             Assert.Equal("Nieuwe", Waarde("SELECT PatientAchternaam FROM BS01Patient WHERE PatientNummer = @p", ("@p", patient)));
             var formulier = (BeterSys.FrmBSPatientNieuw)tabs.TabPages["Nieuw\r\n" + patient].Controls[0];
@@ -165,7 +167,7 @@ namespace GalsaVio.Tests
         [Fact]
         public void Opvolgen_AfspraakBestaandePatientSynchroniseertEnPlant()
         {
-            var tabs = Hoofdvenster();
+            using var venster = StartTests.OpenHoofdvenster(); var tabs = (TabControl)venster.Controls["tabControl1"];
             // customers above 20000 share their number with the patient
             Sql("INSERT INTO BS01Patient (PatientNummer, PAdrNummer, PatientAchternaam, PatientVoorletters, PatientGeslacht, PatientGeboorteDatum, PatientBSN) VALUES (20005, 0, 'Oud', 'X.', 'm', '1970-01-01', '123456782')");
             Klant(20005, "Plan", "plan@example.nl", 20005); Traject(3005, 20005, 4005);
@@ -180,8 +182,8 @@ namespace GalsaVio.Tests
         [Fact]
         public void Mail_ZonderAfzenderOfOnderwerpGeweigerd()
         {
-            Klant(2009, "Weiger", "weiger@example.nl");
-            var mail = new FrmCRMCustomerMailCreate { pubCustomer = 2009 };
+            Klant(20009, "Weiger", "weiger@example.nl");
+            var mail = new FrmCRMCustomerMailCreate { pubCustomer = 20009 };
             var teksten = Draai(() => mail.ShowDialog(), () => true, f =>
             {
                 if (f != mail || f.Controls["mcbEMailAfzender"] == null) return false;
@@ -197,7 +199,7 @@ namespace GalsaVio.Tests
             });
             Assert.Contains(teksten, t => t.Contains("Kies nog een afzender"));
             Assert.Contains(teksten, t => t.Contains("Geef nog een onderwerp"));
-            Assert.Empty(Tabel("SELECT * FROM BS01CRMEMailCustomer WHERE CustomerNumber = 2009").Rows);
+            Assert.Empty(Tabel("SELECT * FROM BS01CRMEMailCustomer WHERE CustomerNumber = 20009").Rows);
             Assert.Throws<InvalidOperationException>(() => new ScriptaUtil.EMailObject { pubAfzender = "info@kliniek.example", pubGeadresseerde = "a@example.nl" }.Verstuur().GetAwaiter().GetResult());
         }
     
@@ -213,20 +215,20 @@ namespace GalsaVio.Tests
         [Fact]
         public void J7_ActieBewarenEnSluitenZonderBewaren()
         {
-            Klant(2007, "Actie"); Traject(3007, 2007, 4007);
+            Klant(20007, "Actie"); Traject(3007, 20007, 4007);
             bool gesloten = false;
-            Draai(() => clCRMUtil.CreateNewAction(2007, 3007, 1, 1), () => gesloten && !Nieuw(2007), f =>
+            Draai(() => clCRMUtil.CreateNewAction(20007, 3007, 505, 1), () => gesloten && !Nieuw(20007), f =>
             {
                 if (!Gereed(f, out var actie)) return false;
-                Assert.True(Nieuw(2007));
+                Assert.True(Nieuw(20007));
                 actie.BeginInvoke(new Action(() => { ((Button)actie.Controls["knSluit"]).PerformClick(); gesloten = true; }));
                 return true;
             });
-            Assert.Single(Tabel("SELECT * FROM BS01CRMContacts WHERE CustomerNumber = 2007").Rows);
+            Assert.Single(Tabel("SELECT * FROM BS01CRMContacts WHERE CustomerNumber = 20007").Rows);
 
             var morgen = DateTime.Today.AddDays(1);
-            Draai(() => clCRMUtil.CreateNewAction(2007, 3007, 1, 1),
-                () => Tabel("SELECT 1 FROM BS01CRMContacts WHERE CustomerNumber = 2007 AND NOT NieuweActie AND GebruikerFollowUp = 'medewerker' AND ContactFollowUp = @d", ("@d", morgen)).Rows.Count == 1, f =>
+            Draai(() => clCRMUtil.CreateNewAction(20007, 3007, 505, 1),
+                () => Tabel("SELECT 1 FROM BS01CRMContacts WHERE CustomerNumber = 20007 AND NOT NieuweActie AND GebruikerFollowUp = 'medewerker' AND ContactFollowUp = @d", ("@d", morgen)).Rows.Count == 1, f =>
             {
                 if (!Gereed(f, out var actie)) return false;
                 actie.BeginInvoke(new Action(() =>
@@ -238,19 +240,19 @@ namespace GalsaVio.Tests
                 }));
                 return true;
             });
-            Assert.Equal("Offerte nabellen", Waarde("SELECT ContactName FROM BS01CRMContacts WHERE CustomerNumber = 2007 AND ContactNumber <> 4007"));
+            Assert.Equal("Offerte nabellen", Waarde("SELECT ContactName FROM BS01CRMContacts WHERE CustomerNumber = 20007 AND ContactNumber <> 4007"));
         }
 
         [Fact]
         public void J7_NieuweBehandelingOpvolgenMetGo()
         {
-            Klant(2008, "Opvolg");
-            Draai(() => clCRMUtil.CreateNewAction(2008, 0, 1, 1), () => Tabel("SELECT 1 FROM BS01CRMIntakes WHERE CRMIntakeCustomer = 2008").Rows.Count == 1, f =>
+            Klant(20008, "Opvolg");
+            Draai(() => clCRMUtil.CreateNewAction(20008, 0, 505, 1), () => Tabel("SELECT 1 FROM BS01CRMIntakes WHERE CRMIntakeCustomer = 20008").Rows.Count == 1, f =>
             {
                 if (!Gereed(f, out var actie)) return false;
                 actie.BeginInvoke(new Action(() =>
                 {
-                    ((ComboBox)actie.Controls["mcbTrajectSoort"]).SelectedValue = 1;
+                    ((ComboBox)actie.Controls["mcbTrajectSoort"]).SelectedValue = 505;
                     ((ComboBox)actie.Controls["CRMVervolgActie"]).SelectedValue = 501;
                     actie.Controls["tbContactName"].Text = "Intake ooglid";
                     actie.Controls["tbContactNote"].Text = "Wil een intake";
@@ -258,10 +260,10 @@ namespace GalsaVio.Tests
                 }));
                 return true;
             });
-            var contact = Tabel("SELECT * FROM BS01CRMContacts JOIN BS01CRMTraject ON CRMTraject = CRMTrajectNummer WHERE CustomerNumber = 2008").Rows[0];
+            var contact = Tabel("SELECT * FROM BS01CRMContacts JOIN BS01CRMTraject ON CRMTraject = CRMTrajectNummer WHERE CustomerNumber = 20008").Rows[0];
             Assert.Equal(true, contact["ContactFollowedUp"]);
             Assert.Equal(501, contact["ResultType"]);
-            Assert.Equal(1, contact["CRMTrajectSoort"]);
+            Assert.Equal(505, contact["CRMTrajectSoort"]);
             Assert.Equal(501, contact["CRMTrajectResult"]);
             Assert.Contains("Wil een intake", contact["ContactNote"].ToString());
         }
@@ -269,8 +271,8 @@ namespace GalsaVio.Tests
         [Fact]
         public void J8_MailMetSjabloonKomtAanBijMailserver()
         {
-            Klant(2010, "Jansen", "jansen@example.nl"); Traject(3010, 2010, 4010);
-            Sql("INSERT INTO BS01CRMEMailDefault VALUES (1, 'Welkom', 'Uw intake', 'Beste mevrouw [CustomerLastName], tot ziens.', 1, 1)");
+            Klant(20010, "Jansen", "jansen@example.nl"); Traject(3010, 20010, 4010);
+            Sql("INSERT INTO BS01CRMEMailDefault VALUES (505, 'Welkom', 'Uw intake', 'Beste mevrouw %Achternaam%, tot ziens.', 505, 1)");
             var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); int poort = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
             string map = Path.Combine(Path.GetTempPath(), "actie-mail-" + poort), nieuw = Path.Combine(map, "new");
             using var server = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"-m aiosmtpd -n -l 127.0.0.1:{poort} -c aiosmtpd.handlers.Mailbox {map}") { UseShellExecute = false });
@@ -278,13 +280,13 @@ namespace GalsaVio.Tests
             {
                 for (int i = 0; i < 100 && Record.Exception(() => new TcpClient("127.0.0.1", poort).Close()) != null; i++) Thread.Sleep(100);
                 ScriptaUtil.EMailObject.SmtpPoort = poort;
-                Draai(() => clCRMUtil.ActieOpvolgen(505, 2010, 3010, 1, 4010, 1),
-                    () => Tabel("SELECT 1 FROM BS01CRMEMailCustomer WHERE CustomerNumber = 2010 AND CustomerEMailVerstuurd").Rows.Count == 1, f =>
+                Draai(() => clCRMUtil.ActieOpvolgen(505, 20010, 3010, 1, 4010, 1),
+                    () => Tabel("SELECT 1 FROM BS01CRMEMailCustomer WHERE CustomerNumber = 20010 AND CustomerEMailVerstuurd").Rows.Count == 1, f =>
                 {
                     if (!(f is FrmCRMCustomerMailCreate) || f.Controls["mcbEMailAfzender"] == null) return false;
                     f.BeginInvoke(new Action(() =>
                     {
-                        ((ComboBox)f.Controls["mcbEMailAfzender"]).SelectedValue = 1;
+                        ((ComboBox)f.Controls["mcbEMailAfzender"]).SelectedValue = 505;
                         ((ComboBox)f.Controls["mcbEMailDefault"]).SelectedIndex = 0;
                         ((Button)f.Controls["knVerstuur"]).PerformClick();
                     }));
@@ -292,7 +294,7 @@ namespace GalsaVio.Tests
                 });
                 string mail = File.ReadAllText(Directory.GetFiles(nieuw).Single());
                 Assert.Contains("Beste mevrouw Jansen", System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(mail.IndexOf("\n\n")))));
-                Assert.Contains("info@kliniek.example", mail);
+                Assert.Contains("\"Kliniek Actie\" <info@actie.example>", mail);
                 Assert.Contains("jansen@example.nl", mail);
             }
             finally { server.Kill(); Directory.Delete(map, true); }
