@@ -83,8 +83,9 @@ namespace GalsaVio.Tests
             using var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !gedaan.Contains(f)).ToList())
-                    if (fouten.Count > 0 || DateTime.Now > eind) f.DialogResult = DialogResult.Cancel;   // stuck: let the test fail
+                bool vast = fouten.Count > 0 || DateTime.Now > eind;   // stuck: close everything and let the test fail
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && (vast || !gedaan.Contains(f))).ToList())
+                    if (vast) f.DialogResult = DialogResult.Cancel;
                     else if (bedien != null && bedien(f)) gedaan.Add(f);
                     else if (f.GetType().Name.Contains("MessageBox")) { gedaan.Add(f); teksten.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)); f.DialogResult = DialogResult.OK; }
             };
@@ -148,6 +149,24 @@ namespace GalsaVio.Tests
             Klant(20002, "Sluit"); Traject(3002, 20002, 4002);
             Draai(() => clCRMUtil.ActieOpvolgen(502, 20002, 3002, 1, 4002, 1),
                 () => Tabel("SELECT 1 FROM BS01CRMTraject WHERE CRMTraject = 3002 AND NOT CRMTrajectLopend AND TrajectNietSuccesvol AND CRMTrajectStatus = 7 AND CRMTrajectResult = 502").Rows.Count == 1);
+        }
+
+        [Fact]
+        public void Opvolgen_TerugbellenMaaktNieuweActie()
+        {
+            Klant(20003, "Terug"); Traject(3003, 20003, 4003);
+            bool getoond = false;
+            Draai(() => clCRMUtil.ActieOpvolgen(503, 20003, 3003, 505, 4003, 1), () => getoond && Application.OpenForms["FrmCRMCreateActie"] == null, f =>
+            {
+                if (!Gereed(f, out var actie)) return false;
+                getoond = true;
+                actie.DialogResult = DialogResult.Cancel;
+                return true;
+            });
+            var nieuw = Tabel("SELECT * FROM BS01CRMContacts WHERE CustomerNumber = 20003 AND NieuweActie").Rows.Cast<DataRow>().Single();
+            Assert.Equal(3003, nieuw["CRMTrajectNummer"]);
+            Assert.Equal("Ooglid bellen", nieuw["ContactName"]);
+            Assert.Equal(503, Waarde("SELECT ResultType FROM BS01CRMContacts WHERE ContactNumber = 4003"));
         }
 
         [Fact]
