@@ -161,10 +161,19 @@ namespace BeterSysUtil
         }
 
         /// <summary>
-        /// Opent het dossier van de patient op zijn eigen tabblad (menu "msPatient").
+        /// Opent het dossier van de patient van deze CRM-klant (CustomerBeterSys) op zijn eigen tabblad (menu "msPatient");
+        /// de intakelijst geeft het klantnummer. Een klant zonder patient krijgt een melding.
         /// </summary>
-        public static void OpenPatientDossier(int patientNummer)
+        public static void OpenPatientDossier(int klantNummer)
         {
+            DataTable dtKlant = ScriptaMySql.dtParameters("Select CustomerBeterSys from BS" + ScriptaMySql.VestigingString + "CRMCustomers where CustomerNumber = @klant",
+                new System.Collections.Generic.Dictionary<string, object> { { "@klant", klantNummer } });
+            int patientNummer = dtKlant.Rows.Count == 0 || dtKlant.Rows[0][0] == DBNull.Value ? 0 : Convert.ToInt32(dtKlant.Rows[0][0]);
+            if (patientNummer == 0)
+            {
+                ScriptaMessageBoxNew.Show("Klant " + klantNummer + " heeft nog geen patientdossier in BeterSys", "");
+                return;
+            }
             var FormPatient = FomulierInstantieer(ZoekFormulierInPatientDossier()) as FrmBeterSys;
             FormPatient.pubPatientNummer = patientNummer;
             FormulierOpTabblad(FormPatient, PatientTabNaam(patientNummer), "msPatient");

@@ -141,7 +141,7 @@ namespace GalsaVio.Tests
         }
 
         [Fact]
-        public void J10_RijOpties_CRMDossierEnDelete()
+        public void J10_RijOpties_CRMDossierBeterSysEnDelete()
         {
             var c = Begin();
             Intake(1, 661, 61, 1); Intake(2, 662, 61, 1);
@@ -152,6 +152,10 @@ namespace GalsaVio.Tests
             Roep(lijst, "CRMDossier", null, EventArgs.Empty);
             Assert.Equal("662 CRM\r\nPietersen", Tabs(c).SelectedTab.Name);
             Assert.Equal(662, Scherm<FrmCRMCustomerStam>(c).pubCustomer);
+            Tabs(c).SelectedTab = Tabs(c).TabPages["Intake"];
+            // BeterSys opens the file of the customer's patient (661 has patient 761)
+            Roep(lijst, "dgvSelect_CellClick", nieuw, new DataGridViewCellEventArgs(nieuw.Columns["knBeterSys"].Index, 0));
+            Assert.StartsWith("761 Patient", Tabs(c).SelectedTab.Name);
             Tabs(c).SelectedTab = Tabs(c).TabPages["Intake"];
             Roep(lijst, "dgvSelect_CellClick", nieuw, klik);
             Roep(lijst, "DeleteIntake", null, EventArgs.Empty);
