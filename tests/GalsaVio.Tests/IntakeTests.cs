@@ -40,7 +40,7 @@ namespace GalsaVio.Tests
         static void Opruimen()
         {
             foreach (string t in new[] { "CRMIntakes", "CRMCustomers", "CRMTrajectSoort", "CRMIntakeGebruikerTrajectSoort", "Artsen", "Afspraken", "Patient", "PatientAdres",
-                                         "PatientInteracties", "Behandelingen", "PatientDBC", "ZorgActiviteiten", "CRMExports", "ComputerInstellingen" })
+                                         "PatientInteracties", "Behandelingen", "PatientDBC", "ZorgActiviteiten", "CRMExports", "ComputerInstellingen", "Foutmeldingen" })
                 Database.Sql("DELETE FROM BS01" + t);
             Database.Sql("DELETE FROM BS01CRMIntakeStatussen WHERE CRMIntakeStatusNummer IN (62, 63, 64)");
         }
@@ -333,6 +333,22 @@ namespace GalsaVio.Tests
             int patient = Convert.ToInt32(Database.Tabel("SELECT CustomerBeterSys FROM BS01CRMCustomers WHERE CustomerNumber = 662").Rows[0][0]);
             Assert.Single(Database.Tabel("SELECT * FROM BS01Patient WHERE PatientNummer = @p AND PatientAchternaam = 'Pietersen'", ("@p", patient)).Rows);
             Assert.Equal(patient + " Patient\r\nPietersen", Tabs(c).SelectedTab.Name);
+        }
+
+        [Fact]
+        public void J11_ZonderPatientnummer_AfgebrokenEnInFoutenlogboek()
+        {
+            var c = Begin();
+            var maint = NieuweIntake(c);
+            Veld<TextBox>(maint, "tbPatientNummer").Text = "";
+            var meldingen = Database.Dialogen(() =>
+            {
+                Veld<Button>(maint, "knBewaar").PerformClick();
+                Wacht(() => Database.Tabel("SELECT * FROM BS01Foutmeldingen WHERE FoutmeldingTekst = 'PatientNummer is leeg' AND FoutmeldingBron = 'Bewaar()' " +
+                                           "AND FoutmeldingGebruiker = 'beheer'").Rows.Count == 1, "foutmelding");
+            }, DialogResult.No, DialogResult.OK);
+            Assert.Contains(meldingen, m => m.Contains("Bewerking wordt afgebroken"));
+            Assert.Empty(Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows);
         }
     }
 }
