@@ -343,7 +343,7 @@ Onbekend".PadRight(30, ' ') + ": " + Contacten.ToString().PadLeft(10, ' ');
 			else
 			{
 				await new clCRMSynchronisePatient { clCustomerNummer = CustomerNumber }.Synchronise();
-				BeterSysDataLayer.Patient.Patient Patient = await BeterSysDataLayer.Patient.Patient.PatientDossier(CustomerNumber);
+				BeterSysDataLayer.Patient.Patient Patient = await BeterSysDataLayer.Patient.Patient.PatientDossier(CustomerBeterSys);
 
 				// An existing patient is sent to appointment planning only when either set of
 				// patient data is complete; otherwise registration is opened to complete them.
@@ -432,9 +432,8 @@ Onbekend".PadRight(30, ' ') + ": " + Contacten.ToString().PadLeft(10, ' ');
 			BeterSysDataLayer.CRMTraject.CRMTraject Traject = await BeterSysDataLayer.CRMTraject.CRMTraject.CRMTrajectDossier(TrajectNummer);
 			Traject.pubCRMTrajectResult = Convert.ToInt32(drResultType[0]["ResultTypeNumber"]);
 			Traject.pubTrajectGebruikerEigenaar = Program.Gebruiker;
-			// ResultCloseTraject is copied into CRMTrajectLopend here and also used below to set
-			// it false.
-			Traject.pubCRMTrajectLopend = Convert.ToBoolean(drResultType[0]["ResultCloseTraject"]);
+			// A result that closes the track ends it; every other result keeps it running.
+			Traject.pubCRMTrajectLopend = !Convert.ToBoolean(drResultType[0]["ResultCloseTraject"]);
 			Traject.pubCRMTrajectLocatie = IntakeLocatie;
 			await Traject.SaveData();
 

@@ -167,6 +167,8 @@ namespace GalsaVio.Tests
             Assert.Equal(3003, nieuw["CRMTrajectNummer"]);
             Assert.Equal("Ooglid bellen", nieuw["ContactName"]);
             Assert.Equal(503, Waarde("SELECT ResultType FROM BS01CRMContacts WHERE ContactNumber = 4003"));
+            // a result that does not close the track keeps it running
+            Assert.Equal(true, Waarde("SELECT CRMTrajectLopend FROM BS01CRMTraject WHERE CRMTraject = 3003"));
         }
 
         [Fact]
@@ -187,10 +189,10 @@ namespace GalsaVio.Tests
         public void Opvolgen_AfspraakBestaandePatientSynchroniseertEnPlant()
         {
             using var venster = StartTests.OpenHoofdvenster(); var tabs = (TabControl)venster.Controls["tabControl1"];
-            // customers above 20000 share their number with the patient
+            // the customer's patient has its own number
             Sql("INSERT INTO BS01Patient (PatientNummer, PAdrNummer, PatientAchternaam, PatientVoorletters, PatientGeslacht, PatientGeboorteDatum, PatientBSN) VALUES (20005, 0, 'Oud', 'X.', 'm', '1970-01-01', '123456782')");
-            Klant(20005, "Plan", "plan@example.nl", 20005); Traject(3005, 20005, 4005);
-            Draai(() => clCRMUtil.ActieOpvolgen(504, 20005, 3005, 1, 4005, 1), () => tabs.TabPages.ContainsKey("Plannen\r\n20005"));
+            Klant(12005, "Plan", "plan@example.nl", 20005); Traject(3005, 12005, 4005);
+            Draai(() => clCRMUtil.ActieOpvolgen(504, 12005, 3005, 1, 4005, 1), () => tabs.TabPages.ContainsKey("Plannen\r\n20005"));
             var patient = Tabel("SELECT * FROM BS01Patient JOIN BS01PatientAdres USING (PAdrNummer) WHERE BS01Patient.PatientNummer = 20005").Rows[0];
             Assert.Equal("Plan", patient["PatientAchternaam"]);
             Assert.Equal("1234AB", patient["PAdrPostcode"]);
