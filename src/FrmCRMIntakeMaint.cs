@@ -218,8 +218,8 @@ namespace GalsaVio
                 if (tbDoorverwezenNaar.Text == "" || tbDoorverwezenNaar.Text == "0") {
                     // The referral intake is created only once. Its number is kept in
                     // tbDoorverwezenNaar, so later saves of this intake do not create another one.
-                    tbDoorverwezenNaar.Text = clCRMUtil.CreateNewIntake(pubCustomer, Convert.ToInt32(mcbCRMDoorverwezen.SelectedValue),
-                      tbIntakeType.Text, Program.Gebruiker, Convert.ToInt32(mcbLocatie.SelectedValue)).ToString();
+                    tbDoorverwezenNaar.Text = (await clCRMUtil.CreateNewIntake(pubCustomer, Convert.ToInt32(mcbCRMDoorverwezen.SelectedValue),
+                      tbIntakeType.Text, Program.Gebruiker, Convert.ToInt32(mcbLocatie.SelectedValue))).ToString(); // await: het intakenummer, niet de Task
                 }
             }
 
@@ -403,6 +403,7 @@ namespace GalsaVio
                 DataTable dtCustomer = new DataTable();
 
                 rtbCustomerData.Text = clCRMUtil.CustomerData(Convert.ToInt32(tbCustomer.Text), ref dtCustomer);
+                pubCustomer = Convert.ToInt32(tbCustomer.Text); // de klant voor de doorverwijzing en het patientdossier
                 // The customer must exist, because row 0 is read without a check. CustomerBeterSys
                 // supplies the patient number.
                 tbPatientNummer.Text = dtCustomer.Rows[0]["CustomerBeterSys"].ToString();
@@ -512,6 +513,7 @@ namespace GalsaVio
             Int32 CustomerNummer = clCRMUtil.ZoekCustomerStart(tbCustomer.Text);
             if (CustomerNummer > 0) {
                 tbCustomer.Text = CustomerNummer.ToString();
+                pubCustomer = CustomerNummer; // de klant voor de doorverwijzing en het patientdossier
                 DataTable dtCustomer = new DataTable();
                 rtbCustomerData.Text = clCRMUtil.CustomerData(Convert.ToInt32(tbCustomer.Text), ref dtCustomer);
                 tbPatientNummer.Text = dtCustomer.Rows[0]["CustomerBeterSys"].ToString();
@@ -551,7 +553,7 @@ namespace GalsaVio
                 if (Program.ScriptaMedewerker) {
                     ScriptaMessageBoxNew.Show("Er is nog geen patientdossier, wordt nu aangemaakt", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 }
-                tbPatientNummer.Text = GalsaVioUtil.CreatePatientBeterSys(pubCustomer).ToString();
+                tbPatientNummer.Text = (await GalsaVioUtil.CreatePatientBeterSys(pubCustomer)).ToString(); // await: het patientnummer, niet de Task
             }
             ScriptaForm frm = BeterSysUtil.Formulieren.FomulierInstantieer(BeterSysUtil.Formulieren.ZoekFormulierInPatientDossier(), "");
             frm.pubKeyValueInt = Convert.ToInt32(tbPatientNummer.Text);

@@ -135,18 +135,65 @@ namespace BeterSysUtil
 
         #endregion
 
-        public static string ZoekFormulierInPatientDossier() { throw new NotImplementedException(); }
+        #region Patientdossier
 
-        public static Task<string> MaakPatientTab(int patientNummer) { throw new NotImplementedException(); }
+        /// <summary>
+        /// De naam van het BeterSys-formulier dat het dossier van een patient toont.
+        /// </summary>
+        public static string ZoekFormulierInPatientDossier()
+        {
+            return "FrmBSPatientDossier";
+        }
 
-        public static void OpenPatientDossier(int patientNummer) { throw new NotImplementedException(); }
+        /// <summary>
+        /// De naam van het tabblad van een patient: "{nummer} Patient\r\n{achternaam}".
+        /// </summary>
+        public static async Task<string> MaakPatientTab(int patientNummer)
+        {
+            return await Task.Run(() => PatientTabNaam(patientNummer));
+        }
+
+        private static string PatientTabNaam(int patientNummer)
+        {
+            DataTable dtPatient = ScriptaMySql.dtParameters("Select PatientAchternaam from BS" + ScriptaMySql.VestigingString + "Patient where PatientNummer = @patient",
+                new System.Collections.Generic.Dictionary<string, object> { { "@patient", patientNummer } });
+            return patientNummer.ToString() + " Patient\r\n" + (dtPatient.Rows.Count == 0 ? "Onbekend" : dtPatient.Rows[0]["PatientAchternaam"].ToString());
+        }
+
+        /// <summary>
+        /// Opent het dossier van de patient van deze CRM-klant (CustomerBeterSys) op zijn eigen tabblad (menu "msPatient");
+        /// de intakelijst geeft het klantnummer. Een klant zonder patient krijgt een melding.
+        /// </summary>
+        public static void OpenPatientDossier(int klantNummer)
+        {
+            DataTable dtKlant = ScriptaMySql.dtParameters("Select CustomerBeterSys from BS" + ScriptaMySql.VestigingString + "CRMCustomers where CustomerNumber = @klant",
+                new System.Collections.Generic.Dictionary<string, object> { { "@klant", klantNummer } });
+            int patientNummer = dtKlant.Rows.Count == 0 || dtKlant.Rows[0][0] == DBNull.Value ? 0 : Convert.ToInt32(dtKlant.Rows[0][0]);
+            if (patientNummer == 0)
+            {
+                ScriptaMessageBoxNew.Show("Klant " + klantNummer + " heeft nog geen patientdossier in BeterSys", "");
+                return;
+            }
+            var FormPatient = FomulierInstantieer(ZoekFormulierInPatientDossier()) as FrmBeterSys;
+            FormPatient.pubPatientNummer = patientNummer;
+            FormulierOpTabblad(FormPatient, PatientTabNaam(patientNummer), "msPatient");
+        }
+
+        #endregion
 
         public static void MessageBoxScripta(string tekst, string titel)
         {
             ScriptaMessageBoxNew.Show(tekst, titel);
         }
 
-        public static void ZetAfspraakAlsBehandeld(string patientNummer, string datum) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Zet de afspraken van de patient op die dag (de datum als tekst, zoals in een datumveld) in de agenda op behandeld.
+        /// </summary>
+        public static void ZetAfspraakAlsBehandeld(string patientNummer, string datum)
+        {
+            ScriptaMySql.RunSQL("Update BS" + ScriptaMySql.VestigingString + "Afspraken set AfspraakBehandeld = true where PatientNummer = @patient and AfspraakDatum = @datum",
+                new System.Collections.Generic.Dictionary<string, object> { { "@patient", Convert.ToInt32(patientNummer) }, { "@datum", Convert.ToDateTime(datum).Date } });
+        }
 
         /// <summary>
         /// De tekst met een hoofdletter vooraan (mrt → Mrt); met restKlein wordt de rest kleine letters.
@@ -158,6 +205,12 @@ namespace BeterSysUtil
             return tekst.Substring(0, 1).ToUpper() + (restKlein ? rest.ToLower() : rest);
         }
 
-        public static void BewaarFoutmelding(string bron, object p2, string melding) { throw new NotImplementedException(); }   // p2: only null is passed (probably an Exception)
+        /// <summary>
+        /// Legt de melding vast in het foutenlogboek; een meegegeven fout (Exception) komt bij de details.
+        /// </summary>
+        public static void BewaarFoutmelding(string bron, object fout, string melding)
+        {
+            ScriptaUtil.Formulieren.ScriptaFoutmelding(melding, bron, fout == null ? "" : fout.ToString());
+        }
     }
 }
