@@ -265,6 +265,7 @@ namespace GalsaVio.Tests
             Database.Sql("INSERT INTO BS01CRMCustomerPhoneNumbers (CustomerPhoneNumber, CustomerNumber, PhoneNumber) VALUES (8422, 842, '0612345678')");
             Database.Sql("INSERT INTO BS01CRMEMailCustomer (EMailCustomerNummer, CustomerNumber) VALUES (8423, 842)");
             Database.Sql("INSERT INTO BS01CRMIntakes (CRMIntakeNummer, CRMIntakeCustomer) VALUES (8424, 842)");
+            Database.Sql("INSERT IGNORE INTO BS01Patient (PatientNummer, PatientAchternaam) VALUES (9841, 'Hoofd')");
             var hoofdvenster = StartTests.OpenHoofdvenster();
             try
             {
@@ -276,6 +277,12 @@ namespace GalsaVio.Tests
                 // dubbelklik op de straat van het subdossier neemt die over in het hoofddossier
                 Roep(Veld<TextBox>(scherm, "tb2CustomerStraat"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
                 Assert.Equal("Nieuwstraat", Veld<TextBox>(scherm, "tb1CustomerStraat").Text);
+                // Dossier opent het BeterSys-patientdossier van het hoofddossier op een eigen tabblad
+                var tabs = (TabControl)hoofdvenster.Controls["tabControl1"];
+                Veld<Button>(scherm, "knDossierHoofd").PerformClick();
+                Wacht(() => tabs.SelectedTab.Name == "9841 Patient\r\nHoofd");
+                Assert.Equal(9841, tabs.SelectedTab.Controls.OfType<BeterSys.FrmBSPatientDossier>().Single().pubPatientNummer);
+                tabs.SelectedTab = tabs.TabPages["Samenvoegen"];
 
                 Assert.Empty(Merge(scherm));
                 Assert.True(scherm.IsDisposed);
@@ -288,7 +295,7 @@ namespace GalsaVio.Tests
                 Assert.Equal(1, Database.Tabel("SELECT * FROM BS01CRMEMailCustomer WHERE CustomerNumber = 841").Rows.Count);
                 Assert.Equal(1, Database.Tabel("SELECT * FROM BS01CRMIntakes WHERE CRMIntakeCustomer = 841").Rows.Count);
             }
-            finally { hoofdvenster.Close(); Opruimen(841, 842); }
+            finally { hoofdvenster.Close(); Opruimen(841, 842); Database.Sql("DELETE FROM BS01Patient WHERE PatientNummer = 9841"); }
         }
 
         [Fact]
