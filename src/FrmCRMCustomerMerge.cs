@@ -64,18 +64,18 @@ namespace GalsaVio
                 
             }
 
-            if (tb1CustomerBeterSys.Text.Trim() == "")
+            if (tb1CustomerBeterSys.Text.Trim() == "" || tb1CustomerBeterSys.Text.Trim() == "0")
             {
                 tb1CustomerBeterSys.Text = tb1CustomerNumber.Text;
             }
 
-            if (tb2CustomerBeterSys.Text.Trim() == "")
+            if (tb2CustomerBeterSys.Text.Trim() == "" || tb2CustomerBeterSys.Text.Trim() == "0")
             {
                 tb2CustomerBeterSys.Text = tb2CustomerNumber.Text;
             }
 
-            // This compares the patient numbers, not the customer numbers. An empty patient number
-            // was replaced by its customer number just above, so two files without patient numbers
+            // This compares the patient numbers, not the customer numbers. An empty or 0 (not linked)
+            // patient number was replaced by its customer number just above, so two files without patient numbers
             // are compared by customer number. The orange marking is removed again when the user
             // leaves either box.
             if (tb1CustomerBeterSys.Text.Trim() == tb2CustomerBeterSys.Text.Trim())

@@ -259,7 +259,7 @@ namespace GalsaVio.Tests
         public void SamenvoegenZetAllesVanHetSubdossierOpHetHoofddossier()
         {
             Database.Klaar();
-            Klant(841, "Hoofd", "Oudweg", 9841); Klant(842, "Sub", "Nieuwstraat", 9842);
+            Klant(841, "Hoofd", "Oudweg", 9841); Klant(842, "Sub", "Nieuwstraat", 0);   // het subdossier heeft geen patient
             Database.Sql("INSERT INTO BS01CRMContacts (ContactNumber, CustomerNumber, CRMTrajectNummer, CampaignNumber) VALUES (8411, 841, 8415, 82), (8421, 842, 8425, 82)");
             Database.Sql("INSERT INTO BS01CRMTraject (CRMTraject, RelatieNummer) VALUES (8415, 841), (8425, 842)");
             Database.Sql("INSERT INTO BS01CRMCustomerPhoneNumbers (CustomerPhoneNumber, CustomerNumber, PhoneNumber) VALUES (8422, 842, '0612345678')");
@@ -273,7 +273,7 @@ namespace GalsaVio.Tests
                 Typ(scherm, "tb1CustomerNumber", "841");
                 Typ(scherm, "tb2CustomerNumber", "842");
                 Assert.Equal("Hoofd", Veld<TextBox>(scherm, "tb1CustomerLastName").Text);
-                Assert.Equal("9842", Veld<TextBox>(scherm, "tb2CustomerBeterSys").Text);
+                Assert.Equal("0", Veld<TextBox>(scherm, "tb2CustomerBeterSys").Text);
                 // dubbelklik op de straat van het subdossier neemt die over in het hoofddossier
                 Roep(Veld<TextBox>(scherm, "tb2CustomerStraat"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
                 Assert.Equal("Nieuwstraat", Veld<TextBox>(scherm, "tb1CustomerStraat").Text);
