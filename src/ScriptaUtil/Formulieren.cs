@@ -141,7 +141,7 @@ namespace ScriptaUtil
 
         /// <summary>
         /// Test of het veld een geldige datum bevat; met normaliseer wordt de datum als dd-MM-yyyy teruggezet.
-        /// Een leeg veld geldt niet als datum.
+        /// Een leeg veld geldt niet als datum, behalve met p2 = true (zo testen FrmCRMImportCSV en de Leave-handlers: leeg mag daar).
         /// </summary>
         public static bool TestDatum(ScriptaTextBox datumVeld, bool p2)
         {
@@ -151,6 +151,7 @@ namespace ScriptaUtil
         internal static bool TestDatumVeld(TextBox datumVeld, bool normaliseer)
         {
             DateTime datum;
+            if (normaliseer && datumVeld.Text.Trim() == "") return true;
             if (!DateTime.TryParse(datumVeld.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out datum))
                 return false;
             if (normaliseer) datumVeld.Text = datum.ToString("dd-MM-yyyy");
@@ -181,7 +182,7 @@ namespace ScriptaUtil
         /// <summary>
         /// Maakt een MultiColumnComboBox met de naam naamMcb op de plaats van het voorbeeld-tekstvak (in dezelfde container),
         /// gevuld uit dt. Kolommen: {kolom, kop, breedte}; breedte "0" verbergt de kolom. Het voorbeeld-tekstvak blijft het
-        /// gegevensveld en wordt verborgen; een eerdere combobox met dezelfde naam wordt vervangen.
+        /// gegevensveld en wordt verborgen; een combobox met dezelfde naam die er al is wordt opnieuw gevuld.
         /// </summary>
         public static void MaakMcb(Form formulier, ScriptaTextBox voorbeeld, DataTable dt, string naamMcb, string[,] kolommen,
             string valueMember, string displayMember, ToolTip ttHelpTekst)
@@ -193,15 +194,18 @@ namespace ScriptaUtil
             string valueMember, string displayMember, ToolTip ttHelpTekst)
         {
             Control container = voorbeeld.Parent ?? formulier;
-            Control oud = container.Controls[naamMcb];
-            if (oud != null) { container.Controls.Remove(oud); oud.Dispose(); }
-
-            MultiColumnComboBox mcb = new MultiColumnComboBox();
-            mcb.Name = naamMcb;
+            // Een combobox met deze naam die er al is wordt opnieuw gevuld, zodat het formulier hem blijft gebruiken.
+            MultiColumnComboBox mcb = container.Controls[naamMcb] as MultiColumnComboBox;
+            if (mcb == null)
+            {
+                mcb = new MultiColumnComboBox();
+                mcb.Name = naamMcb;
+            }
             mcb.Location = voorbeeld.Location;
             mcb.Width = Math.Max(voorbeeld.Width, 100);
             mcb.Anchor = voorbeeld.Anchor;
             mcb.TabIndex = voorbeeld.TabIndex;
+            mcb.DataSource = null;
             mcb.Kolommen = kolommen;
             mcb.DataSource = dt;
             mcb.ValueMember = valueMember;
@@ -225,9 +229,27 @@ namespace ScriptaUtil
             }
         }
 
-        public static void ScriptaFoutmelding(string melding, string bron, string details) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Legt een foutmelding vast in het foutenlogboek van de vestiging (Foutmeldingen) met tijdstip, gebruiker en computer.
+        /// Een fout bij het vastleggen zelf wordt genegeerd: de melding komt uit een foutpad dat gewoon verder moet kunnen.
+        /// </summary>
+        public static void ScriptaFoutmelding(string melding, string bron, string details)
+        {
+            try
+            {
+                int nummer = ScriptaMySql.HaalSysteemTabelIntOpNaam(ScriptaMySql.Vestiging, "FoutmeldingNummer");
+                ScriptaMySql.RunSQL("Insert into BS" + ScriptaMySql.VestigingString + "Foutmeldingen (FoutmeldingNummer, FoutmeldingDatum, FoutmeldingGebruiker, " +
+                    "FoutmeldingComputer, FoutmeldingBron, FoutmeldingTekst, FoutmeldingDetails) values (@nummer, @datum, @gebruiker, @computer, @bron, @melding, @details)",
+                    new System.Collections.Generic.Dictionary<string, object> { { "@nummer", nummer }, { "@datum", DateTime.Now }, { "@gebruiker", ScriptaMySql.Gebruiker },
+                        { "@computer", Environment.MachineName }, { "@bron", bron }, { "@melding", melding }, { "@details", details } });
+            }
+            catch (Exception) { }
+        }
 
-        public static Task ScriptaFoutmeldingAsync(string melding, string bron, string details) { throw new NotImplementedException(); }
+        public static Task ScriptaFoutmeldingAsync(string melding, string bron, string details)
+        {
+            return Task.Run(() => ScriptaFoutmelding(melding, bron, details));
+        }
 
         #endregion
     }
