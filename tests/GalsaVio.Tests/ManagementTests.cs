@@ -177,5 +177,50 @@ namespace GalsaVio.Tests
             f.Close();
         }
 
+        [Fact]
+        public void Export_schrijft_de_trajecten_met_hun_aantal_contacten_en_telt_het_volgnummer_op()
+        {
+            Rij("CRMTrajectSoort", "CRMTrajectSoort,TrajectOmschrijving", 7401, "Export mi");
+            Rij("CRMCampaigns", "CampaignNumber,CampaignDescription", 7401, "Bron mi");
+            Rij("CRMResultTypes", "ResultTypeNumber,ResultTypeDescription", 7401, "Resultaat mi");
+            foreach (var (n, start) in new[] { (7401, "2019-09-01"), (7402, "2019-09-30"), (7403, "2019-10-01") })
+            {
+                Rij("CRMCustomers", "CustomerNumber,CustomerLastName", n, "Klant" + n);
+                Rij("CRMTraject", "CRMTraject,RelatieNummer,CRMTrajectSoort,TrajectCampagne,CRMTrajectResult,TrajectStartDatum", n, n, 7401, 7401, 7401, start);
+            }
+            Rij("CRMContacts", "ContactNumber,CustomerNumber,CRMTrajectNummer,ContactDate", 7401, 7401, 7401, "2019-09-02");
+            Rij("CRMContacts", "ContactNumber,CustomerNumber,CRMTrajectNummer,ContactDate", 7402, 7401, 7401, "2019-09-03");
+            Rij("CRMIntakes", "CRMIntakeNummer,CRMIntakeCustomer,CRMTrajectSoort,CRMIntakeStatus,CRMIntakeDatumAfspraak", 7401, 7401, 7401, 1, "2019-09-10");
+
+            var f = new FrmCRMResultExport();
+            f.Show();
+            Veld<TextBox>(f, "tbDatumVan").Text = "01-09-2019";
+            Veld<TextBox>(f, "tbDatumTot").Text = "30-09-2019";
+            int Laatste() => Convert.ToInt32(Database.Tabel("SELECT IFNULL(MAX(CRMTrajectExport), 0) FROM BS01CRMExports").Rows[0][0]);
+            int volg = Convert.ToInt32(Database.Tabel("SELECT SysteemTabelWaarde FROM BS01SysteemTabel WHERE SysteemTabelNaam = 'CRMTrajectExport'").Rows[0][0]);
+            string Bestand(string naam, int n) => Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/Leads/DownloadCRM/" + naam +
+                new DateTime(2019, 9, 1).ToShortDateString() + "_" + new DateTime(2019, 9, 30).ToShortDateString() + "_" + n.ToString("0000") + ".xls";
+
+            var taak = (Task<bool>)Roep(f, "Bewaar");
+            Wacht(() => taak.IsCompleted && Laatste() == volg + 1 && System.IO.File.Exists(Bestand("ResultCRM_", volg + 1)));
+            Roep(f, "knExportIntakes_Click", f, EventArgs.Empty);
+            Wacht(() => Laatste() == volg + 2 && System.IO.File.Exists(Bestand("CRMIntakes_", volg + 2)));
+            // the log: one row per export, with the number of rows written (2 tracks, 1 intake)
+            Assert.Equal(new object[] { 2, 1 }, Database.Tabel("SELECT CRMAantalRegels FROM BS01CRMExports WHERE CRMTrajectExport > @v ORDER BY CRMTrajectExport", ("@v", volg))
+                .Rows.Cast<DataRow>().Select(r => r[0]));
+
+            // the workbook: a header row, then the two tracks of September with their number of contacts
+            using (var bestand = System.IO.File.OpenRead(Bestand("ResultCRM_", volg + 1)))
+            {
+                var blad = new NPOI.HSSF.UserModel.HSSFWorkbook(bestand).GetSheetAt(0);
+                var kop = Enumerable.Range(0, blad.GetRow(0).LastCellNum).Select(k => blad.GetRow(0).GetCell(k).StringCellValue).ToList();
+                int traject = kop.IndexOf("TrajectNummer"), aantal = kop.IndexOf("AantalContacten");
+                Assert.Equal(new[] { "7401:2", "7402:0" }, Enumerable.Range(1, blad.LastRowNum).Select(r => blad.GetRow(r))
+                    .Select(r => r.GetCell(traject).NumericCellValue + ":" + r.GetCell(aantal).NumericCellValue).OrderBy(x => x));
+            }
+            System.IO.File.Delete(Bestand("ResultCRM_", volg + 1));
+            System.IO.File.Delete(Bestand("CRMIntakes_", volg + 2));
+            f.Close();
+        }
     }
 }
