@@ -63,6 +63,15 @@ namespace ScriptaUtil
         public bool ScriptaVeld { get; set; }
         public string pubSQLDGV { get; set; }
         public bool pubCellClickEventExecuted { get; set; }         // set via FrmZendatixBasisSelect.dgvSelect (FrmCRMBasisSelect.cs)
+
+        /// <summary>
+        /// Het overzicht toont alleen de kolommen die het formulier toevoegt (AddTekstKolom enz.), tenzij het formulier
+        /// AutoGenerateColumns zelf aanzet.
+        /// </summary>
+        public ScriptaDataGridView()
+        {
+            AutoGenerateColumns = false;
+        }
     }
 
     /// <summary>
