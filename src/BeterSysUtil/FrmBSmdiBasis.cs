@@ -7,7 +7,7 @@ using ZendatixUtil;
 
 namespace BeterSysUtil
 {
-    /// result of FomulierInstantieer(...) 'as FrmBSmdiBasis' is stored in a ScriptaForm and gets pubPatientNummer.
+    /// Basis van de BeterSys-formulieren die op een tabblad van het hoofdvenster komen.
     public class FrmBSmdiBasis : FrmBeterSys
     {
     }

@@ -7,7 +7,7 @@ using ZendatixUtil;
 
 namespace BeterSysUtil
 {
-    /// 'FormPatient as FrmBeterSys' on a ScriptaForm => must be in the ScriptaForm hierarchy.
+    /// Basis van de BeterSys-formulieren die een patiënt tonen.
     public class FrmBeterSys : ScriptaForm
     {
         public int pubPatientNummer { get; set; }

@@ -37,7 +37,7 @@ namespace ScriptaUtil
     public class ScriptaButton : Button
     {
         public string ContextHelpID { get; set; }
-        public ScriptaTextBox pubBijbehorendeTextBox { get; set; }   // only ever assigned null (designer)
+        public ScriptaTextBox pubBijbehorendeTextBox { get; set; }   // het tekstvak bij de knop
         public string ScriptaTextDUT { get; set; }
         public string ScriptaTextENG { get; set; }
         public string ScriptaTextGER { get; set; }
@@ -62,7 +62,7 @@ namespace ScriptaUtil
         public string ContextHelpID { get; set; }
         public bool ScriptaVeld { get; set; }
         public string pubSQLDGV { get; set; }
-        public bool pubCellClickEventExecuted { get; set; }         // set via FrmZendatixBasisSelect.dgvSelect (FrmCRMBasisSelect.cs)
+        public bool pubCellClickEventExecuted { get; set; }         // gezet bij een klik in het overzicht
 
         /// <summary>
         /// Het overzicht toont alleen de kolommen die het formulier toevoegt (AddTekstKolom enz.), tenzij het formulier

@@ -35,7 +35,7 @@ namespace ZendatixUtil
     public class ZendatixButton : Button
     {
         public string ContextHelpID { get; set; }
-        public ZendatixTextBox pubBijbehorendeTextBox { get; set; }  // only ever assigned null (designer)
+        public ZendatixTextBox pubBijbehorendeTextBox { get; set; }  // het tekstvak bij de knop
         public string ZendatixTextDUT { get; set; }
         public string ZendatixTextENG { get; set; }
         public string ZendatixTextGER { get; set; }
@@ -53,7 +53,7 @@ namespace ZendatixUtil
         public bool ZendatixVeld { get; set; }
     }
 
-    public class ZendatixDataGridView : ScriptaUtil.ScriptaDataGridView     // no extra members used
+    public class ZendatixDataGridView : ScriptaUtil.ScriptaDataGridView
     {
     }
 }
