@@ -323,6 +323,7 @@ namespace GalsaVio
         {
             OnlyActiveCampaigns = !OnlyActiveCampaigns;
             await McbClass.mcbCampagneCreate(this, tbCampaign, OnlyActiveCampaigns, ScriptaTip1, false);
+            mcbCampagne = (MultiColumnComboBox)Controls["panel1"].Controls["mcbCampagne"];
         }
     }
 }

@@ -182,7 +182,7 @@ namespace ScriptaUtil
         /// <summary>
         /// Maakt een MultiColumnComboBox met de naam naamMcb op de plaats van het voorbeeld-tekstvak (in dezelfde container),
         /// gevuld uit dt. Kolommen: {kolom, kop, breedte}; breedte "0" verbergt de kolom. Het voorbeeld-tekstvak blijft het
-        /// gegevensveld en wordt verborgen; een combobox met dezelfde naam die er al is wordt opnieuw gevuld.
+        /// gegevensveld en wordt verborgen; een eerdere combobox met dezelfde naam wordt vervangen.
         /// </summary>
         public static void MaakMcb(Form formulier, ScriptaTextBox voorbeeld, DataTable dt, string naamMcb, string[,] kolommen,
             string valueMember, string displayMember, ToolTip ttHelpTekst)
@@ -194,18 +194,15 @@ namespace ScriptaUtil
             string valueMember, string displayMember, ToolTip ttHelpTekst)
         {
             Control container = voorbeeld.Parent ?? formulier;
-            // Een combobox met deze naam die er al is wordt opnieuw gevuld, zodat het formulier hem blijft gebruiken.
-            MultiColumnComboBox mcb = container.Controls[naamMcb] as MultiColumnComboBox;
-            if (mcb == null)
-            {
-                mcb = new MultiColumnComboBox();
-                mcb.Name = naamMcb;
-            }
+            Control oud = container.Controls[naamMcb];
+            if (oud != null) { container.Controls.Remove(oud); oud.Dispose(); }
+
+            MultiColumnComboBox mcb = new MultiColumnComboBox();
+            mcb.Name = naamMcb;
             mcb.Location = voorbeeld.Location;
             mcb.Width = Math.Max(voorbeeld.Width, 100);
             mcb.Anchor = voorbeeld.Anchor;
             mcb.TabIndex = voorbeeld.TabIndex;
-            mcb.DataSource = null;
             mcb.Kolommen = kolommen;
             mcb.DataSource = dt;
             mcb.ValueMember = valueMember;
