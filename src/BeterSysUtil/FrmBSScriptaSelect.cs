@@ -45,7 +45,7 @@ namespace BeterSysUtil
             MaakKnop(knScriptaSluiten, "knScriptaSluiten", "&Sluiten", 12, (s, e) => Sluiten());
             MaakKnop(knScriptaVervers, "knScriptaVervers", "&Ververs", 82, async (s, e) => await VulDGVAsync());
             MaakKnop(knScriptaNieuw, "knScriptaNieuw", "&Nieuw", 152, (s, e) => Nieuw());
-            MaakKnop(knScriptaToon, "knScriptaToon", "&Toon", 222, (s, e) => ToonVerborgenKolommen());
+            MaakKnop(knScriptaToon, "knScriptaToon", "&Toon", 222, (s, e) => ScriptaUtil.Formulieren.ToonVerborgenKolommen(dgvSelect));
             MaakKnop(knOpties, "knOpties", "&Opties", 292, null);
             knOpties.Visible = false;
 
@@ -121,16 +121,6 @@ namespace BeterSysUtil
         #endregion
 
         #region "Events"
-
-        private void ToonVerborgenKolommen()
-        {
-            foreach (DataGridViewColumn kolom in dgvSelect.Columns)
-            {
-                if (kolom.Visible) continue;
-                kolom.Visible = true;
-                kolom.Width = 60;
-            }
-        }
 
         protected override async void OnLoad(EventArgs e)
         {

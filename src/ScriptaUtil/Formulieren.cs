@@ -106,6 +106,19 @@ namespace ScriptaUtil
         }
 
         /// <summary>
+        /// Toont de verborgen kolommen van het overzicht (knop Toon van de selectieformulieren).
+        /// </summary>
+        internal static void ToonVerborgenKolommen(DataGridView dgv)
+        {
+            foreach (DataGridViewColumn kolom in dgv.Columns)
+            {
+                if (kolom.Visible) continue;
+                kolom.Visible = true;
+                kolom.Width = 60;
+            }
+        }
+
+        /// <summary>
         /// Markeert een regel (of haalt de markering weg) door de achtergrondkleur.
         /// </summary>
         public static void DGVMarkeerRegel(ScriptaDataGridView dgv, int regelNummer, bool markeer)

@@ -69,7 +69,7 @@ namespace ZendatixUtil
             MaakKnop(knZendatixSluiten, "knScriptaSluiten", "&Sluiten", 270, (s, e) => Sluiten());
             MaakKnop(knZendatixVervers, "knScriptaVervers", "&Ververs", 350, (s, e) => Ververs());
             MaakKnop(knZendatixNieuw, "knScriptaNieuw", "&Nieuw", 430, (s, e) => Nieuw());
-            MaakKnop(knZendatixToon, "knScriptaToon", "&Toon", 510, (s, e) => ToonVerborgenKolommen());
+            MaakKnop(knZendatixToon, "knScriptaToon", "&Toon", 510, (s, e) => ScriptaUtil.Formulieren.ToonVerborgenKolommen(dgvSelect));
             knZendatixToon.Visible = false;
 
             gbActief.Name = "gbActief";
@@ -168,16 +168,6 @@ namespace ZendatixUtil
         #endregion
 
         #region "Events"
-
-        private void ToonVerborgenKolommen()
-        {
-            foreach (DataGridViewColumn kolom in dgvSelect.Columns)
-            {
-                if (kolom.Visible) continue;
-                kolom.Visible = true;
-                kolom.Width = 60;
-            }
-        }
 
         protected override async void OnLoad(EventArgs e)
         {

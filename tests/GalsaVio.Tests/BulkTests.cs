@@ -14,14 +14,6 @@ namespace GalsaVio.Tests
     {
         static T Veld<T>(Control ouder, string naam) where T : Control => (T)ouder.Controls.Find(naam, true).Single();
 
-        /// Pompt de berichten (async handlers, Shown) tot klaar waar is.
-        static void Wacht(Func<bool> klaar)
-        {
-            var tot = DateTime.Now.AddSeconds(20);
-            while (!klaar() && DateTime.Now < tot) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-            Assert.True(klaar());
-        }
-
         /// Roept een beschermde gebeurtenis (OnLeave, OnCellClick, ...) aan zoals Windows dat doet.
         static void Roep(object doel, string methode, object argument) =>
             doel.GetType().GetMethod(methode, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { argument.GetType() }, null).Invoke(doel, new[] { argument });
@@ -47,7 +39,7 @@ namespace GalsaVio.Tests
         /// vragen en meldingen die komen met antwoorden (één per venster, de laatste sluit de import af); geeft de meldingen.
         static List<string> Importeer(FrmCRMImportCSV scherm, string bestand, string gebruiker, params DialogResult[] antwoorden)
         {
-            Wacht(() => scherm.Controls.Find("mcbLocatie", true).Any());
+            Database.Wacht(() => scherm.Controls.Find("mcbLocatie", true).Any());
             Veld<TextBox>(scherm, "tbFileName").Text = bestand;
             Veld<TextBox>(scherm, "tbGebruikerActie").Text = gebruiker;
             Veld<TextBox>(scherm, "tbOmschrijving").Text = "Beurs 2026";
@@ -59,7 +51,7 @@ namespace GalsaVio.Tests
             return Database.Dialogen(() =>
             {
                 Veld<Button>(scherm, "KnImportActies").PerformClick();
-                Wacht(() => n == antwoorden.Length);
+                Database.Wacht(() => n == antwoorden.Length);
             }, f => antwoorden[n++]);
         }
 
@@ -108,7 +100,7 @@ namespace GalsaVio.Tests
 
                 // CRM → Start: de actie van beheer voor vandaag staat op zijn dagelijkse lijst
                 var start = UitMenu<FrmCRMStart>(hoofdvenster, "Start", "CRM");
-                Wacht(() => StartTests.Grid(start).Rows.Count > 0);
+                Database.Wacht(() => StartTests.Grid(start).Rows.Count > 0);
                 Assert.Contains(StartTests.Grid(start).Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells["CustomerNumber"].Value) == 813);
             }
             finally { hoofdvenster.Close(); File.Delete(bestand); Opruimen(811, 812, 813); }
@@ -147,10 +139,10 @@ namespace GalsaVio.Tests
         static FrmCRMContactsNulMaint Kies(FrmCRMContactsNulSelect lijst, int klant)
         {
             var grid = StartTests.Grid(lijst);
-            Wacht(() => Klanten(lijst).Contains(klant));
+            Database.Wacht(() => Klanten(lijst).Contains(klant));
             Roep(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns["knKies"].Index, Klanten(lijst).IndexOf(klant)));
             var scherm = ((TabPage)lijst.Parent).Controls.OfType<FrmCRMContactsNulMaint>().Single();
-            Wacht(() => Veld<DataGridView>(scherm, "dgvCustomerActies").Rows.Count > 0);
+            Database.Wacht(() => Veld<DataGridView>(scherm, "dgvCustomerActies").Rows.Count > 0);
             return scherm;
         }
 
@@ -162,7 +154,7 @@ namespace GalsaVio.Tests
             return Database.Dialogen(() =>
             {
                 Roep(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns[kolom].Index, rij.Index));
-                if (invoer != null) Wacht(() => Actie(actie)[kolom].ToString() == rij.Cells[kolom].Value.ToString());
+                if (invoer != null) Database.Wacht(() => Actie(actie)[kolom].ToString() == rij.Cells[kolom].Value.ToString());
             }, f =>
             {
                 if (invoer == null) return DialogResult.Cancel;
@@ -177,7 +169,7 @@ namespace GalsaVio.Tests
         {
             Veld<Button>(scherm, "knSluit").PerformClick();
             Assert.True(lijst.Visible);
-            Wacht(() => klaar(Klanten(lijst)));
+            Database.Wacht(() => klaar(Klanten(lijst)));
         }
 
         [Fact]
@@ -251,7 +243,7 @@ namespace GalsaVio.Tests
             return Database.Dialogen(() =>
             {
                 Veld<Button>(scherm, "knBewaar").PerformClick();
-                Wacht(() => scherm.IsDisposed || n > 0);
+                Database.Wacht(() => scherm.IsDisposed || n > 0);
             }, f => { n++; return DialogResult.OK; });
         }
 
@@ -280,7 +272,7 @@ namespace GalsaVio.Tests
                 // Dossier opent het BeterSys-patientdossier van het hoofddossier op een eigen tabblad
                 var tabs = (TabControl)hoofdvenster.Controls["tabControl1"];
                 Veld<Button>(scherm, "knDossierHoofd").PerformClick();
-                Wacht(() => tabs.SelectedTab.Name == "9841 Patient\r\nHoofd");
+                Database.Wacht(() => tabs.SelectedTab.Name == "9841 Patient\r\nHoofd");
                 Assert.Equal(9841, tabs.SelectedTab.Controls.OfType<BeterSys.FrmBSPatientDossier>().Single().pubPatientNummer);
                 tabs.SelectedTab = tabs.TabPages["Samenvoegen"];
 

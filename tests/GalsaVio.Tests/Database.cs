@@ -62,6 +62,19 @@ namespace GalsaVio.Tests
             return cs;
         }
 
+        /// Pumps the messages (async handlers, Shown) until klaar holds, then a little longer; fails with wat after 20 s.
+        public static void Wacht(Func<bool> klaar, string wat = "te lang gewacht")
+        {
+            var tot = DateTime.Now.AddSeconds(20);
+            while (!klaar())
+            {
+                Assert.True(DateTime.Now < tot, wat);
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
         /// A file of the repo, found upwards from the test's bin folder.
         public static string Bestand(string pad)
         {

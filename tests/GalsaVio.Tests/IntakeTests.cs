@@ -60,19 +60,6 @@ namespace GalsaVio.Tests
 
         static TabControl Tabs(Form c) => (TabControl)c.Controls["tabControl1"];
 
-        /// Pumps messages until klaar holds (the screens load with async handlers).
-        static void Wacht(Func<bool> klaar, string wat)
-        {
-            var eind = DateTime.Now.AddSeconds(15);
-            while (!klaar())
-            {
-                if (DateTime.Now > eind) throw new TimeoutException(wat);
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(10); }
-        }
-
         static void Menu(Form c, params string[] pad)
         {
             ToolStripItemCollection items = ((Form)c).MainMenuStrip.Items;
@@ -96,7 +83,7 @@ namespace GalsaVio.Tests
         {
             Menu(c, "CRM", "Intakes");
             var lijst = Scherm<FrmCRMIntakeSelect>(c);
-            Wacht(() => lijst.Controls["mcbLocatie"] != null && Veld<DataGridView>(lijst, "dgvSelect2").Columns.Count > 0, "intakelijst");
+            Database.Wacht(() => lijst.Controls["mcbLocatie"] != null && Veld<DataGridView>(lijst, "dgvSelect2").Columns.Count > 0, "intakelijst");
             return lijst;
         }
 
@@ -118,26 +105,26 @@ namespace GalsaVio.Tests
 
             // incremental search on a name
             Veld<TextBox>(lijst, "tbFormulierNaam").Text = "Pie";
-            Wacht(() => Nummers(nieuw).SequenceEqual(new[] { 2 }), "zoeken");
+            Database.Wacht(() => Nummers(nieuw).SequenceEqual(new[] { 2 }), "zoeken");
 
             // Down and Lock keep the height of the upper grid for this user and computer
             Veld<Button>(lijst, "knDown").PerformClick();
             Veld<Button>(lijst, "knLock").PerformClick();
-            Wacht(() => Database.Tabel("SELECT * FROM BS01ComputerInstellingen WHERE ComputerInstelling = 100 AND Gebruiker = 'beheer'").Rows.Count == 1, "lock");
+            Database.Wacht(() => Database.Tabel("SELECT * FROM BS01ComputerInstellingen WHERE ComputerInstelling = 100 AND Gebruiker = 'beheer'").Rows.Count == 1, "lock");
             Assert.Equal(bewerkt.Height, Convert.ToInt32(Database.Tabel("SELECT nWaarde FROM BS01ComputerInstellingen").Rows[0][0]));
 
             // a row click opens the intake on tab "Intake"
             Roep(lijst, "dgvSelect_CellClick", nieuw, new DataGridViewCellEventArgs(nieuw.Columns["CustomerLastName"].Index, 0));
             var maint = Scherm<FrmCRMIntakeMaint>(c);
             Assert.Equal("Intake", Tabs(c).SelectedTab.Name);
-            Wacht(() => Veld<TextBox>(maint, "tbCustomer").Text == "662", "intake 2 geladen");
+            Database.Wacht(() => Veld<TextBox>(maint, "tbCustomer").Text == "662", "intake 2 geladen");
             Assert.Equal("61", Mcb(maint, "mcbCRMTrajectSoort").SelectedValue.ToString());
             // Edit (right CRMINTAANT) rewrites the stored note
             var edit = Veld<Button>(maint, "knEdit");
             edit.PerformClick();
             Veld<TextBox>(maint, "tbAantekening").Text = "Gecorrigeerd";
             edit.PerformClick();
-            Wacht(() => Database.Tabel("SELECT * FROM BS01CRMIntakes WHERE CRMIntakeAantekening = 'Gecorrigeerd'").Rows.Count == 1, "edit");
+            Database.Wacht(() => Database.Tabel("SELECT * FROM BS01CRMIntakes WHERE CRMIntakeAantekening = 'Gecorrigeerd'").Rows.Count == 1, "edit");
         }
 
         [Fact]
@@ -159,7 +146,7 @@ namespace GalsaVio.Tests
             Tabs(c).SelectedTab = Tabs(c).TabPages["Intake"];
             Roep(lijst, "dgvSelect_CellClick", nieuw, klik);
             Roep(lijst, "DeleteIntake", null, EventArgs.Empty);
-            Wacht(() => Nummers(nieuw).SequenceEqual(new[] { 1 }), "delete");
+            Database.Wacht(() => Nummers(nieuw).SequenceEqual(new[] { 1 }), "delete");
             Assert.Single(Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows);
         }
 
@@ -173,7 +160,7 @@ namespace GalsaVio.Tests
             nieuw.ClearSelection();
             nieuw.Rows[nieuw.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CRMIntakeNummer"].Value.ToString() == "1").Index].Selected = true;
             Roep(lijst, "Afhandelen", null, EventArgs.Empty);
-            Wacht(() => Nummers(nieuw).SequenceEqual(new[] { 2 }), "afhandelen");
+            Database.Wacht(() => Nummers(nieuw).SequenceEqual(new[] { 2 }), "afhandelen");
             Assert.Equal(1, Convert.ToInt32(Database.Tabel("SELECT CRMIntakeAfgerond FROM BS01CRMIntakes WHERE CRMIntakeNummer = 1").Rows[0][0]));
         }
 
@@ -187,10 +174,10 @@ namespace GalsaVio.Tests
             string map = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Leads", "DownloadCRM");
             string dag = DateTime.Today.ToShortDateString();
             Roep(lijst, "ExportNieuw", null, EventArgs.Empty);
-            Wacht(() => Database.Tabel("SELECT * FROM BS01CRMExports").Rows.Count == 1, "exportlog");
+            Database.Wacht(() => Database.Tabel("SELECT * FROM BS01CRMExports").Rows.Count == 1, "exportlog");
             var log = Database.Tabel("SELECT * FROM BS01CRMExports").Rows[0];
             string bestand = Path.Combine(map, "IntakesNieuw_" + dag + "_" + dag + "_" + log["CRMTrajectExport"].ToString().PadLeft(4, '0') + ".xls");
-            Wacht(() => File.Exists(bestand), "werkmap");
+            Database.Wacht(() => File.Exists(bestand), "werkmap");
             Thread.Sleep(300);
             Assert.Equal(2, Convert.ToInt32(log["CRMAantalRegels"]));
             using (var fs = File.OpenRead(bestand))
@@ -215,23 +202,23 @@ namespace GalsaVio.Tests
             Intake(1, 661, 61, 1); Intake(2, 662, 62, 1);
             Menu(c, "CRM", "CRM stam", "Intake gebruikers/trajectsoort");
             var scherm = Scherm<FrmCRMIntakeTrajectGebruiker>(c);
-            Wacht(() => scherm.Controls["mcbGebruikers"] != null, "gebruikers");
+            Database.Wacht(() => scherm.Controls["mcbGebruikers"] != null, "gebruikers");
             // every active user gets a row per active treatment type, hidden at first
             int gebruikers = Database.Tabel("SELECT * FROM BSccGebruikers WHERE Actief = 1 AND Vestiging = 1").Rows.Count;
             Assert.Equal(2 * gebruikers, Database.Tabel("SELECT * FROM BS01CRMIntakeGebruikerTrajectSoort WHERE ToonTrajectSoortGebruiker = 0").Rows.Count);
 
             ((MultiColumnComboBox)scherm.Controls["mcbGebruikers"]).SelectedValue = "medewerker";
             var dgv = Veld<DataGridView>(scherm, "dgvSelect");
-            Wacht(() => dgv.Rows.Count == 2, "soorten van medewerker");
+            Database.Wacht(() => dgv.Rows.Count == 2, "soorten van medewerker");
             int rij = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CRMTrajectSoort"].Value.ToString() == "62").Index;
             Roep(scherm, "dgvSelect_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["KnToon"].Index, rij));
-            Wacht(() => Database.Tabel("SELECT * FROM BS01CRMIntakeGebruikerTrajectSoort WHERE ToonTrajectSoortGebruiker = 1").Rows.Count == 1, "toon");
+            Database.Wacht(() => Database.Tabel("SELECT * FROM BS01CRMIntakeGebruikerTrajectSoort WHERE ToonTrajectSoortGebruiker = 1").Rows.Count == 1, "toon");
 
             // the manager looks at the intakes of medewerker: treatment 62 only
             var lijst = Lijst(c);
             Assert.Empty(Nummers(Veld<DataGridView>(lijst, "dgvSelect")));
             Mcb(lijst, "mcbGebruiker").SelectedValue = "medewerker";
-            Wacht(() => Nummers(Veld<DataGridView>(lijst, "dgvSelect")).SequenceEqual(new[] { 2 }), "mijn intakes van medewerker");
+            Database.Wacht(() => Nummers(Veld<DataGridView>(lijst, "dgvSelect")).SequenceEqual(new[] { 2 }), "mijn intakes van medewerker");
         }
         static MultiColumnComboBox Mcb(Control f, string naam) => (MultiColumnComboBox)f.Controls[naam];
 
@@ -242,7 +229,7 @@ namespace GalsaVio.Tests
             Veld<Button>(lijst, "knScriptaNieuw").PerformClick();
             var maint = Scherm<FrmCRMIntakeMaint>(c);
             Assert.Equal("CRM Intake\r\nNieuw", Tabs(c).SelectedTab.Name);
-            Wacht(() => maint.Controls["mcbCampagne"] != null && Veld<TextBox>(maint, "tbMedewerker").Text == "beheer", "nieuwe intake");
+            Database.Wacht(() => maint.Controls["mcbCampagne"] != null && Veld<TextBox>(maint, "tbMedewerker").Text == "beheer", "nieuwe intake");
             Veld<TextBox>(maint, "tbCustomer").Text = "661";
             Veld<Button>(maint, "knZoekPatient").PerformClick();
             Assert.Equal("761", Veld<TextBox>(maint, "tbPatientNummer").Text);
@@ -258,7 +245,7 @@ namespace GalsaVio.Tests
             return Database.Dialogen(() =>
             {
                 Veld<Button>(maint, "knBewaar").PerformClick();
-                Wacht(() => melding || klaar(), "bewaren");
+                Database.Wacht(() => melding || klaar(), "bewaren");
             }, f => { melding = true; return DialogResult.OK; });
         }
 
@@ -327,9 +314,9 @@ namespace GalsaVio.Tests
             var nieuw = Veld<DataGridView>(lijst, "dgvSelect");
             Roep(lijst, "dgvSelect_CellClick", nieuw, new DataGridViewCellEventArgs(nieuw.Columns["knBewerk"].Index, 0));
             var maint = Scherm<FrmCRMIntakeMaint>(c);
-            Wacht(() => Veld<TextBox>(maint, "tbPatientNummer").Text == "0", "intake zonder patient");
+            Database.Wacht(() => Veld<TextBox>(maint, "tbPatientNummer").Text == "0", "intake zonder patient");
             Veld<Button>(maint, "knBeterSys").PerformClick();
-            Wacht(() => Tabs(c).SelectedTab.Name.Contains("Patient"), "patientdossier");
+            Database.Wacht(() => Tabs(c).SelectedTab.Name.Contains("Patient"), "patientdossier");
             int patient = Convert.ToInt32(Database.Tabel("SELECT CustomerBeterSys FROM BS01CRMCustomers WHERE CustomerNumber = 662").Rows[0][0]);
             Assert.Single(Database.Tabel("SELECT * FROM BS01Patient WHERE PatientNummer = @p AND PatientAchternaam = 'Pietersen'", ("@p", patient)).Rows);
             Assert.Equal(patient + " Patient\r\nPietersen", Tabs(c).SelectedTab.Name);
@@ -344,7 +331,7 @@ namespace GalsaVio.Tests
             var meldingen = Database.Dialogen(() =>
             {
                 Veld<Button>(maint, "knBewaar").PerformClick();
-                Wacht(() => Database.Tabel("SELECT * FROM BS01Foutmeldingen WHERE FoutmeldingTekst = 'PatientNummer is leeg' AND FoutmeldingBron = 'Bewaar()' " +
+                Database.Wacht(() => Database.Tabel("SELECT * FROM BS01Foutmeldingen WHERE FoutmeldingTekst = 'PatientNummer is leeg' AND FoutmeldingBron = 'Bewaar()' " +
                                            "AND FoutmeldingGebruiker = 'beheer'").Rows.Count == 1, "foutmelding");
             }, DialogResult.No, DialogResult.OK);
             Assert.Contains(meldingen, m => m.Contains("Bewerking wordt afgebroken"));

@@ -42,31 +42,17 @@ namespace GalsaVio.Tests
         /// Starts the program as this user: FrmBSContainer with FrmCRMStart on its first tab "CRM".
         FrmCRMStart Open(string gebruiker = "beheer")
         {
-            // Xvfb may not take connections yet when the first test starts
-            for (int i = 0; i < 50; i++) try { System.Drawing.Graphics.FromHwnd(IntPtr.Zero).Dispose(); break; } catch (NotSupportedException) { Thread.Sleep(200); }
             Assert.True(Program.Start());
             Program.Gebruiker = gebruiker;
             Program.dtGebruiker = Database.Tabel("Select * from BSccGebruikers where Gebruikersnaam = @g", ("@g", gebruiker));
             container = new FrmBSContainer();
             container.Show();
             tabs = (TabControl)container.Controls["tabControl1"];
-            Wacht(() => Op<FrmCRMStart>("CRM") != null);
+            Database.Wacht(() => Op<FrmCRMStart>("CRM") != null);
             return Op<FrmCRMStart>("CRM");
         }
 
         T Op<T>(string tab) where T : Form => tabs.TabPages[tab]?.Controls.OfType<T>().FirstOrDefault();
-
-        static void Wacht(Func<bool> klaar)
-        {
-            var tot = DateTime.Now.AddSeconds(20);
-            while (!klaar())
-            {
-                Assert.True(DateTime.Now < tot, "te lang gewacht");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(5); }
-        }
 
         static T C<T>(Control f, string naam) where T : Control => (T)f.Controls.Find(naam, true).First();
         static DataGridView Dgv(Control f, string naam = "dgvSelect") => C<DataGridView>(f, naam);
@@ -99,7 +85,7 @@ namespace GalsaVio.Tests
             Zet(start, "TbCriterium", criterium);
             C<Button>(start, "KnZoek").PerformClick();
             var tab = tabs.SelectedTab;
-            Wacht(() => tab.Controls.OfType<FrmCRMCustomerContact>().Any(f => C<TextBox>(f, "tbCustomerData").Text != ""));
+            Database.Wacht(() => tab.Controls.OfType<FrmCRMCustomerContact>().Any(f => C<TextBox>(f, "tbCustomerData").Text != ""));
             return tab.Controls.OfType<FrmCRMCustomerContact>().First();
         }
 
@@ -120,7 +106,7 @@ namespace GalsaVio.Tests
                 Assert.Contains("Zoekhorst", C<TextBox>(dossier, "tbCustomerData").Text);
                 Assert.Contains("06-940 11111", C<TextBox>(dossier, "tbCustomerData").Text);
                 var acties = Dgv(dossier);
-                Wacht(() => acties.Rows.Count == 2);
+                Database.Wacht(() => acties.Rows.Count == 2);
                 Assert.Equal("9500", acties.Rows[0].Cells["ContactNumber"].Value.ToString());   // newest follow-up date first
                 Assert.Equal("9401", GalsaVioUtil.strCustomerNumber);
                 C<Button>(dossier, "knScriptaSluiten").PerformClick();   // closes the form and its tab
@@ -141,13 +127,13 @@ namespace GalsaVio.Tests
             Actie(9511, 9402, "beheer", -2, false);
             var start = Open();
             var lijst = Dgv(start);
-            Wacht(() => Regel(lijst, "ContactNumber", 9511) > -1);
+            Database.Wacht(() => Regel(lijst, "ContactNumber", 9511) > -1);
 
             Klik(lijst, "knActie", Regel(lijst, "ContactNumber", 9511));
 
             var dossier = Op<FrmCRMCustomerContact>("9402 CRM\r\nZoekhoven");
             Assert.NotNull(dossier);
-            Wacht(() => Dgv(dossier).Rows.Count == 2);
+            Database.Wacht(() => Dgv(dossier).Rows.Count == 2);
             // the action of the clicked row is the selected one
             Assert.True(Dgv(dossier).Rows[Regel(Dgv(dossier), "ContactNumber", 9511)].Selected);
         }
@@ -158,12 +144,12 @@ namespace GalsaVio.Tests
             Database.Sql("Delete from BS01CRMContacts where CustomerNumber = 9402");
             Actie(9512, 9402, "klant_van", 0, false);
             var dossier = Zoek(Open(), "9402");
-            Wacht(() => Dgv(dossier).Rows.Count == 1);
+            Database.Wacht(() => Dgv(dossier).Rows.Count == 1);
 
             string geladen = "";
             Database.Dialogen(() => Klik(Dgv(dossier), "knBewerk", 0), f =>
             {
-                Wacht(() => C<TextBox>(f, "tbContactName").Text != "");
+                Database.Wacht(() => C<TextBox>(f, "tbContactName").Text != "");
                 geladen = C<TextBox>(f, "tbKeyValue").Text + " " + C<TextBox>(f, "tbContactName").Text;
                 return DialogResult.Cancel;
             });
@@ -171,9 +157,9 @@ namespace GalsaVio.Tests
 
             // Nieuw: clCRMUtil.CreateNewAction puts a new action of this customer in FrmCRMCreateActie
             string nieuw = "";
-            Database.Dialogen(() => { C<Button>(dossier, "knScriptaNieuw").PerformClick(); Wacht(() => nieuw != ""); }, f =>
+            Database.Dialogen(() => { C<Button>(dossier, "knScriptaNieuw").PerformClick(); Database.Wacht(() => nieuw != ""); }, f =>
             {
-                Wacht(() => C<TextBox>(f, "tbKeyValue").Text != "");
+                Database.Wacht(() => C<TextBox>(f, "tbKeyValue").Text != "");
                 nieuw = C<TextBox>(f, "tbKeyValue").Text;
                 var tot = DateTime.Now.AddSeconds(1);   // as long as a user at least looks at it
                 while (DateTime.Now < tot) { Application.DoEvents(); Thread.Sleep(10); }
@@ -181,7 +167,7 @@ namespace GalsaVio.Tests
             });
             var rij = Database.Tabel("Select * from BS01CRMContacts where ContactNumber = @n", ("@n", Convert.ToInt32(nieuw))).Rows[0];
             Assert.Equal(9402, rij["CustomerNumber"]);
-            Wacht(() => Dgv(dossier).Rows.Count == 2);   // the list is filled again after the dialog
+            Database.Wacht(() => Dgv(dossier).Rows.Count == 2);   // the list is filled again after the dialog
         }
 
         [Fact]
@@ -211,7 +197,7 @@ namespace GalsaVio.Tests
             Assert.Contains("Niet gevonden, nieuw toevoegen", vragen.Single());
             var nieuw = Op<FrmCRMCustomerStam>("nieuw CRM");
             Assert.NotNull(nieuw);
-            Wacht(() => C<TextBox>(nieuw, "tbCustomerLastName").Text != "");
+            Database.Wacht(() => C<TextBox>(nieuw, "tbCustomerLastName").Text != "");
             Assert.Equal("Zoeknulhorst", C<TextBox>(nieuw, "tbCustomerLastName").Text);
 
             // the same with a birth date nobody has, answered No: nothing opens
@@ -249,7 +235,7 @@ namespace GalsaVio.Tests
             var start = Open();
             C<Button>(start, "knNieuw").PerformClick();
             var nieuw = Op<FrmCRMCustomerStam>("CRM Nieuw");
-            Wacht(() => nieuw.Controls["mcbTelefoonTypes"] != null);
+            Database.Wacht(() => nieuw.Controls["mcbTelefoonTypes"] != null);
 
             // without a last name nothing is saved
             Assert.Contains("achternaam", Database.Dialogen(() => C<Button>(nieuw, "knBewaar").PerformClick()).Single());
@@ -267,7 +253,7 @@ namespace GalsaVio.Tests
                 C<Button>(nieuw, "knTelefoonToevoegen").PerformClick();
             }
             C<Button>(nieuw, "knBewaar").PerformClick();
-            Wacht(() => Dgv(nieuw, "dgvTelefoon").Rows.Count == 2 && Database.Tabel("Select * from BS01CRMCustomerPhoneNumbers where PhoneDescription = 'thuis' and PhoneNumber = '050-1234567'").Rows.Count == 1);
+            Database.Wacht(() => Dgv(nieuw, "dgvTelefoon").Rows.Count == 2 && Database.Tabel("Select * from BS01CRMCustomerPhoneNumbers where PhoneDescription = 'thuis' and PhoneNumber = '050-1234567'").Rows.Count == 1);
 
             int klant = Convert.ToInt32(C<TextBox>(nieuw, "tbKeyValue").Text);
             var rij = Database.Tabel("Select * from BS01CRMCustomers where CustomerNumber = @k", ("@k", klant)).Rows[0];
@@ -291,13 +277,13 @@ namespace GalsaVio.Tests
             // as the intake list's "CRM Dossier" opens it
             var stam = new FrmCRMCustomerStam { pubCustomer = 9403 };
             BeterSysUtil.Formulieren.FormulierOpTabblad(stam, GalsaVioUtil.MaakCustomerTab(9403, 0), "msCRMCustomer");
-            Wacht(() => C<TextBox>(stam, "tbCustomerLastName").Text == "Klantlijst" && Dgv(stam, "dgvTelefoon").Rows.Count == 1);
+            Database.Wacht(() => C<TextBox>(stam, "tbCustomerLastName").Text == "Klantlijst" && Dgv(stam, "dgvTelefoon").Rows.Count == 1);
             Assert.Equal("08-07-1963", C<TextBox>(stam, "tbCustomerBirthDate").Text);
 
             Zet(stam, "tbCustomerEmail", "c@klantlijst.nl");
             Klik(Dgv(stam, "dgvTelefoon"), "knWis", 0);
             C<Button>(stam, "knBewaar").PerformClick();
-            Wacht(() => Database.Tabel("Select * from BS01CRMCustomerPhoneNumbers where CustomerNumber = 9403").Rows.Count == 0);
+            Database.Wacht(() => Database.Tabel("Select * from BS01CRMCustomerPhoneNumbers where CustomerNumber = 9403").Rows.Count == 0);
             Assert.Equal("c@klantlijst.nl", Database.Tabel("Select CustomerEmail from BS01CRMCustomers where CustomerNumber = 9403").Rows[0][0]);
         }
 
@@ -307,7 +293,7 @@ namespace GalsaVio.Tests
         {
             var start = Open();
             C<RadioButton>(start, "rbIedereen").Checked = true;
-            Wacht(() => Dgv(start).Columns.Contains("GebruikerFollowUp"));
+            Database.Wacht(() => Dgv(start).Columns.Contains("GebruikerFollowUp"));
             return start;
         }
 
@@ -321,27 +307,27 @@ namespace GalsaVio.Tests
             Actie(9523, 9403, "klant_naar", 0, false);
             var start = OpenIedereen();
             var lijst = Dgv(start);
-            Wacht(() => Regel(lijst, "ContactNumber", 9523) > -1);
+            Database.Wacht(() => Regel(lijst, "ContactNumber", 9523) > -1);
             Assert.True(C<Button>(start, "knOpties").Visible);
 
             // Gebruiker: only that user's actions; Reset: everyone again
             Klik(lijst, "CustomerLastName", Regel(lijst, "ContactNumber", 9520));
             Menu(start, "SelecteerUser");
-            Wacht(() => lijst.Rows.Cast<DataGridViewRow>().All(r => r.Cells["GebruikerFollowUp"].Value.ToString() == "klant_van"));
+            Database.Wacht(() => lijst.Rows.Cast<DataGridViewRow>().All(r => r.Cells["GebruikerFollowUp"].Value.ToString() == "klant_van"));
             Menu(start, "ResetUser");
-            Wacht(() => Regel(lijst, "ContactNumber", 9522) > -1);
+            Database.Wacht(() => Regel(lijst, "ContactNumber", 9522) > -1);
 
             // Wis on a row deletes that action
             Klik(lijst, "CustomerLastName", Regel(lijst, "ContactNumber", 9520));
             Menu(start, "WisActie");
-            Wacht(() => Regel(lijst, "ContactNumber", 9520) == -1);
+            Database.Wacht(() => Regel(lijst, "ContactNumber", 9520) == -1);
 
             // Wissen (top Opties) deletes the selected rows
             lijst.ClearSelection();
             lijst.Rows[Regel(lijst, "ContactNumber", 9522)].Selected = true;
             lijst.Rows[Regel(lijst, "ContactNumber", 9523)].Selected = true;
             Menu(start, "WisActies");
-            Wacht(() => Regel(lijst, "ContactNumber", 9523) == -1);
+            Database.Wacht(() => Regel(lijst, "ContactNumber", 9523) == -1);
             Assert.Equal("9521", string.Join(",", Database.Tabel("Select ContactNumber from BS01CRMContacts where ContactNumber between 9520 and 9529").Rows.Cast<DataRow>().Select(r => r[0])));
         }
 
@@ -355,7 +341,7 @@ namespace GalsaVio.Tests
             Actie(9533, 9403, "klant_van", -1, true);    // done: stays
             var start = OpenIedereen();
             var lijst = Dgv(start);
-            Wacht(() => Regel(lijst, "ContactNumber", 9530) > -1);
+            Database.Wacht(() => Regel(lijst, "ContactNumber", 9530) > -1);
             Klik(lijst, "CustomerLastName", Regel(lijst, "ContactNumber", 9530));
 
             var vragen = Database.Dialogen(() => Menu(start, "ActiesOverzetten"), f =>
@@ -368,7 +354,7 @@ namespace GalsaVio.Tests
             });
             Assert.Equal(2, vragen.Count);
             Assert.Contains("overzetten naar klant_naar", vragen[1]);
-            Wacht(() => Database.Tabel("Select * from BS01CRMContacts where ContactNumber = 9531 and GebruikerFollowUp = 'klant_naar'").Rows.Count == 1);
+            Database.Wacht(() => Database.Tabel("Select * from BS01CRMContacts where ContactNumber = 9531 and GebruikerFollowUp = 'klant_naar'").Rows.Count == 1);
             var naar = Database.Tabel("Select ContactNumber, GebruikerFollowUp from BS01CRMContacts where ContactNumber between 9530 and 9539 order by ContactNumber");
             Assert.Equal("klant_naar,klant_naar,klant_van,klant_van", string.Join(",", naar.Rows.Cast<DataRow>().Select(r => r[1])));
         }
@@ -378,7 +364,7 @@ namespace GalsaVio.Tests
         {
             var start = Open("medewerker");
             C<RadioButton>(start, "rbIedereen").Checked = true;
-            Wacht(() => Dgv(start).Columns.Contains("knActie"));
+            Database.Wacht(() => Dgv(start).Columns.Contains("knActie"));
             Assert.False(Dgv(start).Columns.Contains("knOpties"));
             Assert.False(C<Button>(start, "knOpties").Visible);
         }
@@ -396,7 +382,7 @@ namespace GalsaVio.Tests
             Actie(9543, 9403, "klant_res", 0, false, 9702);   // not done: not counted
             var start = Open("klant_res");
             var resultaten = C<TextBox>(start, "tbResultaten");
-            Wacht(() => resultaten.Text.Contains("Aantal contacten"));
+            Database.Wacht(() => resultaten.Text.Contains("Aantal contacten"));
             var regels = resultaten.Text.Split('\n').Select(r => r.Trim()).ToList();
             Assert.Contains(regels, r => r.Replace(" ", "") == "Aantalcontacten:3");
             Assert.Contains(regels, r => r.Replace(" ", "") == "Klantafspraak:2");
@@ -427,15 +413,15 @@ namespace GalsaVio.Tests
 
             var frm = Op<FrmCRMCustomerTraject>("9401 CRM\r\nZoekhorst");
             Assert.NotNull(frm);
-            Wacht(() => Dgv(frm).Rows.Count > 0);
+            Database.Wacht(() => Dgv(frm).Rows.Count > 0);
             Assert.Equal("9601", Dgv(frm).Rows[0].Cells["CRMTraject"].Value.ToString());
 
             // Bewerk, another status, Bewaar: the rest of the track stays as it was
             Klik(Dgv(frm), "knBewerk", 0);
-            Wacht(() => C<TextBox>(frm, "tbOmschrijving").Text == "Traject Zoekhorst" && C<ComboBox>(frm, "mcbCRMTrajectSoort").SelectedIndex > -1);
+            Database.Wacht(() => C<TextBox>(frm, "tbOmschrijving").Text == "Traject Zoekhorst" && C<ComboBox>(frm, "mcbCRMTrajectSoort").SelectedIndex > -1);
             C<ComboBox>(frm, "mcbTrajectStatus").SelectedValue = 9602;
             C<Button>(frm, "knScriptaVervers").PerformClick();   // "Bewaar"
-            Wacht(() => Database.Tabel("Select * from BS01CRMTraject where CRMTraject = 9601 and CRMTrajectStatus = 9602").Rows.Count == 1);
+            Database.Wacht(() => Database.Tabel("Select * from BS01CRMTraject where CRMTraject = 9601 and CRMTrajectStatus = 9602").Rows.Count == 1);
             var traject = Database.Tabel("Select * from BS01CRMTraject where CRMTraject = 9601").Rows[0];
             Assert.Equal(9601, traject["CRMTrajectSoort"]);
             Assert.Equal(9401, traject["RelatieNummer"]);

@@ -35,13 +35,6 @@ namespace GalsaVio.Tests
                 waarden.Select((w, i) => ("@p" + i, w)).ToArray());
         }
 
-        static void Wacht(Func<bool> klaar, int ms = 15000)
-        {
-            var eind = DateTime.Now.AddMilliseconds(ms);
-            while (!klaar() && DateTime.Now < eind) { Application.DoEvents(); Thread.Sleep(10); }
-            Assert.True(klaar(), "wacht: te lang");
-        }
-
         static object Roep(object o, string naam, params object[] a) =>
             o.GetType().GetMethod(naam, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!.Invoke(o, a);
 
@@ -76,7 +69,7 @@ namespace GalsaVio.Tests
             var f = new FrmCRMDashboard();
             f.Show();
             var tpTraject = Veld<TabPage>(f, "tpTraject");
-            Wacht(() => tpTraject.Controls["mcbGebruikerLeads"] != null);
+            Database.Wacht(() => tpTraject.Controls["mcbGebruikerLeads"] != null);
             Veld<TextBox>(f, "tbStartdatumTrajectVan").Text = "1-3-2019";
             Veld<TextBox>(f, "tbStartdatumTrajectTM").Text = "31-3-2019";
             Roep(f, "tbStartdatumTrajectTM_Leave", f, EventArgs.Empty);
@@ -131,13 +124,13 @@ namespace GalsaVio.Tests
             f.Show();
             var tpIntakes = Veld<TabPage>(f, "tpIntakes");
             Veld<TabControl>(f, "tabControl1").SelectedTab = tpIntakes;
-            Wacht(() => tpIntakes.Controls["mcbGebruikerIntake"] != null);
+            Database.Wacht(() => tpIntakes.Controls["mcbGebruikerIntake"] != null);
             Veld<TextBox>(f, "tbDatumIntakeVan").Text = "1-5-2019";
             Veld<TextBox>(f, "tbDatumIntakeTM").Text = "31-5-2019";
             var dgv = Veld<DataGridView>(f, "dgvIntakes");
             var oud = dgv.DataSource;
             Roep(f, "knBereken_Click", f, EventArgs.Empty);
-            Wacht(() => dgv.DataSource != oud);
+            Database.Wacht(() => dgv.DataSource != oud);
             DataRow oog = Regel(dgv, "CRMTrajectSoort", 7201), buik = Regel(dgv, "CRMTrajectSoort", 7202);
             Assert.Equal(new object[] { 3, 1, 33.33, 2, 66.67 }, new[] { oog["Aantal"], oog["Gepland mi"], oog["P_Gepland mi"], oog["Behandeld mi"], oog["P_Behandeld mi"] });
             Assert.Equal(new object[] { 1, 1, 100.0, 0 }, new[] { buik["Aantal"], buik["Gepland mi"], buik["P_Gepland mi"], buik["Behandeld mi"] });
@@ -146,7 +139,7 @@ namespace GalsaVio.Tests
 
             oud = dgv.DataSource;
             ((ComboBox)tpIntakes.Controls["mcbGebruikerIntake"]).SelectedValue = "medewerker";
-            Wacht(() => dgv.DataSource != oud);
+            Database.Wacht(() => dgv.DataSource != oud);
             oog = Regel(dgv, "CRMTrajectSoort", 7201);
             Assert.Equal(new object[] { 1, 0, 1, 100.0 }, new[] { oog["Aantal"], oog["Gepland mi"], oog["Behandeld mi"], oog["P_Behandeld mi"] });
             f.Close();
@@ -162,15 +155,15 @@ namespace GalsaVio.Tests
 
             var f = new FrmCRMAnalytics();
             f.Show();
-            Wacht(() => f.Controls["mcbCRMTrajectSoort"] != null);
+            Database.Wacht(() => f.Controls["mcbCRMTrajectSoort"] != null);
             Veld<TextBox>(f, "tbAnalyticsVanaf").Text = "1-7-2019";
             Veld<TextBox>(f, "tbAnalyticsTM").Text = "31-7-2019";
             var dgv = Veld<DataGridView>(f, "dgvSelect");
             ((ComboBox)f.Controls["mcbCRMTrajectSoort"]).SelectedValue = 7301;
-            Wacht(() => dgv.DataSource != null);
+            Database.Wacht(() => dgv.DataSource != null);
             // once more directly: the whole fill ends without an error
             var taak = (Task)Roep(f, "VulDGVAsync");
-            Wacht(() => taak.IsCompleted);
+            Database.Wacht(() => taak.IsCompleted);
             Assert.Null(taak.Exception);
             var rijen = ((DataTable)dgv.DataSource).Rows.Cast<DataRow>();
             Assert.Equal(new[] { "7301:1", "7302:" }, rijen.Select(r => r["RelatieNummer"] + ":" + r["CRMIntakeStatus"]));
@@ -202,9 +195,9 @@ namespace GalsaVio.Tests
                 new DateTime(2019, 9, 1).ToShortDateString() + "_" + new DateTime(2019, 9, 30).ToShortDateString() + "_" + n.ToString("0000") + ".xls";
 
             var taak = (Task<bool>)Roep(f, "Bewaar");
-            Wacht(() => taak.IsCompleted && Laatste() == volg + 1 && System.IO.File.Exists(Bestand("ResultCRM_", volg + 1)));
+            Database.Wacht(() => taak.IsCompleted && Laatste() == volg + 1 && System.IO.File.Exists(Bestand("ResultCRM_", volg + 1)));
             Roep(f, "knExportIntakes_Click", f, EventArgs.Empty);
-            Wacht(() => Laatste() == volg + 2 && System.IO.File.Exists(Bestand("CRMIntakes_", volg + 2)));
+            Database.Wacht(() => Laatste() == volg + 2 && System.IO.File.Exists(Bestand("CRMIntakes_", volg + 2)));
             // the log: one row per export, with the number of rows written (2 tracks, 1 intake)
             Assert.Equal(new object[] { 2, 1 }, Database.Tabel("SELECT CRMAantalRegels FROM BS01CRMExports WHERE CRMTrajectExport > @v ORDER BY CRMTrajectExport", ("@v", volg))
                 .Rows.Cast<DataRow>().Select(r => r[0]));
