@@ -35,6 +35,10 @@ namespace GalsaVio
 
         private void mnTrajecten_Click(object sender, EventArgs e)
         {
+            // Op een klanttabblad ("<klantnummer> CRM\r\n<naam>", GalsaVioUtil.MaakCustomerTab) geldt de klant van dat tabblad.
+            TabPage tab = tabControl1.SelectedTab;
+            if (tab != null && (tab.Tag as string) == "msCRMCustomer")
+                GalsaVioUtil.strCustomerNumber = tab.Name.Split(' ')[0];
             if (GalsaVioUtil.strCustomerNumber == null || GalsaVioUtil.strCustomerNumber == "")
             {
                 MessageBox.Show("Kies eerst een klant", Text);

@@ -180,13 +180,15 @@ namespace GalsaVio
 
         private async void knDossierHoofd_Click(object sender, EventArgs e)
         {
+            // De Dossier-knop van het hoofd- of het subdossier: het patientnummer van dat dossier
+            ScriptaTextBox tbPatient = sender == knDossierSub ? tb2CustomerBeterSys : tb1CustomerBeterSys;
 
-            if (tb1CustomerBeterSys.Text != "")
+            if (tbPatient.Text != "")
             {
                 int nummer = 0;
                 try
                 {
-                    nummer = Convert.ToInt32(tb1CustomerBeterSys.Text);
+                    nummer = Convert.ToInt32(tbPatient.Text);
                 }
                 catch
                 {
@@ -196,7 +198,7 @@ namespace GalsaVio
 
                 // This is the same round-trip check as in BewaarAsync: "012" parses but is refused
                 // because it comes back as "12".
-                if (nummer.ToString() != tb1CustomerBeterSys.Text.Trim())
+                if (nummer.ToString() != tbPatient.Text.Trim())
                 {
                     ScriptaMessageBoxNew.Show("Ongeldig patientnummer, actie afgebroken", "");
                     return;
@@ -756,6 +758,7 @@ namespace GalsaVio
             this.knDossierSub.Text = "Dossier";
             ScriptaTip1.SetToolTip(this.knDossierSub, "Open het patientdossier op een apart tabblad");
             this.knDossierSub.UseVisualStyleBackColor = true;
+            this.knDossierSub.Click += new System.EventHandler(this.knDossierHoofd_Click);
             // 
             // tb2CustomerInitials
             // 

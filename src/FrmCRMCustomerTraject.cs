@@ -59,6 +59,15 @@ namespace GalsaVio
                 tbTrajectCampagne.Text = mcbTrajectCampagne.SelectedValue.ToString();
             }
 
+            if (mcbCRMTrajectContactType.SelectedIndex == -1)
+            {
+                tbContactType.Text = "";
+            }
+            else
+            {
+                tbContactType.Text = mcbCRMTrajectContactType.SelectedValue.ToString();
+            }
+
             await GalsaVio.GalsaVioUtil.SaveStamgegevens(this, Program.Vestiging);
         }
 
@@ -106,7 +115,7 @@ namespace GalsaVio
             Formulieren.AddTekstKolom(dgvSelect, "CRMTraject", "Traject", "CRMTraject", 0, 0, "", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(dgvSelect, "TrajectStartDatum", "Start", "TrajectStartDatum", 10, -1, "Startdatum traject", "L", false, true, false, false, "");
             Formulieren.AddCheckBoxKolom(dgvSelect, "CRMTrajectLopend", "Lopend", "CRMTrajectLopend", 5, "Is dit een lopend CRM traject", false);
-            Formulieren.AddTekstKolom(dgvSelect, "CRMTrajectStoortCode", "Code", "CRMTrajectStoortCode", 5, 0, "Trajectsoortcode", "L", false, true, false, false, "");
+            Formulieren.AddTekstKolom(dgvSelect, "CRMTrajectStoortCode", "Code", "TrajectSoortCode", 5, 0, "Trajectsoortcode", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(dgvSelect, "StatusSorteerCode", "Status", "StatusSorteerCode", 5, 0, "Trajectstatuscode", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(dgvSelect, "TrajectAantekening", "Aantekening", "TrajectAantekening", 30, 0, "", "L", false, true, false, false, "");
             Formulieren.AddButtonKolom(dgvSelect, "knBewerk", "Bewerk", 5, "Bewerk dit traject");
@@ -214,6 +223,15 @@ namespace GalsaVio
             else
             {
                 mcbCRMTrajectStatus.SelectedIndex = -1;
+            }
+
+            if (tbContactType.Text != "")
+            {
+                mcbCRMTrajectContactType.SelectedValue = tbContactType.Text;
+            }
+            else
+            {
+                mcbCRMTrajectContactType.SelectedIndex = -1;
             }
         }
 
@@ -419,7 +437,7 @@ namespace GalsaVio
             this.tbContactType.ContextHelpID = "tbContactType";
             this.tbContactType.ScriptaDbType = null;
             this.tbContactType.Location = new System.Drawing.Point(344, 118);
-            this.tbContactType.Name = "tbContactType";
+            this.tbContactType.Name = "tbCRMTrajectContactType";
             this.tbContactType.ScriptaHelpNummer = 0;
             this.tbContactType.ScriptaVeld = false;
             this.tbContactType.Size = new System.Drawing.Size(186, 20);

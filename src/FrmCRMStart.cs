@@ -169,7 +169,7 @@ namespace GalsaVio
             if (rbDone.Checked == true) ZendatixUtil.Formulieren.AddCheckBoxKolom(dgvSelect, "cbContactFollowedUp", "Opgevolgd", "ContactFollowedUp", 5, "Actie opgevolgd?", false);
 
             ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TrajectSoort", "Behandeling", "TrajectOmschrijving", 20, 0, "");
-            ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TrajectResultDescription", "Status", "TrajectResultDescription", 10, 0, "");
+            ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TrajectResultDescription", "Status", "ResultTypeDescription", 10, 0, "");
 
             // The single | evaluates both sides, so dtGebruiker must have a first row. The same
             // check at form show decides whether knOpties is visible.
@@ -245,8 +245,6 @@ namespace GalsaVio
             }
             if (Kolom == "knBel")
             {
-                clCRMUtil.CallClientXelion(dgvSelect.Rows[e.RowIndex].Cells["CustomerNumber"].Value.ToString());
-
                 GalsaVioUtil.strCustomerNumber = CustomerNumber;
                 string[] Param = { CustomerNumber, "", ContactNumber };
                 FrmCRMCustomerContact frmc = new FrmCRMCustomerContact();

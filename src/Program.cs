@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Drawing;
@@ -63,8 +64,8 @@ namespace GalsaVio
 
             try
             {
-                dtGebruiker = ScriptaUtil.ScriptaMySql.dtAlgemeen("Select * from BSccGebruikers where Gebruikersnaam = '" + ScriptaUtil.Formulieren.EscapeQuotes(Gebruiker) +
-                                                                  "' and Vestiging = " + Vestiging.ToString() + " and Actief = 1");
+                dtGebruiker = ScriptaUtil.ScriptaMySql.dtParameters("Select * from BSccGebruikers where Gebruikersnaam = @gebruiker and Vestiging = @vestiging and Actief = 1",
+                    new Dictionary<string, object> { { "@gebruiker", Gebruiker }, { "@vestiging", Vestiging } });
             }
             catch (Exception ex)
             {

@@ -31,10 +31,13 @@ namespace BeterSysUtil
 
         private static readonly string[,] KolommenGebruiker = new string[2, 3] { { "Gebruikersnaam", "Gebruiker", "120" }, { "Initialen", "Initialen", "60" } };
 
-        public static async Task mcbGebruikerCreate(Form formulier, TextBox voorbeeld, ToolTip ttHelpTekst, string naamMcb = "")
+        /// <summary>
+        /// De combo staat er als de taak terugkomt: een formulier dat hem in Load maakt, vindt hem in Shown (FrmCRMResults).
+        /// </summary>
+        public static Task mcbGebruikerCreate(Form formulier, TextBox voorbeeld, ToolTip ttHelpTekst, string naamMcb = "")
         {
-            DataTable dt = await Task.Run(() => dtGebruikers());
-            ScriptaUtil.Formulieren.MaakMcbBijTekstvak(formulier, voorbeeld, dt, naamMcb == "" ? "mcbGebruiker" : naamMcb, KolommenGebruiker, "Gebruikersnaam", "Gebruikersnaam", ttHelpTekst);
+            ScriptaUtil.Formulieren.MaakMcbBijTekstvak(formulier, voorbeeld, dtGebruikers(), naamMcb == "" ? "mcbGebruiker" : naamMcb, KolommenGebruiker, "Gebruikersnaam", "Gebruikersnaam", ttHelpTekst);
+            return Task.CompletedTask;
         }
 
         public static void mcbGebruikerCreate(Form formulier, ZendatixTextBox voorbeeld, DataTable dtGebruikers, ToolTip ttHelpTekst, string naamMcb)

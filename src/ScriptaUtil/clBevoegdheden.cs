@@ -9,9 +9,9 @@ namespace ScriptaUtil
         /// <summary>
         /// Of de gebruiker de bevoegdheid (code, bijvoorbeeld CRMBEHEER) heeft in BSccBevoegdheden.
         /// </summary>
-        public static async Task<bool> BevoegdheidGebruiker(string bevoegdheidCode, string gebruiker)
+        public static Task<bool> BevoegdheidGebruiker(string bevoegdheidCode, string gebruiker)
         {
-            return await Task.Run(() => ScriptaMySql.dtParameters("Select BevoegdheidCode from BSccBevoegdheden where Gebruikersnaam = @gebruiker and BevoegdheidCode = @code",
+            return Task.FromResult(ScriptaMySql.dtParameters("Select BevoegdheidCode from BSccBevoegdheden where Gebruikersnaam = @gebruiker and BevoegdheidCode = @code",
                 new Dictionary<string, object> { { "@gebruiker", gebruiker }, { "@code", bevoegdheidCode } }).Rows.Count > 0);
         }
     }
