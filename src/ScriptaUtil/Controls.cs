@@ -72,6 +72,39 @@ namespace ScriptaUtil
         {
             AutoGenerateColumns = false;
         }
+
+        /// <summary>
+        /// De overzichten worden ververst met Columns.Clear() en de kolommen opnieuw toevoegen. Mono onthoudt daarbij de
+        /// eerste getoonde kolom van de horizontale schuifbalk (ook als een klik op een knop rechts het overzicht liet
+        /// schuiven) en tekent tijdens het opnieuw vullen kolommen die er niet meer zijn. Daarom eerst terug naar links.
+        /// </summary>
+        protected override DataGridViewColumnCollection CreateColumnsInstance()
+        {
+            return new ScriptaKolommen(this);
+        }
+
+        private void NaarEersteKolom()
+        {
+            if (HorizontalScrollBar.Value == 0) return;
+            HorizontalScrollBar.Value = 0;
+            OnResize(EventArgs.Empty);   // daar bepaalt het overzicht de eerste getoonde kolom opnieuw uit de schuifbalk
+        }
+
+        private class ScriptaKolommen : DataGridViewColumnCollection
+        {
+            private readonly ScriptaDataGridView overzicht;
+
+            public ScriptaKolommen(ScriptaDataGridView overzicht) : base(overzicht)
+            {
+                this.overzicht = overzicht;
+            }
+
+            public override void Clear()
+            {
+                overzicht.NaarEersteKolom();
+                base.Clear();
+            }
+        }
     }
 
     /// <summary>

@@ -291,6 +291,26 @@ namespace GalsaVio.Tests
         }
 
         [Fact]
+        public void DossierVanHetSubdossierOpentDiePatient()
+        {
+            Database.Klaar();
+            Klant(845, "Hoofd", "A", 9845); Klant(846, "Sub", "B", 9846);
+            Database.Sql("INSERT IGNORE INTO BS01Patient (PatientNummer, PatientAchternaam) VALUES (9846, 'Sub')");
+            var hoofdvenster = StartTests.OpenHoofdvenster();
+            try
+            {
+                var scherm = UitMenu<FrmCRMCustomerMerge>(hoofdvenster, "Klanten samenvoegen", "Samenvoegen");
+                Typ(scherm, "tb1CustomerNumber", "845");
+                Typ(scherm, "tb2CustomerNumber", "846");
+                var tabs = (TabControl)hoofdvenster.Controls["tabControl1"];
+                Veld<Button>(scherm, "knDossierSub").PerformClick();
+                Database.Wacht(() => tabs.SelectedTab.Name == "9846 Patient\r\nSub");
+                Assert.Equal(9846, tabs.SelectedTab.Controls.OfType<BeterSys.FrmBSPatientDossier>().Single().pubPatientNummer);
+            }
+            finally { hoofdvenster.Close(); Opruimen(845, 846); Database.Sql("DELETE FROM BS01Patient WHERE PatientNummer = 9846"); }
+        }
+
+        [Fact]
         public void SamenvoegenWeigertOngeldigeNummersEnTweeKeerDezelfdePatient()
         {
             Database.Klaar();

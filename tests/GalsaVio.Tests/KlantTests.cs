@@ -400,6 +400,22 @@ namespace GalsaVio.Tests
             Assert.Equal(0, mcb.SelectedIndex);
         }
 
+        [Fact]
+        public void J3_AndersLaatDeBeheerderEenAndereMedewerkerKiezen()
+        {
+            Database.Sql("Insert ignore into BS01CRMResultTypes (ResultTypeNumber, ResultTypeDescription) values (9701, 'Klant afspraak')");
+            Actie(9544, 9403, "klant_res", 0, true, 9701);
+            var start = Open();
+            string tekst = "";
+            Database.Dialogen(() => C<ComboBox>(start, "mcbResultaatPeriode").SelectedValue = 99, f =>
+            {
+                C<ComboBox>(f, "mcbGebruiker").SelectedValue = "klant_res";
+                tekst = C<TextBox>(f, "tbResults").Text;
+                return DialogResult.Cancel;
+            });
+            Assert.Contains(tekst.Split('\n'), r => r.Replace(" ", "").Trim() == "Klantafspraak:1");
+        }
+
         // ---------------------------------------------------------------- J9 tracks
 
         [Fact]
@@ -415,6 +431,7 @@ namespace GalsaVio.Tests
             Assert.NotNull(frm);
             Database.Wacht(() => Dgv(frm).Rows.Count > 0);
             Assert.Equal("9601", Dgv(frm).Rows[0].Cells["CRMTraject"].Value.ToString());
+            Assert.Equal("KLT", Dgv(frm).Rows[0].Cells["CRMTrajectStoortCode"].FormattedValue);
 
             // Bewerk, another status, Bewaar: the rest of the track stays as it was
             Klik(Dgv(frm), "knBewerk", 0);
@@ -426,6 +443,45 @@ namespace GalsaVio.Tests
             Assert.Equal(9601, traject["CRMTrajectSoort"]);
             Assert.Equal(9401, traject["RelatieNummer"]);
             Database.Sql("Update BS01CRMTraject set CRMTrajectStatus = 0 where CRMTraject = 9601");
+        }
+
+        FrmCRMCustomerTraject Trajecten(string tab)
+        {
+            ((ToolStripMenuItem)((MenuStrip)container.Controls["msAlgemeen"]).Items["msCRMCustomer"]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Trajecten").PerformClick();
+            var frm = Op<FrmCRMCustomerTraject>(tab);
+            Database.Wacht(() => Dgv(frm).Rows.Count > 0);
+            return frm;
+        }
+
+        [Fact]
+        public void J9_ContacttypeVanHetTrajectWordtBewaardEnWeerGetoond()
+        {
+            var start = Open();
+            Zoek(start, "9401");
+            var frm = Trajecten("9401 CRM\r\nZoekhorst");
+            Klik(Dgv(frm), "knBewerk", 0);
+            var contactType = C<ComboBox>(frm, "mcbContactType");
+            Database.Wacht(() => C<TextBox>(frm, "tbOmschrijving").Text == "Traject Zoekhorst");
+            contactType.SelectedValue = 1;
+            C<Button>(frm, "knScriptaVervers").PerformClick();   // "Bewaar"
+            Database.Wacht(() => Database.Tabel("Select * from BS01CRMTraject where CRMTraject = 9601 and CRMTrajectContactType = 1").Rows.Count == 1);
+            contactType.SelectedIndex = -1;
+            Klik(Dgv(frm), "knBewerk", 0);
+            Database.Wacht(() => contactType.SelectedIndex > -1);
+            Assert.Equal(1, Convert.ToInt32(contactType.SelectedValue));
+            Database.Sql("Update BS01CRMTraject set CRMTrajectContactType = null where CRMTraject = 9601");
+        }
+
+        [Fact]
+        public void J9_KlantmenuVolgtHetGekozenKlanttabblad()
+        {
+            var start = Open();
+            Zoek(start, "9401");
+            tabs.SelectedTab = tabs.TabPages["CRM"];
+            Zoek(start, "9402");   // het tabblad van 9402 is gekozen en de klant van het menu is 9402
+            tabs.SelectedTab = tabs.TabPages["9401 CRM\r\nZoekhorst"];   // de gebruiker klikt op het tabblad van 9401
+            var frm = Trajecten("9401 CRM\r\nZoekhorst");
+            Assert.Equal("9601", Dgv(frm).Rows[0].Cells["CRMTraject"].Value.ToString());
         }
     }
 }

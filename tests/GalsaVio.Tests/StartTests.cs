@@ -27,7 +27,8 @@ namespace GalsaVio.Tests
             Database.Klaar();
             Database.Sql("INSERT INTO BS01CRMCustomers (CustomerNumber, CustomerLastName) VALUES (501, 'Jansen'), (502, 'Pietersen')");
             Database.Sql("INSERT INTO BS01CRMTrajectSoort (CRMTrajectSoort, TrajectOmschrijving) VALUES (51, 'Ooglidcorrectie')");
-            Database.Sql("INSERT INTO BS01CRMTraject (CRMTraject, RelatieNummer, CRMTrajectSoort, CRMTrajectLocatie) VALUES (601, 501, 51, 1), (602, 502, 51, 1)");
+            Database.Sql("INSERT IGNORE INTO BS01CRMResultTypes (ResultTypeNumber, ResultTypeDescription) VALUES (61, 'Terugbellen')");
+            Database.Sql("INSERT INTO BS01CRMTraject (CRMTraject, RelatieNummer, CRMTrajectSoort, CRMTrajectLocatie, CRMTrajectResult) VALUES (601, 501, 51, 1, 61), (602, 502, 51, 1, 0)");
             Database.Sql("INSERT INTO BS01CRMContacts (ContactNumber, CustomerNumber, CRMTrajectNummer, GebruikerFollowUp, ContactDate, ContactFollowUp) VALUES " +
                          "(701, 501, 601, 'beheer', NOW(), CURDATE()), (702, 502, 602, 'medewerker', NOW(), CURDATE()), (703, 501, 601, 'beheer', NOW(), CURDATE() + INTERVAL 3 DAY)");
 
@@ -41,8 +42,39 @@ namespace GalsaVio.Tests
 
                 // "Mijn acties": alleen de actie van beheer van vandaag, niet die van medewerker en niet die over drie dagen
                 Assert.Equal(new[] { 701 }, acties);
+                // onder Status het laatste resultaat van het traject
+                Assert.Equal("Terugbellen", Grid(start).Rows[0].Cells["TrajectResultDescription"].FormattedValue);
             }
             finally { hoofdvenster.Close(); Database.Sql("DELETE FROM BS01CRMContacts WHERE ContactNumber IN (701, 702, 703)"); }
+        }
+
+        /// Een lijst die opnieuw gevuld wordt terwijl hij naar rechts geschoven staat (een klik op een knop rechts schuift hem
+        /// ook), met minder kolommen: het programma loopt door.
+        [Fact]
+        public void LijstNaarRechtsGeschovenOpnieuwGevuldMetMinderKolommen()
+        {
+            Database.Klaar();
+            Database.Sql("INSERT INTO BS01CRMCustomers (CustomerNumber, CustomerLastName) VALUES (503, 'Schuiver')");
+            Database.Sql("INSERT INTO BS01CRMTraject (CRMTraject, RelatieNummer, CRMTrajectSoort, CRMTrajectLocatie) VALUES (603, 503, 53, 1)");
+            Database.Sql("INSERT IGNORE INTO BS01CRMTrajectSoort (CRMTrajectSoort, TrajectOmschrijving) VALUES (53, 'Schuiftest')");
+            Database.Sql("INSERT INTO BS01CRMContacts (ContactNumber, CustomerNumber, CRMTrajectNummer, GebruikerFollowUp, ContactDate, ContactFollowUp) VALUES (704, 503, 603, 'beheer', NOW(), CURDATE())");
+            var fouten = new System.Collections.Generic.List<Exception>();
+            System.Threading.ThreadExceptionEventHandler opvangen = (s, e) => fouten.Add(e.Exception);
+            Application.ThreadException += opvangen;
+            var hoofdvenster = OpenHoofdvenster();
+            try
+            {
+                var start = ((TabControl)hoofdvenster.Controls["tabControl1"]).TabPages[0].Controls.OfType<FrmCRMStart>().Single();
+                var grid = Grid(start);
+                ((RadioButton)start.Controls.Find("rbIedereen", true)[0]).Checked = true;
+                Database.Wacht(() => grid.Columns.Contains("GebruikerFollowUp") && grid.Rows.Count > 0);
+                grid.CurrentCell = grid.Rows[0].Cells["knBel"];
+                ((RadioButton)start.Controls.Find("rbMijn", true)[0]).Checked = true;   // zonder de kolom Gebruiker
+                Database.Wacht(() => !grid.Columns.Contains("GebruikerFollowUp") && grid.Rows.Count > 0);
+                grid.Refresh();
+                Assert.Empty(fouten);
+            }
+            finally { Application.ThreadException -= opvangen; hoofdvenster.Close(); Database.Sql("DELETE FROM BS01CRMContacts WHERE ContactNumber = 704"); }
         }
     }
 }
