@@ -495,8 +495,10 @@ Onbekend".PadRight(30, ' ') + ": " + Contacten.ToString().PadLeft(10, ' ');
 			int CRMTrajectSoort = 0;
 
 			string strSQL;
-			// With a referrer given, the trajectory is not read and revenue and trajectory type
-			// stay 0.
+			// Without a referrer, type and revenue come from the trajectory TrajectNummer. With a
+			// referrer (the user who refers the customer from an intake), TrajectNummer is the
+			// treatment type referred to: type and revenue come from that type, and TrajectNummer
+			// becomes 0, so the intake gets no trajectory and the trajectory update below finds none.
 			if (DoorverwezenDoor == "")
 			{
 				DataTable dtTraject;
@@ -529,6 +531,13 @@ Onbekend".PadRight(30, ' ') + ": " + Contacten.ToString().PadLeft(10, ' ');
 				CRMOpbrengstGeoffreerd = Convert.ToInt32(dtTraject.Rows[0]["TrajectOpbrengst"]);
 				CRMOpbrengstGeschat = Convert.ToInt32(dtTraject.Rows[0]["TrajectOpbrengst"]);
 				CRMTrajectSoort = (int)dtTraject.Rows[0]["CRMTrajectSoort"];
+			}
+			else
+			{
+				CRMTrajectSoort = TrajectNummer;
+				CRMOpbrengstGeschat = CRMOpbrengstGeoffreerd = Convert.ToInt32(ScriptaMySql.dtParameters("Select IFNULL(TrajectOpbrengst, 0) from BS" + Program.VestigingString +
+					"CRMTrajectSoort where CRMTrajectSoort = @soort", new System.Collections.Generic.Dictionary<string, object> { { "@soort", CRMTrajectSoort } }).Rows[0][0]);
+				TrajectNummer = 0;
 			}
 			strSQL = @"Select * from BS" + Program.VestigingString + @"CRMIntakeStatussen where CRMIntakeStatusDefault = true";
 

@@ -9,8 +9,8 @@ namespace ZendatixUtil
 {
     /// <summary>
     /// Basis van de selectieformulieren: een overzicht (dgvSelect) met de knoppen Sluiten, Ververs, Nieuw en Toon,
-    /// de keuze Actief/Alles en de titel van het formulier. De knoppen en de tooltip staan er ook onder hun
-    /// Scripta-naam (knScripta..., ttScripta); dat zijn dezelfde objecten.
+    /// de keuze Actief/Alles en de titel van het formulier (tbFormulierNaam, ook als zoekvak te gebruiken). De knoppen
+    /// en de tooltip staan er ook onder hun Scripta-naam (knScripta..., ttScripta); dat zijn dezelfde objecten.
     /// </summary>
     public class FrmZendatixBasisSelect : Form
     {
@@ -63,8 +63,6 @@ namespace ZendatixUtil
             tbFormulierNaam.Name = "tbFormulierNaam";
             tbFormulierNaam.Location = new Point(12, 3);
             tbFormulierNaam.Size = new Size(250, 20);
-            tbFormulierNaam.ReadOnly = true;
-            tbFormulierNaam.TabStop = false;
 
             MaakKnop(knZendatixSluiten, "knScriptaSluiten", "&Sluiten", 270, (s, e) => Sluiten());
             MaakKnop(knZendatixVervers, "knScriptaVervers", "&Ververs", 350, (s, e) => Ververs());

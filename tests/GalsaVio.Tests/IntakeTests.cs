@@ -43,6 +43,7 @@ namespace GalsaVio.Tests
                                          "PatientInteracties", "Behandelingen", "PatientDBC", "ZorgActiviteiten", "CRMExports", "ComputerInstellingen", "Foutmeldingen" })
                 Database.Sql("DELETE FROM BS01" + t);
             Database.Sql("DELETE FROM BS01CRMIntakeStatussen WHERE CRMIntakeStatusNummer IN (62, 63, 64)");
+            Database.Sql("DELETE FROM BS01CRMTraject WHERE CRMTraject = 61");
         }
 
         public void Dispose()
@@ -125,6 +126,18 @@ namespace GalsaVio.Tests
             Veld<TextBox>(maint, "tbAantekening").Text = "Gecorrigeerd";
             edit.PerformClick();
             Database.Wacht(() => Database.Tabel("SELECT * FROM BS01CRMIntakes WHERE CRMIntakeAantekening = 'Gecorrigeerd'").Rows.Count == 1, "edit");
+        }
+
+        [Fact]
+        public void J10_Zoekfunctie_TypenVernauwtDeLijst()
+        {
+            var c = Begin();
+            Intake(1, 661, 61, 1); Intake(2, 662, 61, 1);
+            var lijst = Lijst(c);
+            var zoek = Veld<TextBox>(lijst, "tbFormulierNaam");
+            zoek.Focus();   // selects "Zoekfunctie"; the typed keys come as WM_CHAR
+            foreach (char t in "662") Roep(zoek, "WndProc", Message.Create(zoek.Handle, 0x102, (IntPtr)t, IntPtr.Zero));
+            Database.Wacht(() => Nummers(Veld<DataGridView>(lijst, "dgvSelect")).SequenceEqual(new[] { 2 }), "getypt klantnummer");
         }
 
         [Fact]
@@ -303,6 +316,25 @@ namespace GalsaVio.Tests
             Assert.Equal(intakes[0]["CRMIntakeNummer"].ToString(), intakes[1]["CRMIntakeDoorverwezenNaar"].ToString());
             Assert.Equal("beheer", intakes[0]["CRMIntakeDoorverwezenDoor"]);
             Assert.Equal(661, Convert.ToInt32(intakes[0]["CRMIntakeCustomer"]));
+        }
+
+        [Fact]
+        public void J11_Doorverwijzing_KrijgtGekozenSoortEnRaaktGeenAnderTraject()
+        {
+            var c = Begin();
+            // a track of customer 662 whose number equals the treatment type referred to (61)
+            Database.Sql("INSERT INTO BS01CRMTraject (CRMTraject, RelatieNummer, CRMTrajectSoort, CRMIntakeID) VALUES (61, 662, 62, 0)");
+            var maint = NieuweIntake(c);
+            Mcb(maint, "mcbCRMTrajectSoort").SelectedValue = 62;
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 63;
+            Mcb(maint, "mcbCRMDoorverwezen").SelectedValue = 61;
+            Assert.Empty(Bewaar(maint, () => Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows.Count == 2 && !maint.Visible));
+            var intake = Database.Tabel("SELECT * FROM BS01CRMIntakes WHERE CRMIntakeDoorverwezenDoor = 'beheer'").Rows[0];
+            Assert.Equal("661 61 2500 0", string.Join(" ", new[] { "CRMIntakeCustomer", "CRMTrajectSoort", "CRMIntakeOpbrengstGeschat", "CRMTrajectID" }.Select(k => Convert.ToInt32(intake[k]))));
+            Assert.Equal(0, Convert.ToInt32(Database.Tabel("SELECT CRMIntakeID FROM BS01CRMTraject WHERE CRMTraject = 61").Rows[0][0]));
+            var lijst = Lijst(c);
+            Veld<Button>(lijst, "knScriptaVervers").PerformClick();
+            Database.Wacht(() => Nummers(Veld<DataGridView>(lijst, "dgvSelect")).Contains(Convert.ToInt32(intake["CRMIntakeNummer"])), "doorverwezen intake in de lijst");
         }
 
         [Fact]
