@@ -73,11 +73,11 @@ namespace GalsaVio
             }
             RegelNummerGemarkeerd = aktRegel;
             Formulieren.DGVMarkeerRegel(dgvTrajectStart, RegelNummerGemarkeerd, true);
-            // Only a click in a column named after a result type finds a row here. Key, Aantal and
+            // Only a click in a column named after a result type (month view: a month) finds a row here. Key, Aantal and
             // the P_ percentage columns match nothing, so clicking them only marks the row. The
             // tab counts as plain whitespace in the filter expression. Doubling single quotes
             // keeps a description that contains a quote inside the literal.
-            DataRow[] dtres = dtKolomkoppen.Select("ResultTypeDescription\t= '" + ColumnName.Replace("'", "''") + "'");
+            DataRow[] dtres = dtKolomkoppen.Select((rbUitvoerMaand.Checked ? "MaandText" : "ResultTypeDescription") + "\t= '" + ColumnName.Replace("'", "''") + "'");
             // GetUpperBound(0) is -1 for an empty result, so this test means at least one match;
             // only the first match is used.
             if (dtres.GetUpperBound(0) > -1)
@@ -100,7 +100,8 @@ namespace GalsaVio
 
                 sqltraject += " where TrajectStartDatum >= " + ScriptaMySql.MaakMySqlDatum(tbStartdatumTrajectVan.Text);
                 sqltraject += " and TrajectStartDatum <= " + ScriptaMySql.MaakMySqlDatum(tbStartdatumTrajectTM.Text);
-                sqltraject += " and CRMTrajectResult = " + dtres[0]["ResultTypeNumber"];
+                sqltraject += rbUitvoerMaand.Checked ? " and Date_Format(TrajectStartDatum, '%Y%m') = @maand" : " and CRMTrajectResult = " + dtres[0]["ResultTypeNumber"];
+                if (mcbGebruikerLeads.SelectedIndex != -1) sqltraject += " and TrajectGebruikerEigenaar = @eigenaar";
                 // An empty key adds no group filter, so the list then holds every lead with that
                 // result in the period.
                 if (trajectSoort != "")
@@ -109,7 +110,7 @@ namespace GalsaVio
                     else if (rbBehandeling.Checked) sqltraject += " and CRMTrajectSoort = " + trajectSoort;
                     else if (rbCategorie.Checked) sqltraject += " and CRMTrajectSoort.BehandelCategorieNummer = " + trajectSoort;
                 }
-                DataTable dt = BeterSysUtil.DataTabellen.dtAlgemeen(sqltraject);
+                DataTable dt = ScriptaMySql.dtParameters(sqltraject, new Dictionary<string, object> { { "@maand", rbUitvoerMaand.Checked ? dtres[0]["MaandZoek"] : "" }, { "@eigenaar", Convert.ToString(mcbGebruikerLeads.SelectedValue) } });
                 // The detail list is a new grid placed over the summary at the same position and
                 // size. The summary is hidden rather than cleared, so it can be shown again
                 // unchanged.
@@ -219,8 +220,6 @@ namespace GalsaVio
         private async Task VulDGVIntakeResults()
         {
             string sqlIntakeStatussen = "Select * from BS" + Program.VestigingString + "CRMIntakeStatussen where CRMIntakeStatusActief = true order by CRMIntakeStatusOmschrijving ";
-            // In the category view this status table is replaced below, but sqlIntakeStatussen
-            // still supplies the column headers at the end.
             dtIntakeStatussen = await ScriptaMySql.dtAlgemeenAsync(sqlIntakeStatussen);
             string keyfield = "CRMIntakeStatus";
             string resultfield = "CRMIntakeStatusNummer";
@@ -234,12 +233,6 @@ namespace GalsaVio
             }
             else if (rbCategorieIntake.Checked)
             {
-                string sqlCategorie = "Select * from BS" + Program.VestigingString + "CRMBehandelCategorie";
-                dtIntakeStatussen = ScriptaMySql.dtAlgemeen(sqlCategorie);
-                keyfield = "BehandelCategorieNummer";
-                resultfield = "BehandelCategorieNummer";
-                resultText = "BehandelCategorieCode";
-                pivotOnField = "Categorie";
                 velden.Add("Categorie.BehandelCategorieNummer");
                 velden.Add("Categorie.BehandelCategorieCode");
             }

@@ -78,6 +78,7 @@ namespace GalsaVio
 
             dgvSelect.pubSQLDGV = sql;            
             DataTable dt =await DataTabellen.dtAlgemeenAsync(sql);
+            this.dgvSelect.Columns.Clear();
             this.dgvSelect.DataSource = dt;
             Formulieren.AddTekstKolom(this.dgvSelect, "RelatieNummer", "Klant", "RelatieNummer", 10, 0, "", "L", false, true, false);
             Formulieren.AddTekstKolom(this.dgvSelect, "TrajectStartDatum", "Start", "TrajectStartDatum", 10, -1, "Startdatum CRM traject (eerste contact)", "L", false, true, false);

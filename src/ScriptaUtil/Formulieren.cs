@@ -217,6 +217,7 @@ namespace ScriptaUtil
             mcb.Anchor = voorbeeld.Anchor;
             mcb.TabIndex = voorbeeld.TabIndex;
             mcb.Kolommen = kolommen;
+            mcb.BindingContext = container.BindingContext;   // ook op een verborgen tabblad, waar de box anders leeg blijft
             mcb.DataSource = dt;
             mcb.ValueMember = valueMember;
             mcb.DisplayMember = displayMember;

@@ -26,6 +26,7 @@ namespace GalsaVio.Tests
                 ("CRMContacts", "ContactNumber"), ("CRMResultTypes", "ResultTypeNumber"), ("CRMCampaigns", "CampaignNumber"), ("CRMIntakeStatussen", "CRMIntakeStatusNummer"),
                 ("CRMTrajectSoort", "CRMTrajectSoort"), ("CRMBehandelCategorie", "BehandelCategorieNummer") })
                 Database.Sql($"DELETE FROM BS01{tabel} WHERE {sleutel} BETWEEN 7100 AND 7499");
+            foreach (var h in Application.OpenForms.OfType<FrmBSContainer>().ToList()) h.Close();   // a failed test leaves no main window to the next
         }
 
         static void Rij(string tabel, string kolommen, params object[] waarden)
@@ -105,11 +106,37 @@ namespace GalsaVio.Tests
             web = Regel(dgv, "CampaignNumber", 7101);
             Assert.Equal(new object[] { 1, 1, 100.0 }, new[] { web["Aantal"], web["Afspraak mi"], web["P_Afspraak mi"] });
             Assert.Equal("2", Veld<TextBox>(f, "tbTotaalTrajecten").Text);
+            // a click then lists only the lead that cell counted
+            Roep(f, "DgvTrajectStart_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["Afspraak mi"].Index, regel));
+            Assert.Equal(new[] { "7102" }, ((DataTable)((DataGridView)tpTraject.Controls["dgvTrajecten"]).DataSource).Rows.Cast<DataRow>().Select(r => r["RelatieNummer"].ToString()));
             f.Close();
         }
 
         [Fact]
-        public void Dashboard_intakes_telt_per_behandeling_en_status_en_gebruiker_filtert()
+        public void Dashboard_leads_per_maand_klik_op_een_maand_toont_de_leads_van_die_maand()
+        {
+            Rij("CRMCampaigns", "CampaignNumber,CampaignDescription,CampaignActive", 7111, "Maand mi", 1);
+            foreach (var (n, start) in new[] { (7111, "2019-03-05"), (7112, "2019-04-05") })
+            {
+                Rij("CRMCustomers", "CustomerNumber,CustomerLastName", n, "Klant" + n);
+                Rij("CRMTraject", "CRMTraject,RelatieNummer,TrajectCampagne,TrajectStartDatum", n, n, 7111, start);
+            }
+            var f = new FrmCRMDashboard();
+            f.Show();
+            Veld<TextBox>(f, "tbStartdatumTrajectVan").Text = "1-3-2019";
+            Veld<TextBox>(f, "tbStartdatumTrajectTM").Text = "30-4-2019";
+            Veld<RadioButton>(f, "rbUitvoerMaand").Checked = true;
+            var dgv = Veld<DataGridView>(f, "dgvTrajectStart");
+            int regel = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Key"].Value.ToString() == "7111").Index;
+            // the column after Aantal is the first month, March
+            Roep(f, "DgvTrajectStart_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["Aantal"].Index + 1, regel));
+            var lijst = (DataGridView)Veld<TabPage>(f, "tpTraject").Controls["dgvTrajecten"];
+            Assert.Equal(new[] { "7111" }, ((DataTable)lijst.DataSource).Rows.Cast<DataRow>().Select(r => r["RelatieNummer"].ToString()));
+            f.Close();
+        }
+
+        [Fact]
+        public void Dashboard_intakes_telt_per_behandeling_en_categorie_per_status_en_gebruiker_filtert()
         {
             Rij("CRMIntakeStatussen", "CRMIntakeStatusNummer,CRMIntakeStatusOmschrijving,CRMIntakeStatusActief", 7201, "Gepland mi", 1);
             Rij("CRMIntakeStatussen", "CRMIntakeStatusNummer,CRMIntakeStatusOmschrijving,CRMIntakeStatusActief", 7202, "Behandeld mi", 1);
@@ -120,8 +147,10 @@ namespace GalsaVio.Tests
                 (7203, 7201, 7202, "2019-05-31", "beheer"), (7204, 7202, 7201, "2019-05-20", "medewerker"), (7205, 7201, 7201, "2019-06-01", "beheer") })
                 Rij("CRMIntakes", "CRMIntakeNummer,CRMIntakeCustomer,CRMTrajectSoort,CRMIntakeStatus,CRMIntakeDatumAfspraak,CRMIntakeGebruiker", n, 1, soort, status, datum, gebruiker);
 
-            var f = new FrmCRMDashboard();
-            f.Show();
+            // from the menu of the main window, as the program opens it: the Leads tab is shown first
+            var hoofdvenster = StartTests.OpenHoofdvenster();
+            ((ToolStripMenuItem)hoofdvenster.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Dashboard").PerformClick();
+            var f = ((TabControl)hoofdvenster.Controls["tabControl1"]).SelectedTab.Controls.OfType<FrmCRMDashboard>().Single();
             var tpIntakes = Veld<TabPage>(f, "tpIntakes");
             Veld<TabControl>(f, "tabControl1").SelectedTab = tpIntakes;
             Database.Wacht(() => tpIntakes.Controls["mcbGebruikerIntake"] != null);
@@ -137,12 +166,21 @@ namespace GalsaVio.Tests
             Assert.Equal("Totaal", ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().Last()["TrajectOmschrijving"]);
             Roep(f, "DgvIntakes_CellClick", dgv, new DataGridViewCellEventArgs(2, 0));   // a click only marks the row
 
+            foreach (var (gebruiker, telling) in new[] { ("beheer", new object[] { 2, 1, 1, 50.0 }), ("medewerker", new object[] { 1, 0, 1, 100.0 }) })
+            {
+                oud = dgv.DataSource;
+                ((ComboBox)tpIntakes.Controls["mcbGebruikerIntake"]).SelectedValue = gebruiker;
+                Database.Wacht(() => dgv.DataSource != oud);
+                oog = Regel(dgv, "CRMTrajectSoort", 7201);
+                Assert.Equal(telling, new[] { oog["Aantal"], oog["Gepland mi"], oog["Behandeld mi"], oog["P_Behandeld mi"] });
+            }
+            // by category: the intakes of medewerker in category MI per status (7204 Gepland, 7202 Behandeld)
             oud = dgv.DataSource;
-            ((ComboBox)tpIntakes.Controls["mcbGebruikerIntake"]).SelectedValue = "medewerker";
+            Veld<RadioButton>(f, "rbCategorieIntake").Checked = true;
             Database.Wacht(() => dgv.DataSource != oud);
-            oog = Regel(dgv, "CRMTrajectSoort", 7201);
-            Assert.Equal(new object[] { 1, 0, 1, 100.0 }, new[] { oog["Aantal"], oog["Gepland mi"], oog["Behandeld mi"], oog["P_Behandeld mi"] });
-            f.Close();
+            DataRow mi = Regel(dgv, "BehandelCategorieNummer", 7201);
+            Assert.Equal(new object[] { 2, 1, 1 }, new[] { mi["Aantal"], mi["Gepland mi"], mi["Behandeld mi"] });
+            hoofdvenster.Close();
         }
 
         [Fact]
