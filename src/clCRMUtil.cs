@@ -535,7 +535,7 @@ Onbekend".PadRight(30, ' ') + ": " + Contacten.ToString().PadLeft(10, ' ');
 			else
 			{
 				CRMTrajectSoort = TrajectNummer;
-				CRMOpbrengstGeschat = CRMOpbrengstGeoffreerd = Convert.ToInt32(ScriptaMySql.dtParameters("Select IFNULL(TrajectOpbrengst, 0) from BS" + Program.VestigingString +
+				CRMOpbrengstGeschat = CRMOpbrengstGeoffreerd = Convert.ToInt32(ScriptaMySql.dtParameters("Select TrajectOpbrengst from BS" + Program.VestigingString +
 					"CRMTrajectSoort where CRMTrajectSoort = @soort", new System.Collections.Generic.Dictionary<string, object> { { "@soort", CRMTrajectSoort } }).Rows[0][0]);
 				TrajectNummer = 0;
 			}
