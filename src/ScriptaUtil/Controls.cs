@@ -76,7 +76,9 @@ namespace ScriptaUtil
         /// <summary>
         /// De overzichten worden ververst met Columns.Clear() en de kolommen opnieuw toevoegen. Mono onthoudt daarbij de
         /// eerste getoonde kolom van de horizontale schuifbalk (ook als een klik op een knop rechts het overzicht liet
-        /// schuiven) en tekent tijdens het opnieuw vullen kolommen die er niet meer zijn. Daarom eerst terug naar links.
+        /// schuiven) en de huidige cel (bijvoorbeeld de knop Bewerk); die cel verlaten nadat de kolommen weg zijn breekt
+        /// het wissen halverwege af, en het tekenen zoekt dan kolommen die er niet meer zijn. Daarom eerst terug naar
+        /// links en geen huidige cel meer, zolang de kolommen er nog zijn.
         /// </summary>
         protected override DataGridViewColumnCollection CreateColumnsInstance()
         {
@@ -102,6 +104,7 @@ namespace ScriptaUtil
             public override void Clear()
             {
                 overzicht.NaarEersteKolom();
+                overzicht.CurrentCell = null;
                 base.Clear();
             }
         }

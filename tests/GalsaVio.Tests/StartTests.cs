@@ -68,10 +68,17 @@ namespace GalsaVio.Tests
                 var grid = Grid(start);
                 ((RadioButton)start.Controls.Find("rbIedereen", true)[0]).Checked = true;
                 Database.Wacht(() => grid.Columns.Contains("GebruikerFollowUp") && grid.Rows.Count > 0);
+                // een klik op de knop Bel: die wordt de huidige cel, ingedrukt, en het overzicht schuift naar rechts
                 grid.CurrentCell = grid.Rows[0].Cells["knBel"];
-                ((RadioButton)start.Controls.Find("rbMijn", true)[0]).Checked = true;   // zonder de kolom Gebruiker
-                Database.Wacht(() => !grid.Columns.Contains("GebruikerFollowUp") && grid.Rows.Count > 0);
-                grid.Refresh();
+                typeof(DataGridView).GetMethod("OnCellMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(grid.Columns["knBel"].Index, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                var meldingen = Database.Dialogen(() =>
+                {
+                    ((RadioButton)start.Controls.Find("rbMijn", true)[0]).Checked = true;   // zonder de kolom Gebruiker
+                    Database.Wacht(() => !grid.Columns.Contains("GebruikerFollowUp") && grid.Rows.Count > 0);
+                    grid.Refresh();
+                });
+                Assert.Empty(meldingen);
                 Assert.Empty(fouten);
             }
             finally { Application.ThreadException -= opvangen; hoofdvenster.Close(); Database.Sql("DELETE FROM BS01CRMContacts WHERE ContactNumber = 704"); }
