@@ -424,12 +424,7 @@ namespace GalsaVio.Tests
             Database.Sql("Insert ignore into BS01CRMTrajectStatus (CRMTrajectStatus, StatusOmschrijving, StatusSorteerCode) values (9602, 'Klant bezig', 'KB')");
             var start = Open();
             Zoek(start, "9401");
-            var trajecten = ((ToolStripMenuItem)((MenuStrip)container.Controls["msAlgemeen"]).Items["msCRMCustomer"]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Trajecten");
-            trajecten.PerformClick();
-
-            var frm = Op<FrmCRMCustomerTraject>("9401 CRM\r\nZoekhorst");
-            Assert.NotNull(frm);
-            Database.Wacht(() => Dgv(frm).Rows.Count > 0);
+            var frm = Trajecten("9401 CRM\r\nZoekhorst");
             Assert.Equal("9601", Dgv(frm).Rows[0].Cells["CRMTraject"].Value.ToString());
             Assert.Equal("KLT", Dgv(frm).Rows[0].Cells["CRMTrajectStoortCode"].FormattedValue);
 
@@ -449,6 +444,7 @@ namespace GalsaVio.Tests
         {
             ((ToolStripMenuItem)((MenuStrip)container.Controls["msAlgemeen"]).Items["msCRMCustomer"]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Trajecten").PerformClick();
             var frm = Op<FrmCRMCustomerTraject>(tab);
+            Assert.NotNull(frm);
             Database.Wacht(() => Dgv(frm).Rows.Count > 0);
             return frm;
         }
