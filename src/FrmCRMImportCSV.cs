@@ -32,8 +32,7 @@ namespace GalsaVio
             OpenFileDialog dlgImport = new OpenFileDialog();
             dlgImport.FileName = "*.csv";
             dlgImport.Multiselect = false;
-            dlgImport.ShowDialog();
-            if (dlgImport.FileName != "")
+            if (dlgImport.ShowDialog() == DialogResult.OK && dlgImport.FileName != "")
             {
                 tbFileName.Text = dlgImport.FileName;
             }
@@ -52,6 +51,11 @@ namespace GalsaVio
             if (mcbCampagne.SelectedIndex == -1)
             {
                 ScriptaMessageBoxNew.Show("Kies nog een bron");
+                return;
+            }
+            if (mcbTrajectSoort == null || mcbTrajectSoort.SelectedIndex == -1)
+            {
+                ScriptaMessageBoxNew.Show("Kies nog een behandeling");
                 return;
             }
 
@@ -283,7 +287,10 @@ namespace GalsaVio
         {
             FrmCRMCampagnesMaint frmCamp = new FrmCRMCampagnesMaint();
             frmCamp.ShowDialog();
-            Controls["panel1"].Controls.Remove(Controls["panel1"].Controls["mcbCampagne"]);
+            frmCamp.Dispose();
+            Control mcbOud = Controls["panel1"].Controls["mcbCampagne"];
+            Controls["panel1"].Controls.Remove(mcbOud);
+            mcbOud?.Dispose();
             await McbClass.mcbCampagneCreate(this, tbCampaign, OnlyActiveCampaigns, ScriptaTip1, false);
             mcbCampagne = (MultiColumnComboBox)Controls["panel1"].Controls["mcbCampagne"];
             mcbCampagne.SelectedIndex = -1;
