@@ -115,8 +115,8 @@ namespace GalsaVio
 
                 if (Zoekstring(Regels[i], "Geslacht: ", out strNaam))
                 {
-                    // Only the first character is kept, so "Man" becomes "M".
-                    Mailtje.Add("Geslacht", strNaam.Substring(0, 1));
+                    // Only the first character is kept, so "Man" becomes "M"; an empty value stays empty.
+                    Mailtje.Add("Geslacht", strNaam.Substring(0, Math.Min(1, strNaam.Length)));
                 }
                 if (Zoekstring(Regels[i], "Voornaam: ", out strNaam))
                 {
@@ -326,8 +326,8 @@ namespace GalsaVio
             {
                 // The match uses the trimmed search text but skips its untrimmed length, so the
                 // space after the colon is consumed: "Naam: Jan" searched with "Naam: " gives
-                // "Jan".
-                Inhoud = Regel.Substring(Regel.IndexOf(GezochteString.Trim()) + GezochteString.Length);
+                // "Jan". A label at the end of the line without that space gives "".
+                Inhoud = Regel.Substring(Math.Min(Regel.Length, Regel.IndexOf(GezochteString.Trim()) + GezochteString.Length));
             }
             else
             {
