@@ -138,7 +138,7 @@ namespace GalsaVio
 			}
 			// Toevoegen in Klanten tabel
 
-			if (Program.dtCustomers.Select("PatientNummerBeterSys = " + PatientNummer.ToString()).GetUpperBound(0) == -1)
+			if (Program.dtCustomers.Select("CustomerBeterSys = " + PatientNummer.ToString()).GetUpperBound(0) == -1)
 			{
 				// Rows[0] assumes the patient has a CRM customer; with no match this throws.
 				AddCustomerDataRow(AddCustomerDataTable(0, PatientNummer).Rows[0]);
@@ -171,6 +171,11 @@ namespace GalsaVio
 		public static void AddCustomerDataRow(DataRow drCustomer)
 		{
 			AddCustomerDataStructure();
+			// A customer already in the cache is replaced by the row just read, so each customer has one, current row.
+			foreach (DataRow drOud in Program.dtCustomers.Select("CustomerNumber = " + drCustomer["CustomerNumber"].ToString()))
+			{
+				Program.dtCustomers.Rows.Remove(drOud);
+			}
 			Program.dtCustomers.ImportRow(drCustomer);
 		}
 
@@ -783,6 +788,7 @@ Onbekend".PadRight(30, ' ') + ": " + Contacten.ToString().PadLeft(10, ' ');
 			startInfo = process_i.StartInfo;
 			startInfo.FileName = @"c:\myfiles\galsaVio\bel.bat";
 			process_i.Start();
+			process_i.Dispose();
 
 			return true;
 		}
