@@ -144,7 +144,7 @@ namespace GalsaVio
                     PAdrNummer = await BeterSysUtil.DataTabellen.HaalSysteemTabelIntOpNaam("PatientAdresNummer");
                 }
             }
-            else
+            else if (PatientNummer == 0)
             {
                 if (CRMCustomerNumber > 20000)
                 {
@@ -155,6 +155,17 @@ namespace GalsaVio
                     PatientNummer = await BeterSysUtil.DataTabellen.HaalSysteemTabelIntOpNaam("PatientNummer");
                 }
                 PAdrNummer = await BeterSysUtil.DataTabellen.HaalSysteemTabelIntOpNaam("PatientAdresNummer");
+            }
+            if (PAdrNummer == 0)
+            {
+                // Een bestaande patient (gekoppeld of op geboortedatum gevonden) houdt zijn adres; zonder adres krijgt hij een nieuw adresnummer
+                DataTable dtPatient = ScriptaUtil.ScriptaMySql.dtParameters("Select PAdrNummer from BS" + Program.VestigingString + "Patient where PatientNummer = @patient",
+                    new System.Collections.Generic.Dictionary<string, object> { { "@patient", PatientNummer } });
+                PAdrNummer = dtPatient.Rows.Count > 0 && dtPatient.Rows[0]["PAdrNummer"] != DBNull.Value ? Convert.ToInt32(dtPatient.Rows[0]["PAdrNummer"]) : 0;
+                if (PAdrNummer == 0)
+                {
+                    PAdrNummer = await BeterSysUtil.DataTabellen.HaalSysteemTabelIntOpNaam("PatientAdresNummer");
+                }
             }
             int Geslacht = 1;
 
@@ -168,7 +179,7 @@ namespace GalsaVio
                   SafeStringInsert(dtCRMCustomer.Rows[0]["CustomerInitials"].ToString()) + ", " +
                   SafeStringInsert(dtCRMCustomer.Rows[0]["CustomerSex"].ToString().ToLower()) + ", " +
                     Geslacht.ToString() + ", " + SafeStringInsert(dtCRMCustomer.Rows[0]["CustomerFirstName"].ToString()) + ") " +
-                  "on duplicate key update  PatientAchternaam = " + SafeStringInsert(dtCRMCustomer.Rows[0]["CustomerLastName"].ToString()) +
+                  "on duplicate key update  PAdrNummer = " + PAdrNummer.ToString() + ",  PatientAchternaam = " + SafeStringInsert(dtCRMCustomer.Rows[0]["CustomerLastName"].ToString()) +
                   ",  PatientEmail = " + SafeStringInsert(dtCRMCustomer.Rows[0]["CustomerEmail"].ToString()) + ";";
 
             await BeterSysUtil.Formulieren.RunSQLAsync(sql, true);
@@ -409,6 +420,11 @@ namespace GalsaVio
             }
             catch
             {
+                tabctr = null;
+            }
+            if (tabctr == null)
+            {
+                ZendatixMessageBoxNew.Show("Tabblad voor formulier " + NaamFormulier + " niet gevonden, waarschuw Zendatix Consultancy.");
                 return null;
             }
 
@@ -541,7 +557,7 @@ namespace GalsaVio
             }
 
             DataTable dtCustomers = ZendatixMySql.dtAlgemeen(sql);
-            if (ToonDebug)
+            if (ToonDebug && dtCustomers != null)
             {
                 ZendatixMessageBoxNew.Show("Aantal records in Customer:" + dtCustomers.Rows.Count);
             }
@@ -582,6 +598,7 @@ namespace GalsaVio
         public static string CustomerRTFData(ref RichTextBox rtfCustomer, int CustomerNumber)
         {
             DataTable dtCustomer;
+            rtfCustomer.MouseEnter -= rtfCustomer_MouseEnter;
             rtfCustomer.MouseEnter += rtfCustomer_MouseEnter;
             dtCustomer = new DataTable();
             return rtfCustomer.Text = clCRMUtil.CustomerData(CustomerNumber, ref dtCustomer);
@@ -602,7 +619,9 @@ namespace GalsaVio
                 clCRMSync.clPatientNummer = PatientNummer;
                 await clCRMSync.Synchronise();
 
-                return await CheckCustomerInCRM(PatientNummer);
+                // Eén keer opnieuw lezen: maakt de synchronisatie geen klant, dan komt een lege tabel terug
+                dtCRMCustomer = ScriptaUtil.ScriptaMySql.dtParameters("Select * from BS" + Program.VestigingString + "CRMCustomers where CustomerBeterSys = @patient",
+                    new System.Collections.Generic.Dictionary<string, object> { { "@patient", PatientNummer } });
             }
             return dtCRMCustomer;
         }
