@@ -132,6 +132,30 @@ namespace GalsaVio.Tests
             finally { hoofdvenster.Close(); File.Delete(bestand); Opruimen(821); }
         }
     
+        [Fact]
+        public void ImportZonderBehandelingVraagtEromEnSchrijftNiets()
+        {
+            Database.Klaar();
+            ImportGegevens(822, 9822);
+            string bestand = Csv($"PatientNummer\r\n9822\r\n");
+            var hoofdvenster = StartTests.OpenHoofdvenster();
+            try
+            {
+                var scherm = UitMenu<FrmCRMImportCSV>(hoofdvenster, "Import acties (CSV)", "Import");
+                Database.Wacht(() => scherm.Controls.Find("mcbLocatie", true).Any());
+                Veld<TextBox>(scherm, "tbFileName").Text = bestand;
+                Veld<TextBox>(scherm, "tbGebruikerActie").Text = "beheer";
+                Veld<TextBox>(scherm, "tbDatumActie").Text = DateTime.Today.ToString("dd-MM-yyyy");
+                Veld<MultiColumnComboBox>(scherm, "mcbContactType").SelectedValue = 1;
+                Veld<MultiColumnComboBox>(scherm, "mcbCampagne").SelectedValue = 82;
+                Veld<MultiColumnComboBox>(scherm, "mcbLocatie").SelectedValue = 1;
+                var meldingen = Database.Dialogen(() => { Veld<Button>(scherm, "KnImportActies").PerformClick(); Database.Wacht(() => true); }, DialogResult.OK);
+                Assert.EndsWith(": Kies nog een behandeling", meldingen.Single());
+                Assert.Equal(0, Database.Tabel("SELECT * FROM BS01CRMTraject WHERE RelatieNummer = 822").Rows.Count);
+            }
+            finally { hoofdvenster.Close(); File.Delete(bestand); Opruimen(822); }
+        }
+
         static List<int> Klanten(FrmCRMContactsNulSelect lijst) =>
             StartTests.Grid(lijst).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["CustomerNumber"].Value)).ToList();
 
@@ -207,6 +231,7 @@ namespace GalsaVio.Tests
             Database.Klaar();
             Database.Sql("INSERT INTO BS01CRMCustomers (CustomerNumber, CustomerLastName) VALUES (832, 'Zondertraject')");
             Database.Sql("INSERT INTO BS01CRMContacts (ContactNumber, CustomerNumber, CRMTrajectNummer, CampaignNumber) VALUES (8321, 832, 0, 82), (8322, 832, 0, 82)");
+            Database.Sql("INSERT INTO BS01CRMCustomerPhoneNumbers (CustomerPhoneNumber, CustomerNumber, PhoneNumber) VALUES (8323, 832, '0687654321')");
             var hoofdvenster = StartTests.OpenHoofdvenster();
             try
             {
@@ -217,6 +242,7 @@ namespace GalsaVio.Tests
                 Sluit(scherm, lijst, k => k.Contains(832));   // 8322 heeft nog traject 0
 
                 scherm = Kies(lijst, 832);
+                Assert.Contains("0687654321", Veld<RichTextBox>(scherm, "rtbCustomer").Text);   // ook de tweede keer de klant met zijn telefoon
                 Dubbelklik(scherm, 8322, "CRMTrajectNummer", "44");
                 Sluit(scherm, lijst, k => !k.Contains(832));
             }

@@ -355,6 +355,31 @@ namespace GalsaVio.Tests
         }
 
         [Fact]
+        public void J11_BeterSys_PatientOpGeboortedatumHoudtZijnAdres()
+        {
+            var c = Begin();
+            Intake(1, 662, 61, 1);
+            // patient 763 met adres 7631 heeft de geboortedatum van klant 662
+            Database.Sql("UPDATE BS01CRMCustomers SET CustomerBirthDate = '1975-03-04' WHERE CustomerNumber = 662");
+            Database.Sql("INSERT INTO BS01Patient (PatientNummer, PAdrNummer, PatientAchternaam, PatientGeboorteDatum) VALUES (763, 7631, 'Pietersen', '1975-03-04')");
+            Database.Sql("INSERT INTO BS01PatientAdres (PAdrNummer, PatientNummer, PAdrStraat) VALUES (7631, 763, 'Dorpsstraat')");
+            var lijst = Lijst(c);
+            var nieuw = Veld<DataGridView>(lijst, "dgvSelect");
+            Roep(lijst, "dgvSelect_CellClick", nieuw, new DataGridViewCellEventArgs(nieuw.Columns["knBewerk"].Index, 0));
+            var maint = Scherm<FrmCRMIntakeMaint>(c);
+            Database.Wacht(() => Veld<TextBox>(maint, "tbPatientNummer").Text == "0", "intake zonder patient");
+            // "Ja": dezelfde persoon
+            var meldingen = Database.Dialogen(() =>
+            {
+                Veld<Button>(maint, "knBeterSys").PerformClick();
+                Database.Wacht(() => Tabs(c).SelectedTab.Name.Contains("Patient"), "patientdossier");
+            }, DialogResult.Yes);
+            Assert.DoesNotContain(meldingen, m => m.Contains("PAdrNummer"));
+            Assert.Equal(763, Convert.ToInt32(Database.Tabel("SELECT CustomerBeterSys FROM BS01CRMCustomers WHERE CustomerNumber = 662").Rows[0][0]));
+            Assert.Equal("7631 Dorpsstraat", string.Join(" ", Database.Tabel("SELECT PAdrNummer, PAdrStraat FROM BS01PatientAdres").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1])));
+        }
+
+        [Fact]
         public void J11_ZonderPatientnummer_AfgebrokenEnInFoutenlogboek()
         {
             var c = Begin();
