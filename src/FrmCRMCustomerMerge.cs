@@ -64,21 +64,24 @@ namespace GalsaVio
                 
             }
 
-            if (tb1CustomerBeterSys.Text.Trim() == "" || tb1CustomerBeterSys.Text.Trim() == "0")
+            string patient1 = tb1CustomerBeterSys.Text.Trim();
+            string patient2 = tb2CustomerBeterSys.Text.Trim();
+            if (patient1 == "" || patient1 == "0")
             {
-                tb1CustomerBeterSys.Text = tb1CustomerNumber.Text;
+                patient1 = tb1CustomerNumber.Text;
             }
 
-            if (tb2CustomerBeterSys.Text.Trim() == "" || tb2CustomerBeterSys.Text.Trim() == "0")
+            if (patient2 == "" || patient2 == "0")
             {
-                tb2CustomerBeterSys.Text = tb2CustomerNumber.Text;
+                patient2 = tb2CustomerNumber.Text;
             }
 
             // This compares the patient numbers, not the customer numbers. An empty or 0 (not linked)
-            // patient number was replaced by its customer number just above, so two files without patient numbers
+            // patient number was replaced by its customer number just above, for this comparison only (the
+            // main file stays unlinked), so two files without patient numbers
             // are compared by customer number. The orange marking is removed again when the user
             // leaves either box.
-            if (tb1CustomerBeterSys.Text.Trim() == tb2CustomerBeterSys.Text.Trim())
+            if (patient1 == patient2)
             {
                 tb1CustomerBeterSys.BackColor = Color.Orange;
                 tb2CustomerBeterSys.BackColor = Color.Orange;

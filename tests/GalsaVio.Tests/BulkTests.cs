@@ -337,6 +337,23 @@ namespace GalsaVio.Tests
         }
 
         [Fact]
+        public void SamenvoegenHoudtEenHoofddossierZonderPatientOngekoppeld()
+        {
+            Database.Klaar();
+            Klant(847, "Hoofd", "A", 0); Klant(848, "Sub", "B", 0);
+            var hoofdvenster = StartTests.OpenHoofdvenster();
+            try
+            {
+                var scherm = UitMenu<FrmCRMCustomerMerge>(hoofdvenster, "Klanten samenvoegen", "Samenvoegen");
+                Typ(scherm, "tb1CustomerNumber", "847");
+                Typ(scherm, "tb2CustomerNumber", "848");
+                Assert.Empty(Merge(scherm));
+                Assert.Equal(0, Convert.ToInt32(Database.Tabel("SELECT CustomerBeterSys FROM BS01CRMCustomers WHERE CustomerNumber = 847").Rows[0][0]));
+            }
+            finally { hoofdvenster.Close(); Opruimen(847, 848); }
+        }
+
+        [Fact]
         public void SamenvoegenWeigertOngeldigeNummersEnTweeKeerDezelfdePatient()
         {
             Database.Klaar();
