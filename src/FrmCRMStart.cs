@@ -162,8 +162,8 @@ namespace GalsaVio
             ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "LocatieCode", "Locatie", "LocatieCode", 5, 0, "", "L");
             ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "ContactFollowUp", "Datum", "ContactFollowUp", 10, -1, "", "L");
             ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TrajectNaam", "Omschrijving", "Omschrijving", 50, 0, "Omschrijving van het traject");
-            // SelecteerUser and ActiesOverzetten read the GebruikerFollowUp cell, which is added
-            // only when rbMijn is unchecked.
+            // Added only when rbMijn is unchecked; SelecteerUser and ActiesOverzetten read the
+            // user from the row's data, which has it in both modes.
             if (rbMijn.Checked == false) ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "GebruikerFollowUp", "Gebruiker", "GebruikerFollowUp", 10, 0, "Gebruiker aangewezen voor opvolgen deze actie");
 
             if (rbDone.Checked == true) ZendatixUtil.Formulieren.AddCheckBoxKolom(dgvSelect, "cbContactFollowedUp", "Opgevolgd", "ContactFollowedUp", 5, "Actie opgevolgd?", false);
@@ -275,7 +275,7 @@ namespace GalsaVio
                 // opens 60 px below the grid top.
                 var x = base.Controls["dgvSelect"].Left + (int)(0.75 * (base.Controls["dgvSelect"].Width));
                 var y = base.Controls["dgvSelect"].Top + (e.RowIndex) * 20;
-                contextMenuStrip1.Show(x, y);
+                contextMenuStrip1.Show(this, x, y);
 
             }
 
@@ -296,7 +296,7 @@ namespace GalsaVio
         async private void SelecteerUser(Object sender, EventArgs e)
         {
 
-            ToonGebruiker = dgvSelect.Rows[RegelNummer].Cells["GebruikerFollowUp"].Value.ToString();
+            ToonGebruiker = ((DataRowView)dgvSelect.Rows[RegelNummer].DataBoundItem)["GebruikerFollowUp"].ToString();
             BerekenResultaten();
             // Checking rbIedereen here raises rbIedereen_CheckedChanged, which empties
             // ToonGebruiker again, and rbMijn_CheckedChanged reloads the grid. Only the else
@@ -312,13 +312,13 @@ namespace GalsaVio
             // An empty choice means the dialog was left without a user; nothing is changed.
             if (frmKiesGebruiker.GebruikerGekozen == "") { frmKiesGebruiker.Dispose(); return; }
 
-            if (ZendatixMessageBoxNew.Show("Alle openstaande acties van gebruiker " + dgvSelect.Rows[RegelNummer].Cells["GebruikerFollowUp"].Value.ToString()
+            if (ZendatixMessageBoxNew.Show("Alle openstaande acties van gebruiker " + ((DataRowView)dgvSelect.Rows[RegelNummer].DataBoundItem)["GebruikerFollowUp"].ToString()
                                           + " tot en met " + dtpPatienten.Value.ToShortDateString() + " overzetten naar " + frmKiesGebruiker.GebruikerGekozen + "?", "Overzetten", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 // Reassigns every open action of that user with a follow-up date up to and
                 // including the picked date, not only the rows on screen.
                 await BeterSysUtil.Formulieren.RunSQLAsync("Update BS" + Program.VestigingString + "CRMContacts as Contacts set GebruikerFollowUp = '"
-                    + SqlTekst(frmKiesGebruiker.GebruikerGekozen) + "' where GebruikerFollowUp = '" + SqlTekst(dgvSelect.Rows[RegelNummer].Cells["GebruikerFollowUp"].Value.ToString()) + "' " +
+                    + SqlTekst(frmKiesGebruiker.GebruikerGekozen) + "' where GebruikerFollowUp = '" + SqlTekst(((DataRowView)dgvSelect.Rows[RegelNummer].DataBoundItem)["GebruikerFollowUp"].ToString()) + "' " +
                                       "and ContactFollowUp <= " + ZendatixMySql.MaakMySqlDatum(Convert.ToDateTime(dtpPatienten.Value)) + "  and ContactFollowedUp = false ",true);
 
                 await VulDGVAsync();
@@ -996,7 +996,7 @@ namespace GalsaVio
 
             var x = this.knOpties.Left - 50;
             var y = this.knOpties.Top;
-            contextMenuStrip1.Show(x, y);
+            contextMenuStrip1.Show(this, x, y);
 
         }
         #endregion

@@ -332,6 +332,29 @@ namespace GalsaVio.Tests
         }
 
         [Fact]
+        public void J2_OptiesGebruikerVanuitMijnActies()
+        {
+            Database.Sql("Delete from BS01CRMContacts where ContactNumber between 9540 and 9549");
+            Actie(9540, 9403, "beheer", 0, false);
+            Actie(9541, 9403, "klant_van", 0, false);
+            var fouten = new System.Collections.Generic.List<Exception>();
+            ThreadExceptionEventHandler opvangen = (s, e) => fouten.Add(e.Exception);
+            Application.ThreadException += opvangen;
+            try
+            {
+                var start = Open();   // Mijn acties, without the column Gebruiker
+                var lijst = Dgv(start);
+                Database.Wacht(() => Regel(lijst, "ContactNumber", 9540) > -1);
+                Klik(lijst, "CustomerLastName", Regel(lijst, "ContactNumber", 9540));
+                Menu(start, "SelecteerUser");
+                Database.Wacht(() => fouten.Count > 0 || lijst.Columns.Contains("GebruikerFollowUp") && Regel(lijst, "ContactNumber", 9540) > -1);
+                Assert.Empty(fouten);
+                Assert.All(lijst.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("beheer", r.Cells["GebruikerFollowUp"].Value));
+            }
+            finally { Application.ThreadException -= opvangen; }
+        }
+
+        [Fact]
         public void J2_OverzettenVerplaatstAlleenOpenActiesTotEnMetDeDatum()
         {
             Database.Sql("Delete from BS01CRMContacts where ContactNumber between 9530 and 9539");
