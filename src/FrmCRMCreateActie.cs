@@ -191,7 +191,7 @@ namespace GalsaVio
 
             if (!await BeterSysUtil.Formulieren.SaveStamgegevens2014(this)) { return false; }
 
-            Application.OpenForms["FrmCRMCreateActie"].Close();
+            Close();
             Sluit();
             return true;
         }
@@ -425,11 +425,11 @@ namespace GalsaVio
             form.ShowDialog();
             if (mcbCampaign.SelectedIndex == -1)
             {
-                mcbCampaign.SelectedItem = form.Campagne;
+                mcbCampaign.SelectedValue = form.Campagne;
             }
             mcbTraject = null;
             await McbClass.mcbCRMTrajectSoortCreate(this, tbTraject, true, ZendatixTip1, "mcbCRMTrajectSoort");
-            mcbTraject = (MultiColumnComboBox)Controls["mcbCRMTraject"];
+            mcbTraject = (MultiColumnComboBox)Controls["mcbCRMTrajectSoort"];
             mcbTraject.SelectedIndex = -1; // Hierdoor wordt in mcbTraject keydown een lijst opgehaald op basis van de gemaakte vestiging
             NieuwTraject = true;
         }
@@ -459,6 +459,7 @@ namespace GalsaVio
             
             mcbTraject.DataSource = DataTabellen.dtAlgemeen("Select * from BS" + Program.VestigingString + "CRMTrajectSoort");
             mcbTraject.Visible = true;
+            NieuwTraject = true;
         }
 
         private void FrmCRMCreateActie_Paint(object sender, PaintEventArgs e)
@@ -520,6 +521,7 @@ namespace GalsaVio
         {
             OnlyActiveCampaigns = !OnlyActiveCampaigns;
             await McbClass.mcbCampagneCreate(this, tbCampaign, OnlyActiveCampaigns, ZendatixTip1);
+            mcbCampaign = (MultiColumnComboBox)Controls["mcbCampagne"];
         }
     }
 }

@@ -212,7 +212,7 @@ partial class FrmCRMCreateBehandeling
         this.StartDatumKalender.Header.TextColor = System.Drawing.Color.White;
         this.StartDatumKalender.ImageList = null;
         this.StartDatumKalender.Location = new System.Drawing.Point(325, 58);
-        this.StartDatumKalender.MaxDate = new System.DateTime(2018, 10, 7, 20, 31, 7, 144);
+        this.StartDatumKalender.MaxDate = new System.DateTime(9998, 12, 31, 0, 0, 0, 0);
         this.StartDatumKalender.MinDate = new System.DateTime(1998, 10, 7, 20, 31, 7, 144);
         this.StartDatumKalender.Month.BackgroundImage = null;
         this.StartDatumKalender.Month.DateFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);

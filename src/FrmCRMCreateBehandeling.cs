@@ -50,7 +50,7 @@ public partial class FrmCRMCreateBehandeling : FrmCRMBasis
         {
             mcbCampagne.SelectedIndex = -1;
         } else {
-            mcbCampagne.SelectedItem = Campagne;
+            mcbCampagne.SelectedValue = Campagne;
         }
 
         BeterSysUtil.McbClass.mcbTrajectSoortCreate(this, tbCRMTrajectSoort, false, ScriptaTip1);
@@ -141,6 +141,7 @@ public partial class FrmCRMCreateBehandeling : FrmCRMBasis
     {
         OnlyActiveBronnen = !OnlyActiveBronnen;
         await BeterSysUtil.McbClass.mcbCampagneCreate(this, tbTrajectCampagne, OnlyActiveBronnen, ScriptaTip1);
+        mcbCampagne = (MultiColumnComboBox)Controls["mcbCampagne"];
     }
 }
 }

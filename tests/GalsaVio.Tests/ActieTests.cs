@@ -45,7 +45,7 @@ namespace GalsaVio.Tests
                 "; DELETE FROM BS01CRMCustomerPhoneNumbers WHERE CustomerNumber" + Mijn + "; DELETE FROM BS01CRMCustomers WHERE CustomerNumber" + Mijn +
                 "; DELETE FROM BS01CRMResultTypes WHERE ResultTypeNumber BETWEEN 501 AND 505; DELETE FROM BS01CRMTrajectSoort WHERE CRMTrajectSoort = 505" +
                 "; DELETE FROM BS01CRMEMailAfzenders WHERE CRMEMailAfzenderNummer = 505; DELETE FROM BS01CRMEMailDefault WHERE EMailDefaultNumber = 505" +
-                "; DELETE FROM BS01CRMCampaigns WHERE CampaignNumber = 505");
+                "; DELETE FROM BS01CRMCampaigns WHERE CampaignNumber BETWEEN 505 AND 506");
         }
 
         static void Klant(int nr, string naam, string email = "", int patient = 0, string geboren = "1975-03-02")
@@ -287,6 +287,82 @@ namespace GalsaVio.Tests
             Assert.Equal(505, contact["CRMTrajectSoort"]);
             Assert.Equal(501, contact["CRMTrajectResult"]);
             Assert.Contains("Wil een intake", contact["ContactNote"].ToString());
+        }
+
+        /// Alle (sources) lists the inactive sources too; Alle (treatments) lists all treatments.
+        [Fact]
+        public void J7_ActieMetAlleBronnenEnAlleBehandelingen()
+        {
+            Klant(20007, "Actie"); Traject(3007, 20007, 4007);
+            Sql("INSERT INTO BS01CRMCampaigns (CampaignNumber, CampaignDescription, CampaignActive) VALUES (506,'Beurs',0)");
+            Control oud = null;
+            Draai(() => clCRMUtil.CreateNewAction(20007, 3007, 505, 1), () => Tabel("SELECT 1 FROM BS01CRMContacts WHERE ContactName = 'Alle' AND NOT NieuweActie").Rows.Count == 1, f =>
+            {
+                if (!Gereed(f, out var actie)) return false;
+                if (oud == null)
+                {
+                    oud = actie.Controls["mcbCampagne"];
+                    ((Button)actie.Controls["knAlleBronnen"]).PerformClick();
+                }
+                if (actie.Controls["mcbCampagne"] == oud) return false;
+                actie.BeginInvoke(new Action(() =>
+                {
+                    ((ComboBox)actie.Controls["mcbCampagne"]).SelectedValue = 506;
+                    ((Button)actie.Controls["knAlle"]).PerformClick();
+                    ((ComboBox)actie.Controls["mcbTrajectSoort"]).SelectedValue = 505;
+                    actie.Controls["tbContactName"].Text = "Alle";
+                    ((Button)actie.Controls["knBewaar"]).PerformClick();
+                }));
+                return true;
+            });
+            var contact = Tabel("SELECT * FROM BS01CRMContacts WHERE ContactName = 'Alle'").Rows[0];
+            Assert.Equal(506, contact["CampaignNumber"]);
+            // the running track of that treatment, not the treatment's number
+            Assert.Equal(3007, contact["CRMTrajectNummer"]);
+        }
+
+        /// The new-treatment dialog of the action form: the action's source is preset, Alle lists the inactive sources
+        /// too, and the calendar takes a date next month.
+        [Fact]
+        public void J7_NieuweBehandelingBronUitAlleBronnenEnStartdatumUitKalender()
+        {
+            Klant(20008, "Behandeling");
+            Sql("INSERT INTO BS01CRMCampaigns (CampaignNumber, CampaignDescription, CampaignActive) VALUES (506,'Beurs',0)");
+            Sql("INSERT IGNORE INTO BS01CRMTrajectStatus (CRMTrajectStatus, StatusOmschrijving, StatusSorteerCode) VALUES (0, 'Niet gedefinieerd', 'ZZZZ')");
+            var form = new FrmCRMCreateBehandeling { CustomerNumber = 20008, Campagne = 505 };
+            object voorgezet = null; Control oud = null; string datum = "";
+            Draai(() => form.ShowDialog(), () => true, f =>
+            {
+                if (f != form || f.Controls["mcbTrajectStatus"] == null) return false;
+                if (oud == null)
+                {
+                    oud = f.Controls["mcbCampagne"];
+                    voorgezet = ((ComboBox)oud).SelectedValue;
+                    ((Button)f.Controls["knAlleBronnen"]).PerformClick();
+                    return false;
+                }
+                if (f.Controls["mcbCampagne"] == oud) return false;
+                f.BeginInvoke(new Action(() =>
+                {
+                    ((ComboBox)f.Controls["mcbCampagne"]).SelectedValue = 506;
+                    ((ComboBox)f.Controls["mcbTrajectSoort"]).SelectedValue = 505;
+                    ((ComboBox)f.Controls["mcbTrajectStatus"]).SelectedValue = 0;
+                    ((Button)f.Controls["knStartDatumSelect"]).PerformClick();
+                    var kalender = f.Controls["StartDatumKalender"];
+                    float b = kalender.ClientSize.Width / 8f, h = kalender.ClientSize.Height / 9f;
+                    foreach (var (kolom, rij) in new[] { (7, 0), (4, 4) })   // ">" to next month, then a day in its third week
+                        typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kalender,
+                            new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)((kolom + 0.5) * b), (int)((rij + 0.5) * h), 0) });
+                    datum = f.Controls["tbTrajectStartDatum"].Text;
+                    ((Button)f.Controls["knBewaar"]).PerformClick();
+                }));
+                return true;
+            });
+            Assert.Equal(505, voorgezet);
+            Assert.Equal(DateTime.Today.AddMonths(1).Month, Convert.ToDateTime(datum).Month);
+            var traject = Tabel("SELECT * FROM BS01CRMTraject WHERE RelatieNummer = 20008").Rows.Cast<DataRow>().Single();
+            Assert.Equal(506, traject["TrajectCampagne"]);
+            Assert.Equal(Convert.ToDateTime(datum), traject["TrajectStartDatum"]);
         }
 
         [Fact]
