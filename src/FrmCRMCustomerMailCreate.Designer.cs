@@ -41,7 +41,7 @@ namespace GalsaVio
             {
                 this.tbDatum.Text = DateTime.Today.ToShortDateString();
             }
-            this.tbAfzender.Text = this.mcbEMailAfzender.SelectedValue.ToString();
+            this.tbAfzender.Text = this.mcbEMailAfzender.SelectedIndex == -1 ? "" : this.mcbEMailAfzender.SelectedValue.ToString();
             await BeterSysUtil.Formulieren.SaveStamgegevens(this, Program.Vestiging);
         }
 

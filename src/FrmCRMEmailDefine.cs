@@ -29,8 +29,9 @@ public partial class FrmCRMEmailDefine : FrmCRMBasis
     {
         await Task.Delay(1);
 
-        // The caller reads this field after the dialog closes.
+        // The caller reads these fields after the dialog closes.
         EMailSubject = tbOnderwerp.Text;
+        EMailDefault = mcbEMailDefault.SelectedIndex == -1 ? -1 : Convert.ToInt32(mcbEMailDefault.SelectedValue);
 
         Sluit();
         return true;

@@ -45,7 +45,7 @@ namespace GalsaVio.Tests
                 "; DELETE FROM BS01CRMCustomerPhoneNumbers WHERE CustomerNumber" + Mijn + "; DELETE FROM BS01CRMCustomers WHERE CustomerNumber" + Mijn +
                 "; DELETE FROM BS01CRMResultTypes WHERE ResultTypeNumber BETWEEN 501 AND 505; DELETE FROM BS01CRMTrajectSoort WHERE CRMTrajectSoort = 505" +
                 "; DELETE FROM BS01CRMEMailAfzenders WHERE CRMEMailAfzenderNummer = 505; DELETE FROM BS01CRMEMailDefault WHERE EMailDefaultNumber = 505" +
-                "; DELETE FROM BS01CRMCampaigns WHERE CampaignNumber BETWEEN 505 AND 506");
+                "; DELETE FROM BS01CRMCampaigns WHERE CampaignNumber BETWEEN 505 AND 506; DELETE FROM BS01CRMEMails WHERE CRMEMailNummer = 505");
         }
 
         static void Klant(int nr, string naam, string email = "", int patient = 0, string geboren = "1975-03-02")
@@ -363,6 +363,38 @@ namespace GalsaVio.Tests
             var traject = Tabel("SELECT * FROM BS01CRMTraject WHERE RelatieNummer = 20008").Rows.Cast<DataRow>().Single();
             Assert.Equal(506, traject["TrajectCampagne"]);
             Assert.Equal(Convert.ToDateTime(datum), traject["TrajectStartDatum"]);
+        }
+
+        [Fact]
+        public void J8_ConceptZonderAfzenderWordtBewaard()
+        {
+            Klant(20009, "Concept", "concept@example.nl");
+            var mail = new FrmCRMCustomerMailCreate { pubCustomer = 20009 };
+            Draai(() => mail.ShowDialog(), () => true, f =>
+            {
+                if (f != mail || f.Controls["mcbEMailAfzender"] == null) return false;
+                f.BeginInvoke(new Action(() => ((Button)f.Controls["knBewaar"]).PerformClick()));
+                return true;
+            });
+            Assert.Single(Tabel("SELECT * FROM BS01CRMEMailCustomer WHERE CustomerNumber = 20009").Rows);
+        }
+
+        [Fact]
+        public void J8_GekozenStandaardMailGaatNaarDeAanroeper()
+        {
+            Sql("INSERT INTO BS01CRMEMails (CRMEMailNummer, CustomerNumber) VALUES (505, -1)");
+            var kies = new FrmCRMEmailDefine();
+            Draai(() => kies.ShowDialog(), () => true, f =>
+            {
+                if (f != kies || f.Controls["mcbCRMEMailDefaultCreate"] == null) return false;
+                f.BeginInvoke(new Action(() =>
+                {
+                    ((ComboBox)f.Controls["mcbCRMEMailDefaultCreate"]).SelectedValue = 505;
+                    ((Button)f.Controls["knBewaar"]).PerformClick();
+                }));
+                return true;
+            });
+            Assert.Equal(505, kies.EMailDefault);
         }
 
         [Fact]
