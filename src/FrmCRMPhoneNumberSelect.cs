@@ -51,10 +51,9 @@ namespace GalsaVio
         public DataTable dtCustomerPhoneNumbers { get; set; }
         protected override async Task VulDGVAsync()
         {
-            // A caller can pass in a table; the database is queried only when none is set. For
-            // example, a preloaded list of two numbers is shown as is.
-            if(dtCustomerPhoneNumbers == null)
-                dtCustomerPhoneNumbers = await DataTabellen.dtAlgemeenAsync("Select PhoneNumbers.*, Types.TelefoonTypeCode " +
+            // A caller can pass in a table; when none is set, the database is queried on every fill
+            // (Ververs). For example, a preloaded list of two numbers is shown as is.
+            DataTable dt = dtCustomerPhoneNumbers ?? await DataTabellen.dtAlgemeenAsync("Select PhoneNumbers.*, Types.TelefoonTypeCode " +
                    " from BS" + Program.VestigingString + "CRMCustomerPhoneNumbers as PhoneNumbers " +
                    " inner join BS" + Program.VestigingString + "CRMTelefoonTypes as Types " +
                    " on PhoneNumbers.TelefoonTypeNummer = Types.TelefoonTypeNummer " +
@@ -64,7 +63,7 @@ namespace GalsaVio
             // Otherwise every column from PhoneNumbers.* would appear next to the four added
             // below.
             dgvSelect.AutoGenerateColumns = false;
-            dgvSelect.DataSource = dtCustomerPhoneNumbers;
+            dgvSelect.DataSource = dt;
             ZendatixUtil.Formulieren.AddButtonKolom(dgvSelect, "knKies", "Kies", 5, "Kies dit telefoonnummer");
             ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "PhoneNumber", "Nummer",
                 "PhoneNumber", 10, 0, "", "L", false, true, false, false, "");

@@ -29,6 +29,7 @@ namespace GalsaVio
             {
                 ScriptaUtil.ScriptaMessageBoxNew.Show("FrmCRMTelephoneSelect, dtTelephone is niet gezet, waarschuw Voorbeeld Beheer", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 knSluit_Click(sender, e);
+                return;
             }
 
             VulDGV();

@@ -127,6 +127,31 @@ namespace GalsaVio.Tests
             Assert.Equal("javaws -Xnosplash -open \"call=0612345678\" \"%APPDATA%\\Xelion\\xcc.jnlp\"", File.ReadAllText(bestand).TrimEnd());
         }
 
+        [Fact]
+        public void J6_TelefoonnummerKiezenVerversToontNieuwNummer()
+        {
+            Klant(20006, "Bel");
+            var kies = new FrmCRMPhoneNumberSelect { CustomerNumber = 20006 };
+            bool nieuwGezien = false;
+            Draai(() => kies.ShowDialog(), () => true, f =>
+            {
+                if (f != kies || Grid(f).Rows.Count == 0) return false;
+                if (Grid(f).Rows.Count == 1 && !Nummer(29006))
+                {
+                    Sql("INSERT INTO BS01CRMCustomerPhoneNumbers (CustomerPhoneNumber, CustomerNumber, PhoneNumber) VALUES (29006, 20006, '06 12 34 56 78')");
+                    ((Button)f.Controls["knScriptaVervers"]).PerformClick();
+                }
+                if (Grid(f).Rows.Count < 2) return false;
+                nieuwGezien = true;
+                f.DialogResult = DialogResult.Cancel;
+                return true;
+            });
+            Assert.True(nieuwGezien);
+        }
+
+        static DataGridView Grid(Form f) => (DataGridView)f.Controls["dgvSelect"];
+        static bool Nummer(int nr) => Tabel("SELECT 1 FROM BS01CRMCustomerPhoneNumbers WHERE CustomerPhoneNumber = @nr", ("@nr", nr)).Rows.Count > 0;
+
         static void Klik(DataGridView dgv, string kolom, int regel) => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns[kolom].Index, regel) });
 
