@@ -24,7 +24,7 @@ namespace GalsaVio
         {
             DataTable dtc = GalsaVioUtil.dtAlgemeen("Select * from CRM" + Program.Vestiging + "Contacts where ContactNumber = " + ContactNumber,"Contact",Program.ConnectStringCRM);
             mcbGebruiker.SelectedItem = dtc.Rows[0]["GebruikerFollowUp"];
-            tbContactFollowUp.Text = Convert.ToDateTime(dtc.Rows[0]["ContactFollowUp"]).ToShortDateString();
+            tbContactFollowUp.Text = dtc.Rows[0]["ContactFollowUp"] == DBNull.Value ? "" : Convert.ToDateTime(dtc.Rows[0]["ContactFollowUp"]).ToShortDateString();
             tbContactNote.Text = dtc.Rows[0]["ContactNote"].ToString();
             mcbCampaign.SelectedItem = dtc.Rows[0]["Campaign"];
             mcbContactType.SelectedItem= dtc.Rows[0]["ContactType"];
@@ -42,7 +42,7 @@ namespace GalsaVio
             if (CustomerNumber != 0)
             {
                 VulDGV();
-                tbContactNumber.Text = CustomerNumber.ToString();
+                tbCustomerNumber.Text = CustomerNumber.ToString();
             }
             await BeterSysUtil.McbClass.mcbGebruikerCreate(this, tbGebruikerFollowUp, toolTip1, "mcbGebruiker");
             // The combo box made by mcbGebruikerCreate is found by name on tpContacts and replaces
