@@ -74,7 +74,6 @@ namespace GalsaVio
             {
                 var dataQueryCrmTraject = new DataCRMTraject();
             }
-            cbNieuweActie.Checked = false;
 
             if (!ZendatixUtil.Formulieren.TestDatum(tbContactDate, false))
             {
@@ -188,6 +187,7 @@ namespace GalsaVio
             tbCRMTrajectLocatie.Text = mcbLocatie.SelectedValue.ToString();
             tbComputer.Text = Environment.MachineName;
             tbDatum.Text = ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, false);
+            cbNieuweActie.Checked = false;
 
             if (!await BeterSysUtil.Formulieren.SaveStamgegevens2014(this)) { return false; }
 

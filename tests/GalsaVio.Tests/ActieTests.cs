@@ -267,7 +267,13 @@ namespace GalsaVio.Tests
             {
                 if (!Gereed(f, out var actie)) return false;
                 Assert.True(Nieuw(20007));
-                actie.BeginInvoke(new Action(() => { ((Button)actie.Controls["knSluit"]).PerformClick(); gesloten = true; }));
+                actie.BeginInvoke(new Action(() =>
+                {
+                    actie.Controls["tbContactName"].Text = "";   // refused ("Geef nog een omschrijving in"), then closed
+                    ((Button)actie.Controls["knBewaar"]).PerformClick();
+                    ((Button)actie.Controls["knSluit"]).PerformClick();
+                    gesloten = true;
+                }));
                 return true;
             });
             Assert.Single(Tabel("SELECT * FROM BS01CRMContacts WHERE CustomerNumber = 20007").Rows);
