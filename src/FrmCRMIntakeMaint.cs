@@ -30,9 +30,8 @@ namespace GalsaVio
         }
 
         /// <summary>
-        /// Checks run in this order and each failure returns false before anything is stored. When
-        /// a note was added, the care trajectory and treatment rows are already written when the
-        /// status checks below run. An abort there returns false with those rows in place.
+        /// Checks run in this order and each failure returns false before anything is stored, so
+        /// the status checks run before a note writes the care trajectory and treatment rows.
         /// </summary>
         protected async override Task<Boolean> BewaarAsync()
         {
@@ -101,6 +100,41 @@ namespace GalsaVio
                 Kliniek = Kliniek.Substring(0, 3);
             }
 
+            if (mcbIntakeStatus.SelectedIndex == -1) {
+                ScriptaMessageBoxNew.Show("Kies een intakestatus, bewaren afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                return OutOK = false;
+            }
+
+            // controleer  'vervolgdatum verplicht indien status dit vereist
+            if (Convert.ToInt32((mcbIntakeStatus.GetSelectedColumn("CRMIntakeDatumVervolgVerplicht"))) == 1) {
+
+                if (!ScriptaUtil.Formulieren.TestDatum(tbDatumVervolg, false)) {
+                    ScriptaMessageBoxNew.Show("Vervolgdatum is bij deze status verplicht in te geven, bewaren afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                    return OutOK = false;
+                }
+
+                // Controleer vervolgdatum ligt in de toekomst als de intake niet is afgerond
+
+                if ((cbIntakeAfgerond.Checked == false) && Convert.ToDateTime(tbDatumVervolg.Text) < DateTime.Today) {
+                    tbDatumVervolg.Enabled = true;
+                    tbDatumVervolg.Visible = true;
+                    knVervolgdatum.Visible = true;
+                    knVervolgdatum.Enabled = true;
+
+                    ScriptaMessageBoxNew.Show("Vervolgdatum moet in de toekomst liggen, bewaren afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                    return OutOK = false;
+
+                }
+
+            }
+
+            // controleer 'doorverwijzen' verplicht als status dat eist
+            if (mcbIntakeStatus.GetSelectedColumn("CRMDoorverwijzen").ToString() == "1" && mcbCRMDoorverwezen.SelectedIndex == -1) {
+                ScriptaMessageBoxNew.Show("Geef nog aan naar welke behandeling de klant is doorverwezen", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                mcbCRMDoorverwezen.Enabled = true;
+                return OutOK = false;
+            }
+
             // Trajectory, care activity and treatment rows are created only when a new note line
             // was typed.
             if (tbAanteningAdd.Text != "") {
@@ -152,10 +186,10 @@ namespace GalsaVio
                 }
 
 
-                // An empty or "0" number means no care trajectory is linked yet. InsertDBCTraject
+                // An empty, "0" or "-1" number means no care trajectory is linked yet. InsertDBCTraject
                 // writes the new number into tbIntakeDBCNummer, and the treatment insert below
                 // reads it, so this must run first.
-                if (tbIntakeDBCNummer.Text == "" || tbIntakeDBCNummer.Text == "0") {
+                if (tbIntakeDBCNummer.Text == "" || tbIntakeDBCNummer.Text == "0" || tbIntakeDBCNummer.Text == "-1") {
                     await InsertDBCTraject(dtZoekArts, SpecialismeCode);
                 }
 
@@ -176,42 +210,7 @@ namespace GalsaVio
                 BeterSysUtil.Formulieren.ZetAfspraakAlsBehandeld(tbPatientNummer.Text, tbDatumUitvoering.Text);
             }
 
-            if (mcbIntakeStatus.SelectedIndex == -1) {
-                ScriptaMessageBoxNew.Show("Kies een intakestatus, bewaren afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
-                return OutOK = false;
-            }
-
-            // controleer  'vervolgdatum verplicht indien status dit vereist
-            if (Convert.ToInt32((mcbIntakeStatus.GetSelectedColumn("CRMIntakeDatumVervolgVerplicht"))) == 1) {
-
-                if (!ScriptaUtil.Formulieren.TestDatum(tbDatumVervolg, false)) {
-                    ScriptaMessageBoxNew.Show("Vervolgdatum is bij deze status verplicht in te geven, bewaren afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
-                    return OutOK = false;
-                }
-
-                // Controleer vervolgdatum ligt in de toekomst als de intake niet is afgerond
-
-                if ((cbIntakeAfgerond.Checked == false) && Convert.ToDateTime(tbDatumVervolg.Text) < DateTime.Today) {
-                    tbDatumVervolg.Enabled = true;
-                    tbDatumVervolg.Visible = true;
-                    knVervolgdatum.Visible = true;
-                    knVervolgdatum.Enabled = true;
-
-                    ScriptaMessageBoxNew.Show("Vervolgdatum moet in de toekomst liggen, bewaren afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
-                    return OutOK = false;
-
-                }
-
-            }
-
-            // controleer 'doorverwijzen' verplicht als status dat eist
             if (mcbIntakeStatus.GetSelectedColumn("CRMDoorverwijzen").ToString() == "1") {
-                if (mcbCRMDoorverwezen.SelectedIndex == -1) {
-                    ScriptaMessageBoxNew.Show("Geef nog aan naar welke behandeling de klant is doorverwezen", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
-                    mcbCRMDoorverwezen.Enabled = true;
-                    return OutOK = false;
-                }
-
                 tbIntakeDoorverwezen.Text = mcbCRMDoorverwezen.SelectedValue.ToString();
 
                 // als nog geen doorverwijs intake aangemaakt, maak nu een intake aan
@@ -467,6 +466,7 @@ namespace GalsaVio
         }
 
         private void mcbBehandeling_SelectedIndexChanged(Object sender, EventArgs e) {
+            if (mcbBehandeling.SelectedIndex == -1) return;
             tbIntakeType.Text = mcbBehandeling.SelectedValue.ToString();
             tbOpbrengstGeschat.Text = mcbBehandeling.GetSelectedColumn("TrajectOpbrengst").ToString();
         }

@@ -82,6 +82,7 @@ namespace GalsaVio
 
 
 
+            dgvSelect2.CellFormatting -= dgvSelect2_CellFormatting;
             dgvSelect2.CellFormatting += dgvSelect2_CellFormatting;
         }
 

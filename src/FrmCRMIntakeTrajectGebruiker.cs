@@ -193,6 +193,9 @@ namespace GalsaVio
                 await BeterSysUtil.Formulieren.RunSQLAsync("Update BS" + Program.VestigingString + "CRMIntakeGebruikerTrajectSoort set ToonTrajectSoortGebruiker = " +
                 bToonTrajectSoortGebruiker.ToString() +
                 " where GebruikerTrajectSoortNummer = " + dgvSelect.Rows[rij].Cells["GebruikerTrajectSoortNummer"].Value.ToString(), true);
+                // ook de tabel bijwerken, zodat dezelfde gebruiker later weer goed wordt getoond
+                foreach (DataRow regel in dtIntakeGebruikerTrajectSoort.Select("GebruikerTrajectSoortNummer = " + dgvSelect.Rows[rij].Cells["GebruikerTrajectSoortNummer"].Value.ToString()))
+                    regel["ToonTrajectSoortGebruiker"] = bToonTrajectSoortGebruiker;
             }
         }
 

@@ -226,6 +226,14 @@ namespace GalsaVio.Tests
             int rij = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CRMTrajectSoort"].Value.ToString() == "62").Index;
             Roep(scherm, "dgvSelect_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["KnToon"].Index, rij));
             Database.Wacht(() => Database.Tabel("SELECT * FROM BS01CRMIntakeGebruikerTrajectSoort WHERE ToonTrajectSoortGebruiker = 1").Rows.Count == 1, "toon");
+            // another user and back: the row still shows the new state
+            foreach (string gebruiker in new[] { "beheer", "medewerker" })
+            {
+                var oud = dgv.DataSource;
+                ((MultiColumnComboBox)scherm.Controls["mcbGebruikers"]).SelectedValue = gebruiker;
+                Database.Wacht(() => dgv.DataSource != oud, "soorten van " + gebruiker);
+            }
+            Assert.True(Convert.ToBoolean(dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CRMTrajectSoort"].Value.ToString() == "62").Cells["ToonTrajectSoortGebruiker"].Value));
 
             // the manager looks at the intakes of medewerker: treatment 62 only
             var lijst = Lijst(c);
@@ -292,6 +300,43 @@ namespace GalsaVio.Tests
         }
 
         [Fact]
+        public void J11_AantekeningBijLaterBewaren_MaaktTrajectEnEenBehandeling()
+        {
+            var c = Begin();
+            var maint = NieuweIntake(c);
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 1;
+            Assert.Empty(Bewaar(maint, () => Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows.Count == 1 && !maint.Visible));
+            // reopened with a note: refused without a status, then saved with one
+            var nieuw = Veld<DataGridView>(Lijst(c), "dgvSelect");
+            Roep(Scherm<FrmCRMIntakeSelect>(c), "dgvSelect_CellClick", nieuw, new DataGridViewCellEventArgs(nieuw.Columns["knBewerk"].Index, 0));
+            maint = Scherm<FrmCRMIntakeMaint>(c);
+            Database.Wacht(() => Veld<TextBox>(maint, "tbPatientNummer").Text == "761", "intake geladen");
+            Veld<TextBox>(maint, "tbAanteningAdd").Text = "Toch besproken";
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedIndex = -1;
+            Assert.Contains(Bewaar(maint, () => false), m => m.Contains("Kies een intakestatus"));
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 64;
+            Assert.Empty(Bewaar(maint, () => Database.Tabel("SELECT * FROM BS01PatientInteracties").Rows.Count == 1));
+            var behandeling = Database.Tabel("SELECT * FROM BS01Behandelingen").Rows.Cast<DataRow>().Single();
+            Assert.Equal(Database.Tabel("SELECT DBCNummer FROM BS01PatientDBC WHERE PatientNummer = 761").Rows.Cast<DataRow>().Single()[0].ToString(), behandeling["DBCNummer"].ToString());
+            Assert.Equal(behandeling["DBCNummer"].ToString(), Database.Tabel("SELECT CRMIntakeDBCNummer FROM BS01CRMIntakes").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void J11_BehandelingIntussenZonderSpecialismeEnNietActief_Afgebroken()
+        {
+            var c = Begin();
+            Database.Sql("INSERT INTO BS01CRMTrajectSoort (CRMTrajectSoort, TrajectOmschrijving, CRMKliniek, SpecialismeCode, CRMTrajectActief) VALUES (63, 'Buikwand', 'NHC', '', 1)");
+            var maint = NieuweIntake(c);
+            Mcb(maint, "mcbCRMTrajectSoort").SelectedValue = 63;
+            Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 64;
+            Veld<TextBox>(maint, "tbAanteningAdd").Text = "Intake besproken";
+            // treatment 63 has no specialism yet and is meanwhile no longer active: the save reloads the treatments
+            Database.Sql("UPDATE BS01CRMTrajectSoort SET CRMTrajectActief = 0 WHERE CRMTrajectSoort = 63");
+            Assert.Contains(Bewaar(maint, () => false), m => m.Contains("is nog niet ingesteld"));
+            Assert.Empty(Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows);
+        }
+
+        [Fact]
         public void J11_StatusMetVervolgdatum_WeigertBewarenZonderDatum()
         {
             var c = Begin();
@@ -308,9 +353,12 @@ namespace GalsaVio.Tests
             var c = Begin();
             var maint = NieuweIntake(c);
             Mcb(maint, "mcbCRMIntakeStatusNew").SelectedValue = 63;
+            Veld<TextBox>(maint, "tbAanteningAdd").Text = "Doorverwezen";
+            Assert.Contains(Bewaar(maint, () => false), m => m.Contains("Geef nog aan naar welke behandeling"));
             Mcb(maint, "mcbCRMDoorverwezen").SelectedValue = 62;
             var meldingen = Bewaar(maint, () => Database.Tabel("SELECT * FROM BS01CRMIntakes").Rows.Count == 2 && !maint.Visible);
             Assert.Empty(meldingen);
+            Assert.Single(Database.Tabel("SELECT * FROM BS01Behandelingen").Rows);
             var intakes = Database.Tabel("SELECT * FROM BS01CRMIntakes ORDER BY CRMIntakeNummer").Rows;
             // the referral intake is made first and the processed intake points to it
             Assert.Equal(intakes[0]["CRMIntakeNummer"].ToString(), intakes[1]["CRMIntakeDoorverwezenNaar"].ToString());
