@@ -18,9 +18,10 @@ namespace GalsaVio
         private Edneeis.Controls.MultiColumnComboBox mcbGebruikerIntake = new Edneeis.Controls.MultiColumnComboBox();
         private Edneeis.Controls.MultiColumnComboBox mcbGebruikerLeads = new Edneeis.Controls.MultiColumnComboBox();
         /// <summary>
-        /// Row currently marked, where -1 means none. One field serves both grids.
+        /// Row currently marked, where -1 means none: in the leads grid and in the intakes grid.
         /// </summary>
         private int RegelNummerGemarkeerd = -1;
+        private int RegelNummerGemarkeerdIntake = -1;
         private DataTable dtKolomkoppen = new DataTable();
         private bool VulDGVReedsUitgevoerd;
 
@@ -47,14 +48,13 @@ namespace GalsaVio
             string ColumnName = dgvIntakes.Columns[e.ColumnIndex].Name;
             int aktRegel = -1;
             aktRegel = e.RowIndex;
-            // The previous row is unmarked in the grid being clicked, using the index stored by
-            // whichever grid was clicked last.
-            if (RegelNummerGemarkeerd > -1)
+            // The previous row of this grid is unmarked before the clicked one is marked.
+            if (RegelNummerGemarkeerdIntake > -1)
             {
-                Formulieren.DGVMarkeerRegel(dgvIntakes, RegelNummerGemarkeerd, false);
+                Formulieren.DGVMarkeerRegel(dgvIntakes, RegelNummerGemarkeerdIntake, false);
             }
-            RegelNummerGemarkeerd = aktRegel;
-            Formulieren.DGVMarkeerRegel(dgvIntakes, RegelNummerGemarkeerd, true);
+            RegelNummerGemarkeerdIntake = aktRegel;
+            Formulieren.DGVMarkeerRegel(dgvIntakes, RegelNummerGemarkeerdIntake, true);
             string datapropertyName;
             ScriptaDataGridViewColumn columnIndex = (ScriptaDataGridViewColumn)dgvIntakes.Columns[e.ColumnIndex]; datapropertyName = columnIndex.DataPropertyName;
             string trajectSoort = dgvIntakes.Rows[aktRegel].Cells[0].Value.ToString();
@@ -204,6 +204,7 @@ namespace GalsaVio
             // Any click other than on the Dossier button closes the list and shows the summary
             // again; the summary grid is found by its designer name.
             tpTraject.Controls.Remove(tpTraject.Controls["dgvTrajecten"]);
+            BeginInvoke(new Action(pubDGVTrajecten.Dispose));   // after this click, which still runs in the list
             tpTraject.Controls["dgvTrajectStart"].Visible = true;
         }
 
@@ -295,10 +296,9 @@ namespace GalsaVio
             dgvIntakes.DataSource = dtRet;
             dgvIntakes.ReadOnly = true;
 
-            // dtKolomkoppen is shared with the Leads tab, where DgvTrajectStart_CellClick reads
-            // it. After this line it holds intake statuses until VulDGVTrajectStartNew fills it
-            // again.
-            dtKolomkoppen = BeterSysUtil.DataTabellen.dtAlgemeen(sqlIntakeStatussen);
+            // The intake statuses go into a table of their own: dtKolomkoppen holds the result
+            // columns of the Leads tab, where DgvTrajectStart_CellClick reads it.
+            DataTable dtKolomkoppen = BeterSysUtil.DataTabellen.dtAlgemeen(sqlIntakeStatussen);
             if (rbStatusIntake.Checked)
             {
                 Formulieren.AddTekstKolom(dgvIntakes, "TrajectOmschrijving", "Traject", "TrajectOmschrijving", 20, 0, "", "L", false, true, false, false, "");
@@ -337,6 +337,27 @@ namespace GalsaVio
         /// </summary>
         private async void VulDGVTrajectStartNew()
         {
+            string sqlDatum = "TrajectStartDatum";
+            DateTime dtVan = DateTime.Today;
+            DateTime dtTM = DateTime.Today;
+            try
+            {
+                dtVan = Convert.ToDateTime(tbStartdatumTrajectVan.Text);
+            }
+            catch
+            {
+                ScriptaMessageBoxNew.Show("Geen geldige datum vanaf, bewerking afgebroken");
+                return;
+            }
+            try
+            {
+                dtTM = Convert.ToDateTime(tbStartdatumTrajectTM.Text);
+            }
+            catch
+            {
+                ScriptaMessageBoxNew.Show("Geen geldige datum tot en met, bewerking afgebroken");
+                return;
+            }
             string sqlkoppen = "Select * from BS" + Program.VestigingString + "CRMResultTypes where ResultTypeActief = true order by ResultTypeNumber";
             dtKolomkoppen = ScriptaMySql.dtAlgemeen(sqlkoppen, Program.ConnectString);
 
@@ -409,27 +430,6 @@ namespace GalsaVio
                 sqlTrajectStart += " on Traject.CRMTrajectSoort = Behandelingen.CRMTrajectSoort ";
                 sqlTrajectStart = sqlTrajectStart + " inner join BS" + Program.VestigingString + "CRMBehandelCategorie as Categorie ";
                 sqlTrajectStart += "  on Categorie.BehandelCategorieNummer = Behandelingen.BehandelCategorieNummer ";
-            }
-            string sqlDatum = "TrajectStartDatum";
-            DateTime dtVan = DateTime.Today;
-            DateTime dtTM = DateTime.Today;
-            try
-            {
-                dtVan = Convert.ToDateTime(tbStartdatumTrajectVan.Text);
-            }
-            catch
-            {
-                ScriptaMessageBoxNew.Show("Geen geldige datum vanaf, bewerking afgebroken");
-                return;
-            }
-            try
-            {
-                dtTM = Convert.ToDateTime(tbStartdatumTrajectTM.Text);
-            }
-            catch
-            {
-                ScriptaMessageBoxNew.Show("Geen geldige datum tot en met, bewerking afgebroken");
-                return;
             }
             string keyfield = "ResultTypeNumber";
             string resultfield = "ResultTypeDescription";
@@ -745,7 +745,7 @@ namespace GalsaVio
             catch { }
             f.pubDatumInitieel = dttemp;
             f.pubTextboxReferentie = tbStartdatumTrajectVan;
-            f.Show();
+            f.ShowDialog();
             VulDGVTrajectStartNew();
         }
 
@@ -760,7 +760,7 @@ namespace GalsaVio
             catch { }
             f.pubDatumInitieel = dttemp;
             f.pubTextboxReferentie = tbStartdatumTrajectTM;
-            f.Show();
+            f.ShowDialog();
             VulDGVTrajectStartNew();
         }
 

@@ -82,6 +82,11 @@ namespace GalsaVio.Tests
             Assert.Equal("5", Veld<TextBox>(f, "tbTotaalTrajecten").Text);
             Assert.DoesNotContain(dgv.Columns.Cast<DataGridViewColumn>(), k => k.Name == "Oud mi");
 
+            // a refresh of the intakes tab leaves the result columns of the leads to their click
+            var dgvIntakes = Veld<DataGridView>(f, "dgvIntakes");
+            var oud = dgvIntakes.DataSource;
+            Roep(f, "knBereken_Click", f, EventArgs.Empty);
+            Database.Wacht(() => dgvIntakes.DataSource != oud && dgvIntakes.Rows.Count > 0);
             // a click on the Afspraak cell of Website lists its two leads; a click in the list goes back
             int regel = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Key"].Value.ToString() == "7101").Index;
             Roep(f, "DgvTrajectStart_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["Afspraak mi"].Index, regel));
@@ -99,6 +104,11 @@ namespace GalsaVio.Tests
             Roep(f, "DgvTrajecten_CellClick", lijst, new DataGridViewCellEventArgs(0, 0));
             Assert.Null(tpTraject.Controls["dgvTrajecten"]);
             Assert.True(dgv.Visible);
+            // each grid keeps its own marked row
+            Roep(f, "DgvTrajectStart_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["Key"].Index, 1));
+            Roep(f, "DgvIntakes_CellClick", dgvIntakes, new DataGridViewCellEventArgs(0, 0));
+            Roep(f, "DgvTrajectStart_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["Key"].Index, 0));
+            Assert.Equal(new[] { 0 }, dgv.Rows.Cast<DataGridViewRow>().Where(r => r.DefaultCellStyle.BackColor != System.Drawing.Color.Empty).Select(r => r.Index));
 
             // the owner: a choice within two seconds of the last reload is undone by the screen itself
             Thread.Sleep(2100);
@@ -132,6 +142,11 @@ namespace GalsaVio.Tests
             Roep(f, "DgvTrajectStart_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["Aantal"].Index + 1, regel));
             var lijst = (DataGridView)Veld<TabPage>(f, "tpTraject").Controls["dgvTrajecten"];
             Assert.Equal(new[] { "7111" }, ((DataTable)lijst.DataSource).Rows.Cast<DataRow>().Select(r => r["RelatieNummer"].ToString()));
+            // a date that is no date: the message, and the screen goes on
+            Veld<TextBox>(f, "tbStartdatumTrajectVan").Text = "x";
+            bool melding = false;
+            var meldingen = Database.Dialogen(() => { Roep(f, "tbStartdatumTrajectVan_Leave", f, EventArgs.Empty); Database.Wacht(() => melding, "melding"); }, m => { melding = true; return DialogResult.OK; });
+            Assert.Contains("Geen geldige datum vanaf", meldingen.Single());
             f.Close();
         }
 
