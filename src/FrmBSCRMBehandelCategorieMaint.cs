@@ -165,12 +165,13 @@ namespace GalsaVio
 
 
 		/// <summary>
-		/// Checks run in order (code length, name length, code "10" kept active); any failure shows
+		/// Checks run in order (code length, name length, category 10 kept active); any failure shows
 		/// a message and returns false before anything is saved.
 		/// </summary>
 		protected override async Task<bool> Bewaar()
 		{
-            if (tbBehandelCategorieCode.Text.Length < 3)
+            // The default category 10 keeps its two-character code ND.
+            if (tbBehandelCategorieCode.Text.Length < 3 && tbKeyValue.Text != "10")
 			{
 				ScriptaMessageBoxNew.Show("Geef een code van minimaal 3 tekens, bewaren afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None);
 				return false;
@@ -180,7 +181,7 @@ namespace GalsaVio
 				ScriptaMessageBoxNew.Show("Geef een naam van minimaal 10 tekens, bewaren afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None);
 				return false;
 			}
-            if (tbBehandelCategorieCode.Text == "10" && !cbActief.Checked)
+            if (tbKeyValue.Text == "10" && !cbActief.Checked)
             {
                 ScriptaMessageBoxNew.Show("Behandelcategorie code Niet Gedefinieerd mag niet op non-actief gezet worden, bewaren afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None);
                 return false;

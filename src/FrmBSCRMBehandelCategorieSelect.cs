@@ -106,6 +106,7 @@ namespace GalsaVio
 
 		protected override async void OnActivated(EventArgs e)
 		{
+			base.OnActivated(e);
             if (pubVerversDGVonActivated)
 			{
 				dtBehandelCategorieen = new DataTable();

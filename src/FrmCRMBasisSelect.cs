@@ -12,6 +12,7 @@ namespace GalsaVio
         protected int ZendatixBreedte;
         private IContainer components;
         protected ZendatixButton knHeight;
+        private bool ScaleXGemeld;
 
         public FrmCRMBasisSelect ()
         {
@@ -28,6 +29,8 @@ namespace GalsaVio
 
         protected override void dgvSelect_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on the row header gives column index -1 and is ignored.
+            if (e.ColumnIndex == -1) return;
             DataGridView dgv = (DataGridView)dgvSelect;
             String col = dgv.Columns[e.ColumnIndex].Name;
 
@@ -117,8 +120,12 @@ namespace GalsaVio
                 maxheight = SystemInformation.PrimaryMonitorSize.Height - dgvSelect.Top - 30;
                 if (Program.ScaleX > 100)
                 {
-                    if (Program.ShowDebugMessages)
+                    // Shown once: closing the box activates the form again.
+                    if (Program.ShowDebugMessages && !ScaleXGemeld)
+                    {
+                        ScaleXGemeld = true;
                         ZendatixMessageBoxNew.Show("ScaleX is " + Program.ScaleX.ToString(), "");
+                    }
                     maxheight = Convert.ToInt32(maxheight * 100 / Program.ScaleX);
                 }
                 dgvSelect.MaximumSize = new Size(SystemInformation.PrimaryMonitorSize.Width - 200, maxheight);

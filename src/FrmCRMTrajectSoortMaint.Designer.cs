@@ -308,7 +308,7 @@ namespace GalsaVio
             // 
             this.tbBehandelCategorieNummer.ScriptaTextDUT = null;
             this.tbBehandelCategorieNummer.ScriptaTextENG = null;
-            this.tbBehandelCategorieNummer.ContextHelpID = "tbTrajectSoortCode";
+            this.tbBehandelCategorieNummer.ContextHelpID = "tbBehandelCategorieNummer";
             this.tbBehandelCategorieNummer.ScriptaDbType = null;
             this.tbBehandelCategorieNummer.Location = new System.Drawing.Point(411, 144);
             this.tbBehandelCategorieNummer.Margin = new System.Windows.Forms.Padding(4);

@@ -102,15 +102,21 @@ namespace GalsaVio
             mcbBehandelCategorie.SelectedIndex = -1;
             if (Tag != null)
             {
+                bool geladen = false;
                 try
                 {
                     string[] availableBoekjaren = (string[])Tag;
                     // Tag must be a string array whose first element converts to an int. If it
-                    // doesn't, or loading fails, the form stays open with empty combos.
-                    await GalsaVioUtil.LaadStamgegevens(this, Program.Vestiging, Convert.ToInt32(availableBoekjaren[0]));
+                    // doesn't, or loading fails, the form is closed, so a save cannot add a new type.
+                    geladen = await GalsaVioUtil.LaadStamgegevens(this, Program.Vestiging, Convert.ToInt32(availableBoekjaren[0]));
                 }
                 catch
                 {
+                }
+                if (!geladen)
+                {
+                    ScriptaMessageBoxNew.Show("Behandeling kon niet geladen worden, formulier wordt afgesloten", "", MessageBoxButtons.OK, MessageBoxIcon.None);
+                    Sluit();
                     return;
                 }
                 // Loading fills the text boxes; the combos are synced from them afterwards, so

@@ -19,17 +19,23 @@ namespace GalsaVio
 
         private async void FrmCRMTrajectStatusMaint_Shown(object sender, EventArgs e)
         {
-            // Tag holds a string array with the key as its first element. Any cast, parse or load
-            // error is swallowed, and the form stays unfilled.
+            // Tag holds a string array with the key as its first element. On any cast, parse or
+            // load error the form is closed, so a save cannot add a new status.
             if (Tag != null)
             {
+                bool geladen = false;
                 try
                 {
                     string[] p = (string[])Tag;
-                    await GalsaVioUtil.LaadStamgegevens(this, Program.Vestiging, Convert.ToInt32(p[0]));
+                    geladen = await GalsaVioUtil.LaadStamgegevens(this, Program.Vestiging, Convert.ToInt32(p[0]));
                 }
                 catch
                 {
+                }
+                if (!geladen)
+                {
+                    ScriptaUtil.ScriptaMessageBoxNew.Show("Trajectstatus kon niet geladen worden, formulier wordt afgesloten", "", MessageBoxButtons.OK, MessageBoxIcon.None);
+                    Sluit();
                 }
             }
 

@@ -150,6 +150,8 @@ namespace GalsaVio.Tests
             Sql("INSERT INTO BS01CRMContactTemp VALUES (1, 'Warm', 1, 1)");
             var select = Menu<FrmCRMContactTempSelect>("Contact temperatuur");
             Assert.Equal("Warm", Grid(select).Rows[0].Cells["ContactTempOmschrijving"].Value);
+            // a click on the row header (column -1) does nothing
+            typeof(FrmCRMBasisSelect).GetMethod("dgvSelect_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(select, new object[] { Grid(select), new DataGridViewCellEventArgs(-1, 0) });
         }
 
         [Fact]
