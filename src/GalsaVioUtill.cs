@@ -159,13 +159,7 @@ namespace GalsaVio
             if (PAdrNummer == 0)
             {
                 // Een bestaande patient (gekoppeld of op geboortedatum gevonden) houdt zijn adres; zonder adres krijgt hij een nieuw adresnummer
-                DataTable dtPatient = ScriptaUtil.ScriptaMySql.dtParameters("Select PAdrNummer from BS" + Program.VestigingString + "Patient where PatientNummer = @patient",
-                    new System.Collections.Generic.Dictionary<string, object> { { "@patient", PatientNummer } });
-                PAdrNummer = dtPatient.Rows.Count > 0 && dtPatient.Rows[0]["PAdrNummer"] != DBNull.Value ? Convert.ToInt32(dtPatient.Rows[0]["PAdrNummer"]) : 0;
-                if (PAdrNummer == 0)
-                {
-                    PAdrNummer = await BeterSysUtil.DataTabellen.HaalSysteemTabelIntOpNaam("PatientAdresNummer");
-                }
+                PAdrNummer = await clCRMSynchronisePatient.AdresNummer(PatientNummer);
             }
             int Geslacht = 1;
 

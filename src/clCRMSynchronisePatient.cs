@@ -14,6 +14,21 @@ namespace GalsaVio
         public int clPatientNummer;
 
         /// <summary>
+        /// Het adresnummer van patient PatientNummer; een patient zonder adres (of nog zonder rij) krijgt een nieuw nummer.
+        /// </summary>
+        public static async Task<int> AdresNummer(int PatientNummer)
+        {
+            DataTable dtPatient = await Task.Run(() => ScriptaMySql.dtParameters("Select PAdrNummer from BS" + ScriptaMySql.VestigingString + "Patient where PatientNummer = @patient",
+                new Dictionary<string, object> { { "@patient", PatientNummer } }));
+            int PAdrNummer = dtPatient.Rows.Count > 0 && dtPatient.Rows[0]["PAdrNummer"] != DBNull.Value ? Convert.ToInt32(dtPatient.Rows[0]["PAdrNummer"]) : 0;
+            if (PAdrNummer == 0)
+            {
+                PAdrNummer = await BeterSysUtil.DataTabellen.HaalSysteemTabelIntOpNaam("PatientAdresNummer");
+            }
+            return PAdrNummer;
+        }
+
+        /// <summary>
         /// Kopieert de gegevens van klant clCustomerNummer naar zijn BeterSys-patient (CustomerBeterSys), zoals
         /// GalsaVioUtil.CreatePatientBeterSys dat voor een nieuwe patient doet: naam, e-mail, geboortedatum, geslacht,
         /// het adres en de eerste drie telefoonnummers. Lege klantgegevens laten de gegevens van de patient staan.
@@ -31,13 +46,7 @@ namespace GalsaVio
             DataRow drCustomer = dtCustomer.Rows[0];
             int PatientNummer = Convert.ToInt32(drCustomer["CustomerBeterSys"]);
 
-            DataTable dtPatient = await Task.Run(() => ScriptaMySql.dtParameters("Select PAdrNummer from BS" + Vestiging + "Patient where PatientNummer = @patient",
-                new Dictionary<string, object> { { "@patient", PatientNummer } }));
-            int PAdrNummer = dtPatient.Rows.Count > 0 && dtPatient.Rows[0]["PAdrNummer"] != DBNull.Value ? Convert.ToInt32(dtPatient.Rows[0]["PAdrNummer"]) : 0;
-            if (PAdrNummer == 0)
-            {
-                PAdrNummer = await BeterSysUtil.DataTabellen.HaalSysteemTabelIntOpNaam("PatientAdresNummer");
-            }
+            int PAdrNummer = await AdresNummer(PatientNummer);
 
             DateTime GeboorteDatum = drCustomer["CustomerBirthDate"] == DBNull.Value ? new DateTime(1900, 1, 1) : Convert.ToDateTime(drCustomer["CustomerBirthDate"]);
             var Waarden = new Dictionary<string, object>

@@ -135,13 +135,13 @@ namespace GalsaVio.Tests
             bool nieuwGezien = false;
             Draai(() => kies.ShowDialog(), () => true, f =>
             {
-                if (f != kies || Grid(f).Rows.Count == 0) return false;
-                if (Grid(f).Rows.Count == 1 && !Nummer(29006))
+                if (f != kies || StartTests.Grid(f).Rows.Count == 0) return false;
+                if (StartTests.Grid(f).Rows.Count == 1 && !Nummer(29006))
                 {
                     Sql("INSERT INTO BS01CRMCustomerPhoneNumbers (CustomerPhoneNumber, CustomerNumber, PhoneNumber) VALUES (29006, 20006, '06 12 34 56 78')");
                     ((Button)f.Controls["knScriptaVervers"]).PerformClick();
                 }
-                if (Grid(f).Rows.Count < 2) return false;
+                if (StartTests.Grid(f).Rows.Count < 2) return false;
                 nieuwGezien = true;
                 f.DialogResult = DialogResult.Cancel;
                 return true;
@@ -149,7 +149,6 @@ namespace GalsaVio.Tests
             Assert.True(nieuwGezien);
         }
 
-        static DataGridView Grid(Form f) => (DataGridView)f.Controls["dgvSelect"];
         static bool Nummer(int nr) => Tabel("SELECT 1 FROM BS01CRMCustomerPhoneNumbers WHERE CustomerPhoneNumber = @nr", ("@nr", nr)).Rows.Count > 0;
 
         static void Klik(DataGridView dgv, string kolom, int regel) => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)

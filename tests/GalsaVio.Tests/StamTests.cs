@@ -62,7 +62,6 @@ namespace GalsaVio.Tests
         static void Kies(Form f, string mcb, object waarde) => ((ComboBox)f.Controls[mcb]).SelectedValue = waarde;
         static void Vink(Form f, string naam) => ((CheckBox)C(f, naam)).Checked = true;
         static Control C(Control f, string naam) => f.Controls.Find(naam, true)[0];
-        static DataGridView Grid(Form f) => (DataGridView)f.Controls["dgvSelect"];
         static string Waarde(string sql, params (string, object)[] p) { var t = Tabel(sql, p); return t.Rows.Count == 0 ? null : t.Rows[0][0].ToString(); }
 
         /// Clicks the item of menu CRM > CRM stam; returns the select form on the selected tab once its list is filled.
@@ -72,7 +71,7 @@ namespace GalsaVio.Tests
             var stam = (ToolStripMenuItem)crm.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "CRM stam");
             T f = null;
             Doe(() => stam.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == tekst).PerformClick(),
-                () => (f = Tabs.SelectedTab.Controls.OfType<T>().LastOrDefault()) != null && Grid(f).Columns.Count > 0);
+                () => (f = Tabs.SelectedTab.Controls.OfType<T>().LastOrDefault()) != null && StartTests.Grid(f).Columns.Count > 0);
             return f;
         }
 
@@ -83,7 +82,7 @@ namespace GalsaVio.Tests
             Doe(() =>
             {
                 if (knop == null) { ((Button)select.Controls["knScriptaNieuw"]).PerformClick(); return; }
-                var dgv = Grid(select);
+                var dgv = StartTests.Grid(select);
                 int rij = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[kolom].Value.ToString() == sleutel.ToString()).Index;
                 typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns[knop].Index, rij) });
@@ -100,7 +99,7 @@ namespace GalsaVio.Tests
         void TerugNaarLijst(Form m, Form select, string kolom, string waarde)
         {
             if (!m.IsDisposed && m.Visible) ((Button)C(m, "knSluit")).PerformClick();
-            Doe(() => { }, () => select.Visible && Grid(select).Rows.Cast<DataGridViewRow>().Any(r => r.Cells[kolom].Value?.ToString() == waarde));
+            Doe(() => { }, () => select.Visible && StartTests.Grid(select).Rows.Cast<DataGridViewRow>().Any(r => r.Cells[kolom].Value?.ToString() == waarde));
         }
 
         [Fact]
@@ -149,9 +148,9 @@ namespace GalsaVio.Tests
         {
             Sql("INSERT INTO BS01CRMContactTemp VALUES (1, 'Warm', 1, 1)");
             var select = Menu<FrmCRMContactTempSelect>("Contact temperatuur");
-            Assert.Equal("Warm", Grid(select).Rows[0].Cells["ContactTempOmschrijving"].Value);
+            Assert.Equal("Warm", StartTests.Grid(select).Rows[0].Cells["ContactTempOmschrijving"].Value);
             // a click on the row header (column -1) does nothing
-            typeof(FrmCRMBasisSelect).GetMethod("dgvSelect_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(select, new object[] { Grid(select), new DataGridViewCellEventArgs(-1, 0) });
+            typeof(FrmCRMBasisSelect).GetMethod("dgvSelect_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(select, new object[] { StartTests.Grid(select), new DataGridViewCellEventArgs(-1, 0) });
         }
 
         [Fact]
@@ -159,7 +158,7 @@ namespace GalsaVio.Tests
         {
             Sql("DELETE FROM BS01CRMBehandelCategorie");
             var select = Menu<FrmBSCRMBehandelCategorieSelect>("Behandelcategorieën");
-            Assert.Equal("ND", Grid(select).Rows[0].Cells["BehandelCategorieCode"].Value);
+            Assert.Equal("ND", StartTests.Grid(select).Rows[0].Cells["BehandelCategorieCode"].Value);
             var m = Open<FrmBSCRMBehandelCategorieMaint>(select);
             C(m, "tbBehandelCategorieCode").Text = "INJ";
             C(m, "tbBehandelcategorieOmschrijving").Text = "Injecties";
@@ -199,7 +198,7 @@ namespace GalsaVio.Tests
             C(m, "tbStatusOmschrijving").Text = "Nieuw lead";
             Bewaar(m, () => Waarde("SELECT StatusOmschrijving FROM BS01CRMTrajectStatus WHERE CRMTrajectStatus = 1") == "Nieuw lead");
             TerugNaarLijst(m, select, "StatusOmschrijving", "Nieuw lead");
-            Assert.Contains(Grid(Menu<FrmCRMStatusSelect>("Trajectstatus (lijst)")).Rows.Cast<DataGridViewRow>(), r => r.Cells["CRMTrajectStatus"].Value.ToString() == "1");
+            Assert.Contains(StartTests.Grid(Menu<FrmCRMStatusSelect>("Trajectstatus (lijst)")).Rows.Cast<DataGridViewRow>(), r => r.Cells["CRMTrajectStatus"].Value.ToString() == "1");
         }
 
         [Fact]
