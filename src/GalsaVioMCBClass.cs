@@ -89,7 +89,7 @@ namespace GalsaVio
             {
                 // The control is looked up by name, so it must be a direct child of the form;
                 // MaakMcb has to run before this lookup.
-                MCB.MultiColumnComboBox mcbTelefoonTypes = (MCB.MultiColumnComboBox)Formulier.Controls["mcbTelefoonTypes"] as MCB.MultiColumnComboBox;
+                MCB.MultiColumnComboBox mcbTelefoonTypes = (MCB.MultiColumnComboBox)Formulier.Controls["mcbTelefoonTypes"];
                 mcbTelefoonTypes.SelectedValue = Telefoon[0]["TelefoonTypeNummer"];
 
             }
