@@ -104,15 +104,15 @@ namespace GalsaVio
             {
                 Filter = "CustomerBeterSys = " + PatientNummerBeterSys.ToString();
             }
-            DataRow[] drFount = Program.dtCustomers.Select(Filter);
-            if (drFount.GetUpperBound(0) == -1)
+            DataRow[] drFound = Program.dtCustomers.Select(Filter);
+            if (drFound.GetUpperBound(0) == -1)
             {
                 ZendatixMessageBoxNew.Show("Klant niet gevonden in program.dtCustomer, waarschuw Zendatix Consultancy");
                 return "Niet gevonden";
             }
             else
             {
-                return drFount[0]["CustomerNumber"].ToString() + " CRM\r\n" + drFount[0]["CustomerLastName"].ToString();
+                return drFound[0]["CustomerNumber"].ToString() + " CRM\r\n" + drFound[0]["CustomerLastName"].ToString();
             }
         }
 
@@ -236,10 +236,10 @@ namespace GalsaVio
 
         public static string NaamAanroependTabblad()
         {
-            TabControl frmtabpstaf = (TabControl)Application.OpenForms["FrmBSContainer"].Controls["TabControl1"];
-            if (frmtabpstaf != null)
+            TabControl tabctr = (TabControl)Application.OpenForms["FrmBSContainer"].Controls["TabControl1"];
+            if (tabctr != null)
             {
-                return frmtabpstaf.SelectedTab.Name;
+                return tabctr.SelectedTab.Name;
             }
             else
             {
@@ -523,14 +523,14 @@ namespace GalsaVio
             FormMaint.FormBorderStyle = FormBorderStyle.None;
             FormMaint.TopLevel = false;
 
-            TabControl TabContentText = (TabControl)Application.OpenForms["FrmHCCContainer"].Controls["tabContro"];
+            TabControl tabctr = (TabControl)Application.OpenForms["FrmHCCContainer"].Controls["tabContro"];
 
 
-            TabContentText.TabPages[TabContentText.SelectedTab.Name].Controls.Add(FormMaint);
+            tabctr.TabPages[tabctr.SelectedTab.Name].Controls.Add(FormMaint);
             FormMaint.Show();
             if (NaamSelectFormulier != "")
             {
-                TabContentText.SelectedTab.Controls[NaamSelectFormulier].Hide();
+                tabctr.SelectedTab.Controls[NaamSelectFormulier].Hide();
             }
         }
 

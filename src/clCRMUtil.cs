@@ -781,14 +781,14 @@ Onbekend".PadRight(30, ' ') + ": " + Contacten.ToString().PadLeft(10, ' ');
 			objFile.Close();
 
 			System.Diagnostics.ProcessStartInfo startInfo = null;
-			System.Diagnostics.Process process_i = null;
-			process_i = new System.Diagnostics.Process();
-			process_i.EnableRaisingEvents = false;
+			System.Diagnostics.Process process = null;
+			process = new System.Diagnostics.Process();
+			process.EnableRaisingEvents = false;
 
-			startInfo = process_i.StartInfo;
+			startInfo = process.StartInfo;
 			startInfo.FileName = @"c:\myfiles\galsaVio\bel.bat";
-			process_i.Start();
-			process_i.Dispose();
+			process.Start();
+			process.Dispose();
 
 			return true;
 		}
