@@ -112,9 +112,9 @@ namespace BeterSysUtil
         /// <summary>
         /// Idem, met de naam van het formulier als definitie; een negatieve vestiging is die van het programma.
         /// </summary>
-        public static Task LaadStamgegevensAsync(Form formulier, int keyValue, string p3, int p4)
+        public static Task LaadStamgegevensAsync(Form formulier, int keyValue, string p3, int vestiging)
         {
-            return Task.FromResult(Stamgegevens.Laad(formulier, keyValue, "", Stamgegevens.TabelVoorvoegsel(p4)));
+            return Task.FromResult(Stamgegevens.Laad(formulier, keyValue, "", Stamgegevens.TabelVoorvoegsel(vestiging)));
         }
 
         /// <summary>

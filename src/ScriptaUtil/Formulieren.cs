@@ -64,9 +64,9 @@ namespace ScriptaUtil
             dgv.Columns.Add(kolom);
         }
 
-        public static void AddCheckBoxKolom(ScriptaDataGridView dgv, string kolomNaam, string kolomKop, string dataPropertyName, int breedte, string toolTip, bool p7 = false)
+        public static void AddCheckBoxKolom(ScriptaDataGridView dgv, string kolomNaam, string kolomKop, string dataPropertyName, int breedte, string toolTip, bool wijzigbaar = false)
         {
-            VoegCheckBoxKolomToe(dgv, kolomNaam, kolomKop, dataPropertyName, breedte, toolTip, p7);
+            VoegCheckBoxKolomToe(dgv, kolomNaam, kolomKop, dataPropertyName, breedte, toolTip, wijzigbaar);
         }
 
         /// <summary>
@@ -154,11 +154,11 @@ namespace ScriptaUtil
 
         /// <summary>
         /// Test of het veld een geldige datum bevat; met normaliseer wordt de datum als dd-MM-yyyy teruggezet.
-        /// Een leeg veld geldt niet als datum, behalve met p2 = true (zo testen FrmCRMImportCSV en de Leave-handlers: leeg mag daar).
+        /// Een leeg veld geldt niet als datum, behalve met normaliseer = true (zo testen FrmCRMImportCSV en de Leave-handlers: leeg mag daar).
         /// </summary>
-        public static bool TestDatum(ScriptaTextBox datumVeld, bool p2)
+        public static bool TestDatum(ScriptaTextBox datumVeld, bool normaliseer)
         {
-            return TestDatumVeld(datumVeld, p2);
+            return TestDatumVeld(datumVeld, normaliseer);
         }
 
         internal static bool TestDatumVeld(TextBox datumVeld, bool normaliseer)

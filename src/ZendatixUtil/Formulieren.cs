@@ -21,9 +21,9 @@ namespace ZendatixUtil
             ScriptaUtil.Formulieren.VoegButtonKolomToe(dgv, kolomNaam, kolomKop, breedte, toolTip);
         }
 
-        public static void AddCheckBoxKolom(DataGridView dgv, string kolomNaam, string kolomKop, string dataPropertyName, int breedte, string toolTip, bool p7 = false)
+        public static void AddCheckBoxKolom(DataGridView dgv, string kolomNaam, string kolomKop, string dataPropertyName, int breedte, string toolTip, bool wijzigbaar = false)
         {
-            ScriptaUtil.Formulieren.VoegCheckBoxKolomToe(dgv, kolomNaam, kolomKop, dataPropertyName, breedte, toolTip, p7);
+            ScriptaUtil.Formulieren.VoegCheckBoxKolomToe(dgv, kolomNaam, kolomKop, dataPropertyName, breedte, toolTip, wijzigbaar);
         }
 
         public static void DGVMarkeerRegel(DataGridView dgv, int regelNummer, bool markeer)
@@ -36,9 +36,9 @@ namespace ZendatixUtil
             await ScriptaUtil.Formulieren.KleurKnoppen(dgv);
         }
 
-        public static bool TestDatum(ZendatixTextBox datumVeld, bool p2 = false)
+        public static bool TestDatum(ZendatixTextBox datumVeld, bool normaliseer = false)
         {
-            return ScriptaUtil.Formulieren.TestDatumVeld(datumVeld, p2);
+            return ScriptaUtil.Formulieren.TestDatumVeld(datumVeld, normaliseer);
         }
 
         public static string EscapeQuotes(string tekst)
@@ -47,11 +47,11 @@ namespace ZendatixUtil
         }
 
         /// <summary>
-        /// Vult de velden van het formulier uit de tabel van definitie naamFormulier (tabel = tabelPrefix + vestiging, aangevuld tot p6 cijfers).
+        /// Vult de velden van het formulier uit de tabel van definitie naamFormulier (tabel = tabelPrefix + vestiging, aangevuld tot aantalCijfers cijfers).
         /// </summary>
-        public static Task<bool> LaadStamgegevens(Form formulier, int keyValue, string p3, int vestiging, string tabelPrefix, int p6, string naamFormulier)
+        public static Task<bool> LaadStamgegevens(Form formulier, int keyValue, string p3, int vestiging, string tabelPrefix, int aantalCijfers, string naamFormulier)
         {
-            return Task.FromResult(ScriptaUtil.Stamgegevens.Laad(formulier, keyValue, naamFormulier, tabelPrefix + vestiging.ToString().PadLeft(p6, '0')));
+            return Task.FromResult(ScriptaUtil.Stamgegevens.Laad(formulier, keyValue, naamFormulier, tabelPrefix + vestiging.ToString().PadLeft(aantalCijfers, '0')));
         }
 
         /// <summary>
