@@ -559,7 +559,7 @@ Onbekend".PadRight(30, ' ') + ": " + Contacten.ToString().PadLeft(10, ' ');
 			// intake afterwards.
 			int IntakeNummer = await DataTabellen.HaalSysteemTabelIntOpNaam("CRMIntakeNummer");
 
-			await BeterSysUtil.Formulieren.RunSQLAsync("Insert into BS" + Program.VestigingString + "CRMIntakes (CRMIntakeNummer, CRMIntakeLocatie, CRMTrajectSoort, CRMIntakeDatumAfspraak, CRMIntakeGebruiker, CRMIntakeGebruikerActie, CRMIntakeComputer, CRMIntakeCustomer, CRMIntakeOpbrengstGeschat, CRMIntakeOpbrengstGeoffreerd, CRMIntakeStatus, CRMIntakeDoorverwezenDoor, CRMIntakeType, CRMTrajectID) values (" + IntakeNummer.ToString() + ", " + IntakeLocatie.ToString() + ", " + CRMTrajectSoort.ToString() + ", " + ScriptaMySql.MaakMySqlDatum(DateTime.Today) + ", '" + Program.Gebruiker + "', '" + Program.Gebruiker + "', '" + Environment.MachineName.ToString() + "', " + CustomerNumber.ToString() + ", " + CRMOpbrengstGeoffreerd.ToString() + ", " + CRMOpbrengstGeschat.ToString() + ", " + dtIntakeStatusDefault.Rows[0]["CRMIntakeStatusNummer"].ToString() + ", '" + ScriptaUtil.Formulieren.EscapeQuotes(DoorverwezenDoor) + "', '" + ScriptaUtil.Formulieren.EscapeQuotes(CRMIntakeType) + "', " + TrajectNummer.ToString() + ")", true);
+			await BeterSysUtil.Formulieren.RunSQLAsync("Insert into BS" + Program.VestigingString + "CRMIntakes (CRMIntakeNummer, CRMIntakeLocatie, CRMTrajectSoort, CRMIntakeDatumAfspraak, CRMIntakeGebruiker, CRMIntakeGebruikerActie, CRMIntakeComputer, CRMIntakeCustomer, CRMIntakeOpbrengstGeschat, CRMIntakeOpbrengstGeoffreerd, CRMIntakeStatus, CRMIntakeDoorverwezenDoor, CRMIntakeType, CRMTrajectID) values (" + IntakeNummer.ToString() + ", " + IntakeLocatie.ToString() + ", " + CRMTrajectSoort.ToString() + ", " + ScriptaMySql.MaakMySqlDatum(DateTime.Today) + ", '" + Program.Gebruiker + "', '" + Program.Gebruiker + "', '" + Environment.MachineName + "', " + CustomerNumber.ToString() + ", " + CRMOpbrengstGeoffreerd.ToString() + ", " + CRMOpbrengstGeschat.ToString() + ", " + dtIntakeStatusDefault.Rows[0]["CRMIntakeStatusNummer"].ToString() + ", '" + ScriptaUtil.Formulieren.EscapeQuotes(DoorverwezenDoor) + "', '" + ScriptaUtil.Formulieren.EscapeQuotes(CRMIntakeType) + "', " + TrajectNummer.ToString() + ")", true);
 
 			BeterSysDataLayer.CRMTraject.CRMTraject Traject = await BeterSysDataLayer.CRMTraject.CRMTraject.CRMTrajectDossier(TrajectNummer);
 
@@ -781,14 +781,14 @@ Onbekend".PadRight(30, ' ') + ": " + Contacten.ToString().PadLeft(10, ' ');
 			objFile.Close();
 
 			System.Diagnostics.ProcessStartInfo startInfo = null;
-			System.Diagnostics.Process process_i = null;
-			process_i = new System.Diagnostics.Process();
-			process_i.EnableRaisingEvents = false;
+			System.Diagnostics.Process process = null;
+			process = new System.Diagnostics.Process();
+			process.EnableRaisingEvents = false;
 
-			startInfo = process_i.StartInfo;
+			startInfo = process.StartInfo;
 			startInfo.FileName = @"c:\myfiles\galsaVio\bel.bat";
-			process_i.Start();
-			process_i.Dispose();
+			process.Start();
+			process.Dispose();
 
 			return true;
 		}
