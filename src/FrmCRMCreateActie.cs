@@ -236,7 +236,7 @@ namespace GalsaVio
             
             tbGebruiker.Text = Program.Gebruiker;
             
-            tbComputer.Text = Environment.MachineName.ToString();
+            tbComputer.Text = Environment.MachineName;
             
             tbDatum.Text = ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, false);
 

@@ -61,7 +61,7 @@ namespace GalsaVio
         }
         private void VulDGV()
         {
-           GalsaVioUtil.vulDgvActies(this, true, true, true, Convert.ToInt32(CustomerNumber), dgvContacts.Name);
+           GalsaVioUtil.vulDgvActies(this, true, true, true, CustomerNumber, dgvContacts.Name);
         }
 
         private void textBox4_TextChanged(object sender, EventArgs e)

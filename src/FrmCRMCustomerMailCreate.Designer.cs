@@ -33,7 +33,7 @@ namespace GalsaVio
             if (this.tbKeyValue.Text == "") // Nieuwe record toevoegen
             {
                 this.tbKeyValue.Text = (await BeterSysUtil.DataTabellen.HaalSysteemTabelIntOpNaam("CRMEmailNumber")).ToString();
-                this.tbComputer.Text = System.Environment.MachineName.ToString();
+                this.tbComputer.Text = System.Environment.MachineName;
                 this.tbGebruiker.Text = Program.Gebruiker;
                 this.tbDatum.Text = DateTime.Today.ToShortDateString();
             }

@@ -37,7 +37,7 @@ namespace GalsaVio
 
         private async void FrmCRMCustomerStam_Shown(object sender, EventArgs e)
         {
-            tbComputer.Text = System.Environment.MachineName.ToString();
+            tbComputer.Text = System.Environment.MachineName;
             tbGebruiker.Text = Program.Gebruiker;
             tbDatum.Text = DateTime.Now.ToShortDateString();
 

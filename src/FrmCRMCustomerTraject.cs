@@ -77,7 +77,7 @@ namespace GalsaVio
         /// </summary>
         protected override void Nieuw()
         {
-            tbComputer.Text = System.Environment.MachineName.ToString();
+            tbComputer.Text = System.Environment.MachineName;
             tbGebruiker.Text = Program.Gebruiker;
             tbDatum.Text = DateTime.Now.ToString();
         }

@@ -260,7 +260,7 @@ namespace GalsaVio
                 mcbTrajectSoort.SelectedIndex = -1;
             
             await McbClass.mcbLocatieCreate(this, tbLocatie, ScriptaTip1,false);
-            string naamPanel = tbLocatie.Parent.Name.ToString();
+            string naamPanel = tbLocatie.Parent.Name;
             mcbLocatie = (MultiColumnComboBox)Controls[naamPanel].Controls["mcbLocatie"];
             mcbLocatie.SelectedIndex = -1;
             mcbLocatie.BackColor = tbLocatie.BackColor;

@@ -93,7 +93,7 @@ namespace GalsaVio
                              " on Contacts.UserGroupNumber = UserGroups.UserGroupNumber " +
                              " left outer join BS" + Program.VestigingString + "Locaties as Locaties " +
                              " on Traject.CRMTrajectLocatie = Locaties.LocatieNummer " +
-                             " where ContactFollowUp <= " + ZendatixMySql.MaakMySqlDatum(Convert.ToDateTime(dtpPatienten.Value));
+                             " where ContactFollowUp <= " + ZendatixMySql.MaakMySqlDatum(dtpPatienten.Value);
 
             // Mijn mode: actions assigned to the user directly, or to a user group linked to the
             // user's name.
@@ -319,7 +319,7 @@ namespace GalsaVio
                 // including the picked date, not only the rows on screen.
                 await BeterSysUtil.Formulieren.RunSQLAsync("Update BS" + Program.VestigingString + "CRMContacts as Contacts set GebruikerFollowUp = '"
                     + SqlTekst(frmKiesGebruiker.GebruikerGekozen) + "' where GebruikerFollowUp = '" + SqlTekst(((DataRowView)dgvSelect.Rows[RegelNummer].DataBoundItem)["GebruikerFollowUp"].ToString()) + "' " +
-                                      "and ContactFollowUp <= " + ZendatixMySql.MaakMySqlDatum(Convert.ToDateTime(dtpPatienten.Value)) + "  and ContactFollowedUp = false ",true);
+                                      "and ContactFollowUp <= " + ZendatixMySql.MaakMySqlDatum(dtpPatienten.Value) + "  and ContactFollowedUp = false ",true);
 
                 await VulDGVAsync();
 
