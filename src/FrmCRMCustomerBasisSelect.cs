@@ -31,8 +31,8 @@ namespace GalsaVio
             // reused and the shown customer stays the same until the rows are cleared.
             if (dtCustomer.Rows.Count == 0)
             {
-                 string strHSB = "Select * from BS"+Program.VestigingString+"CRMCustomers where CustomerNumber = " + frmCustomer.ToString() + ";";
-                dtCustomer = CyraRaUtil.DataTabellen.dtAlgemeen(strHSB);
+                 string strSQL = "Select * from BS"+Program.VestigingString+"CRMCustomers where CustomerNumber = " + frmCustomer.ToString() + ";";
+                dtCustomer = CyraRaUtil.DataTabellen.dtAlgemeen(strSQL);
             }
 
             // Expects at least one row for the customer; an empty result throws here.

@@ -92,11 +92,11 @@ namespace GalsaVio
             //***************************************************************
             // Vraag alle trajectregels op van relatienummer
             //***************************************************************
-            DataTable dataTables;
+            DataTable dtTrajecten;
 
             // The inner joins leave out tracks whose soort or status has no matching row. Sorting
             // by start date descending puts the newest track first.
-            dataTables = await CyraRaUtil.DataTabellen.dtAlgemeenAsync("Select CRMTraject.*, CRMTrajectSoort.*, CRMTrajectStatus.* from BS" + Program.VestigingString + "CRMTraject as CRMTraject " +
+            dtTrajecten = await CyraRaUtil.DataTabellen.dtAlgemeenAsync("Select CRMTraject.*, CRMTrajectSoort.*, CRMTrajectStatus.* from BS" + Program.VestigingString + "CRMTraject as CRMTraject " +
                                                                          " inner join BS" + Program.VestigingString + "CRMTrajectSoort as CRMTrajectSoort on CRMTraject.CRMTrajectSoort = CRMTrajectSoort.CRMTrajectSoort " +
                                                                          " inner join BS" + Program.VestigingString + "CRMTrajectStatus as CRMTrajectStatus on CRMTraject.CRMTrajectStatus = CRMTrajectStatus.CRMTrajectStatus " +
                                                                          " where RelatieNummer = " + RelatieNummer.ToString() + " order by TrajectStartDatum DESC;");
@@ -108,7 +108,7 @@ namespace GalsaVio
             // Only the columns added below are shown. Clearing first stops repeated calls from
             // stacking duplicate columns.
             dgvSelect.AutoGenerateColumns = false;
-            dgvSelect.DataSource = dataTables;
+            dgvSelect.DataSource = dtTrajecten;
 
             // Width 0 keeps the track number out of sight. It must stay in the grid because the
             // click handler reads the "CRMTraject" cell to know which track to load.

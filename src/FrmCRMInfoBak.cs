@@ -221,7 +221,7 @@ namespace GalsaVio
             }
             ScriptaMessageBoxNew.Show(strExtraRegels);
             DateTime dt = new DateTime(1900, 1, 1);
-            string str1 = dt.ToShortDateString();
+            string strDatum = dt.ToShortDateString();
         }
 
         private void InlezenMailtjes()
@@ -234,14 +234,14 @@ namespace GalsaVio
         {
             // Only rows still flagged InfoBakTonen are listed. "Verwijder" and "Inlezen" set the
             // flag to false, so hidden mails stay in the table.
-            DataTable dt3 = DataTabellen.dtAlgemeen($@"Select * from BS{Program.VestigingString}CRMInfoBak where InfoBakTonen = true; ");
+            DataTable dtBak = DataTabellen.dtAlgemeen($@"Select * from BS{Program.VestigingString}CRMInfoBak where InfoBakTonen = true; ");
 
             // Columns are cleared and not generated from the table, so a refill shows only the
             // columns added below and never duplicates them.
             dgvSelect.AutoGenerateColumns = false;
             dgvSelect.AllowUserToAddRows = false;
             dgvSelect.Columns.Clear();
-            dgvSelect.DataSource = dt3;
+            dgvSelect.DataSource = dtBak;
             ScriptaUtil.Formulieren.AddTekstKolom(dgvSelect, "InfoBakNummer", "Nummer", "InfoBakNummer", 0, 0, "", "L");
             ScriptaUtil.Formulieren.AddTekstKolom(dgvSelect, "InfoBakVan", "Van", "InfoBakVan", 20, 0, "", "L");
             ScriptaUtil.Formulieren.AddTekstKolom(dgvSelect, "InfoBakSubject", "Onderwerp", "InfoBakSubject", 40, 0, "", "L");
