@@ -32,7 +32,7 @@ namespace GalsaVio
         private ScriptaUtil.ScriptaTextBox tbCustomerNummer;
         private ScriptaUtil.ScriptaDataGridView dgvCustomers;
 
-        private void FrmLORRALORCustomereChoice_Load(object sender, EventArgs e)
+        private void FrmCRMCustomerChoice_Load(object sender, EventArgs e)
         {
             DataGridView dgvCus;
             dgvCus = dgvCustomers;
@@ -204,7 +204,7 @@ namespace GalsaVio
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FrmCRMCustomerChoice";
             this.Text = "Selecteer klant";
-            this.Load += new System.EventHandler(this.FrmLORRALORCustomereChoice_Load);
+            this.Load += new System.EventHandler(this.FrmCRMCustomerChoice_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvCustomers)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
