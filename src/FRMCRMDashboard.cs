@@ -56,7 +56,7 @@ namespace GalsaVio
             RegelNummerGemarkeerdIntake = aktRegel;
             Formulieren.DGVMarkeerRegel(dgvIntakes, RegelNummerGemarkeerdIntake, true);
             string datapropertyName;
-            ScriptaDataGridViewColumn columnIndex = (ScriptaDataGridViewColumn)dgvIntakes.Columns[e.ColumnIndex]; datapropertyName = columnIndex.DataPropertyName;
+            ScriptaDataGridViewColumn kolom = (ScriptaDataGridViewColumn)dgvIntakes.Columns[e.ColumnIndex]; datapropertyName = kolom.DataPropertyName;
             string trajectSoort = dgvIntakes.Rows[aktRegel].Cells[0].Value.ToString();
         }
 

@@ -162,14 +162,14 @@ namespace GalsaVio
                 if (SpecialismeCode == "") {
                     clAsync.FireAndForget(ScriptaUtil.Formulieren.ScriptaFoutmeldingAsync("SpecialismeCode niet gevonden", "BewaarAsync", "Kolom SpecialismeCode niet gevonden of leeg in mcbBehandeling"));
 
-                    String locatieActueel = mcbBehandeling.SelectedValue.ToString();
+                    String behandelingActueel = mcbBehandeling.SelectedValue.ToString();
                     DataTable dtBehandeling = DataTabellen.dtAlgemeen("Select * from BS" + Program.VestigingString + "CRMTrajectSoort as CRMTrajectSoort " +
                          " where CRMTrajectActief = true" +
                          " order by TrajectOmschrijving ");
                     // Replacing the DataSource drops the selection, so the previous treatment
                     // value is selected again before the column is read.
                     mcbBehandeling.DataSource = dtBehandeling;
-                    mcbBehandeling.SelectedValue = locatieActueel;
+                    mcbBehandeling.SelectedValue = behandelingActueel;
 
                     SpecialismeCode = mcbBehandeling.GetSelectedColumn("SpecialismeCode").ToString();
 

@@ -805,9 +805,9 @@ namespace GalsaVio
             {
                 string Zoekstring = "CustomerLastName like '" + tbFormulierNaam.Text.Replace("'", "''") + "*'";
                 drKlantNummerNietVerwerkt = dtintakesNogNietVerwerkt.Select(Zoekstring);
-                DataRow[] dtKlantNaamVerwerkt = dtIntakesVerwerkt.Select("CustomerLastName like '" + tbFormulierNaam.Text.Replace("'", "''") + "*'");
+                DataRow[] drKlantNaamVerwerkt = dtIntakesVerwerkt.Select("CustomerLastName like '" + tbFormulierNaam.Text.Replace("'", "''") + "*'");
                 // When neither table matches, the grids keep the lists loaded above.
-                if (drKlantNummerNietVerwerkt.GetUpperBound(0) > -1 || dtKlantNaamVerwerkt.GetUpperBound(0) > -1)
+                if (drKlantNummerNietVerwerkt.GetUpperBound(0) > -1 || drKlantNaamVerwerkt.GetUpperBound(0) > -1)
                 {
                     if (drKlantNummerNietVerwerkt.GetUpperBound(0) > -1)
                     {
@@ -819,9 +819,9 @@ namespace GalsaVio
                         dgvSelect.Columns.Clear();
                     }
 
-                    if (dtKlantNaamVerwerkt.GetUpperBound(0) > -1)
+                    if (drKlantNaamVerwerkt.GetUpperBound(0) > -1)
                     {
-                        DataTable dtVerwerkt = dtKlantNaamVerwerkt.CopyToDataTable();
+                        DataTable dtVerwerkt = drKlantNaamVerwerkt.CopyToDataTable();
                         await VulDGV(true, dtVerwerkt);
                     }
                     else
