@@ -247,7 +247,7 @@ namespace GalsaVio
                 tbDatum.Text = DateTime.Today.ToShortDateString();
             }
             if (tbGebruiker.Text == "") {
-                tbGebruiker.Text = Program.Gebruiker.ToString();
+                tbGebruiker.Text = Program.Gebruiker;
             }
             if (tbComputer.Text == "") {
                 tbComputer.Text = Environment.MachineName;
