@@ -31,7 +31,7 @@ namespace GalsaVio
         {
             // A click on the row header gives column index -1 and is ignored.
             if (e.ColumnIndex == -1) return;
-            DataGridView dgv = (DataGridView)dgvSelect;
+            DataGridView dgv = dgvSelect;
             String col = dgv.Columns[e.ColumnIndex].Name;
 
             // Vlag voor nieuw event
@@ -70,7 +70,7 @@ namespace GalsaVio
                     ZendatixMessageBoxNew.Show("ScaleX is " + Program.ScaleX.ToString(), "");
                 // Scales the limit back by ScaleX percent. For example, 1000 px at ScaleX 125
                 // becomes 800, so the grid still fits the screen.
-                maxheight = Convert.ToInt32(maxheight * 100 / Program.ScaleX);
+                maxheight = maxheight * 100 / Program.ScaleX;
             }
             dgvSelect.MaximumSize = new Size(SystemInformation.PrimaryMonitorSize.Width - 200, maxheight);
 
@@ -126,7 +126,7 @@ namespace GalsaVio
                         ScaleXGemeld = true;
                         ZendatixMessageBoxNew.Show("ScaleX is " + Program.ScaleX.ToString(), "");
                     }
-                    maxheight = Convert.ToInt32(maxheight * 100 / Program.ScaleX);
+                    maxheight = maxheight * 100 / Program.ScaleX;
                 }
                 dgvSelect.MaximumSize = new Size(SystemInformation.PrimaryMonitorSize.Width - 200, maxheight);
 

@@ -66,7 +66,7 @@ namespace GalsaVio
             // Read before the column check, so a click on any data cell needs the ContactType
             // column.
             string strPK = this.dgvSelect.Rows[e.RowIndex].Cells["ContactType"].Value.ToString();
-            if (this.dgvSelect.Columns[e.ColumnIndex].Name.ToString() == "knEdit")
+            if (this.dgvSelect.Columns[e.ColumnIndex].Name == "knEdit")
             {
                 string[] array = new string[]
                 {

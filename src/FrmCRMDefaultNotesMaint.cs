@@ -9,7 +9,7 @@ namespace GalsaVio
 {
   public class FrmCRMDefaultNotesMaint : FrmCRMBasisAutoForm
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private ScriptaCheckBox cbCRMDefaultNotesActive;
     private ScriptaLabel lblCRMDefaultNotesCode;
     private ScriptaTextBox tbCRMDefaultNotesCode;
@@ -37,7 +37,7 @@ namespace GalsaVio
       // text that is not a whole number makes Convert.ToInt32 throw.
       if (this.tbCRMDefaultNotesNumber.Text != "")
         controller.pubCRMDefaultNotesNumber = Convert.ToInt32(this.tbCRMDefaultNotesNumber.Text);
-      await controller.SaveDataFromForm((Form) this);
+      await controller.SaveDataFromForm(this);
       return true;
     }
 
@@ -50,7 +50,7 @@ namespace GalsaVio
       await new CRMDefaultNotes()
       {
         pubCRMDefaultNotesNumber = this.pubKeyValueInt
-      }.LaadDataToForm((Form) this, this.pubKeyValueInt);
+      }.LaadDataToForm(this, this.pubKeyValueInt);
     }
 
     private void tbCRMDefaultNotesCode_Leave(object sender, EventArgs e)
@@ -258,37 +258,37 @@ namespace GalsaVio
       this.AutoScaleDimensions = new System.Drawing.SizeF(8f, 16f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(1265, 389);
-      this.Controls.Add((Control) this.cbCRMDefaultNotesActive);
-      this.Controls.Add((Control) this.lblCRMDefaultNotesCode);
-      this.Controls.Add((Control) this.tbCRMDefaultNotesCode);
-      this.Controls.Add((Control) this.lblCRMDefaultNotesContent);
-      this.Controls.Add((Control) this.tbCRMDefaultNotesContent);
-      this.Controls.Add((Control) this.lblCRMDefaultNotesLogComputer);
-      this.Controls.Add((Control) this.tbCRMDefaultNotesLogComputer);
-      this.Controls.Add((Control) this.lblCRMDefaultNotesLogDatum);
-      this.Controls.Add((Control) this.tbCRMDefaultNotesLogDatum);
-      this.Controls.Add((Control) this.lblCRMDefaultNotesLogGebruiker);
-      this.Controls.Add((Control) this.tbCRMDefaultNotesLogGebruiker);
-      this.Controls.Add((Control) this.lblCRMDefaultNotesNumber);
-      this.Controls.Add((Control) this.tbCRMDefaultNotesNumber);
+      this.Controls.Add(this.cbCRMDefaultNotesActive);
+      this.Controls.Add(this.lblCRMDefaultNotesCode);
+      this.Controls.Add(this.tbCRMDefaultNotesCode);
+      this.Controls.Add(this.lblCRMDefaultNotesContent);
+      this.Controls.Add(this.tbCRMDefaultNotesContent);
+      this.Controls.Add(this.lblCRMDefaultNotesLogComputer);
+      this.Controls.Add(this.tbCRMDefaultNotesLogComputer);
+      this.Controls.Add(this.lblCRMDefaultNotesLogDatum);
+      this.Controls.Add(this.tbCRMDefaultNotesLogDatum);
+      this.Controls.Add(this.lblCRMDefaultNotesLogGebruiker);
+      this.Controls.Add(this.tbCRMDefaultNotesLogGebruiker);
+      this.Controls.Add(this.lblCRMDefaultNotesNumber);
+      this.Controls.Add(this.tbCRMDefaultNotesNumber);
       this.Name = nameof (FrmCRMDefaultNotesMaint);
       this.Text = nameof (FrmCRMDefaultNotesMaint);
       this.Load += new EventHandler(this.FrmCRMDefaultNotesMaint_Load);
-      this.Controls.SetChildIndex((Control) this.tbCRMDefaultNotesNumber, 0);
-      this.Controls.SetChildIndex((Control) this.lblCRMDefaultNotesNumber, 0);
-      this.Controls.SetChildIndex((Control) this.tbCRMDefaultNotesLogGebruiker, 0);
-      this.Controls.SetChildIndex((Control) this.lblCRMDefaultNotesLogGebruiker, 0);
-      this.Controls.SetChildIndex((Control) this.tbCRMDefaultNotesLogDatum, 0);
-      this.Controls.SetChildIndex((Control) this.lblCRMDefaultNotesLogDatum, 0);
-      this.Controls.SetChildIndex((Control) this.tbCRMDefaultNotesLogComputer, 0);
-      this.Controls.SetChildIndex((Control) this.lblCRMDefaultNotesLogComputer, 0);
-      this.Controls.SetChildIndex((Control) this.tbCRMDefaultNotesContent, 0);
-      this.Controls.SetChildIndex((Control) this.lblCRMDefaultNotesContent, 0);
-      this.Controls.SetChildIndex((Control) this.tbCRMDefaultNotesCode, 0);
-      this.Controls.SetChildIndex((Control) this.lblCRMDefaultNotesCode, 0);
-      this.Controls.SetChildIndex((Control) this.cbCRMDefaultNotesActive, 0);
-      this.Controls.SetChildIndex((Control) this.knSluit, 0);
-      this.Controls.SetChildIndex((Control) this.knBewaar, 0);
+      this.Controls.SetChildIndex(this.tbCRMDefaultNotesNumber, 0);
+      this.Controls.SetChildIndex(this.lblCRMDefaultNotesNumber, 0);
+      this.Controls.SetChildIndex(this.tbCRMDefaultNotesLogGebruiker, 0);
+      this.Controls.SetChildIndex(this.lblCRMDefaultNotesLogGebruiker, 0);
+      this.Controls.SetChildIndex(this.tbCRMDefaultNotesLogDatum, 0);
+      this.Controls.SetChildIndex(this.lblCRMDefaultNotesLogDatum, 0);
+      this.Controls.SetChildIndex(this.tbCRMDefaultNotesLogComputer, 0);
+      this.Controls.SetChildIndex(this.lblCRMDefaultNotesLogComputer, 0);
+      this.Controls.SetChildIndex(this.tbCRMDefaultNotesContent, 0);
+      this.Controls.SetChildIndex(this.lblCRMDefaultNotesContent, 0);
+      this.Controls.SetChildIndex(this.tbCRMDefaultNotesCode, 0);
+      this.Controls.SetChildIndex(this.lblCRMDefaultNotesCode, 0);
+      this.Controls.SetChildIndex(this.cbCRMDefaultNotesActive, 0);
+      this.Controls.SetChildIndex(this.knSluit, 0);
+      this.Controls.SetChildIndex(this.knBewaar, 0);
       this.dtCustomer.EndInit();
       this.ResumeLayout(false);
       this.PerformLayout();

@@ -9,7 +9,7 @@ namespace GalsaVio
 {
   public class FrmCRMDefaultNotesSelect : FrmCRMBasisSelect
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
 
     public FrmCRMDefaultNotesSelect()
     {
@@ -30,7 +30,7 @@ namespace GalsaVio
       // The columns are cleared again after the await, so the columns added below start from an
       // empty grid.
       this.dgvSelect.Columns.Clear();
-      this.dgvSelect.DataSource = (object) dataTable;
+      this.dgvSelect.DataSource = dataTable;
       ScriptaUtil.Formulieren.AddTekstKolom(this.dgvSelect, "CRMDefaultNotesCode", "Code", "CRMDefaultNotesCode", 10, 0, "", "L", false, true, false, false, "");
       ScriptaUtil.Formulieren.AddTekstKolom(this.dgvSelect, "CRMDefaultNotesContent", "Inhoud", "CRMDefaultNotesContent", 60, 0, "", "L", false, true, false, false, "");
       ScriptaUtil.Formulieren.AddTekstKolom(this.dgvSelect, "CRMDefaultNotesLogComputer", "LogComputer", "CRMDefaultNotesLogComputer", Program.ScriptaBreedte, 0, "", "L", false, true, false, false, "");
@@ -53,7 +53,7 @@ namespace GalsaVio
 
     protected override void Nieuw()
     {
-      CyraRaUtil.Formulieren.FormulierOpTabblad((ScriptaForm) new FrmCRMDefaultNotesMaint(), "STD\r\nAANT", "msAlgemeen", (string[]) null, false);
+      CyraRaUtil.Formulieren.FormulierOpTabblad(new FrmCRMDefaultNotesMaint(), "STD\r\nAANT", "msAlgemeen", null, false);
       // The list is refreshed when this form is activated again, so a newly added note shows up.
       this.pubVerversDGVonActivated = true;
     }
@@ -73,10 +73,10 @@ namespace GalsaVio
       ScriptaUtil.Formulieren.DGVMarkeerRegel(this.dgvSelect, this.RegelNummerGemarkeerd, true);
       if (!(name == "knBewerk"))
         return;
-      CyraRaUtil.Formulieren.FormulierOpTabblad((ScriptaForm) new FrmCRMDefaultNotesMaint()
+      CyraRaUtil.Formulieren.FormulierOpTabblad(new FrmCRMDefaultNotesMaint()
       {
         pubKeyValueInt = Convert.ToInt32(this.dgvSelect.Rows[rowIndex1].Cells["CRMDefaultNotesNumber"].Value)
-      }, "STD\r\nAANT", "msAlgemeen", (string[]) null, false);
+      }, "STD\r\nAANT", "msAlgemeen", null, false);
       this.pubVerversDGVonActivated = true;
     }
 
@@ -89,7 +89,7 @@ namespace GalsaVio
 
     private void InitializeComponent()
     {
-      this.components = (IContainer) new System.ComponentModel.Container();
+      this.components = new System.ComponentModel.Container();
       this.AutoScaleMode = AutoScaleMode.Font;
       this.Text = nameof (FrmCRMDefaultNotesSelect);
     }

@@ -44,7 +44,7 @@ namespace GalsaVio
                 tbKeyValue.Text = (await DataTabellen.HaalSysteemTabelIntOpNaam("CRMKliniekNummer")).ToString();
                 tbDatum.Text = System.DateTime.Today.ToShortDateString();
 				tbGebruiker.Text = Program.Gebruiker;
-				tbComputer.Text = System.Environment.MachineName.ToString();
+				tbComputer.Text = System.Environment.MachineName;
 			}
 			// The form closes only when the save succeeds. Bewaar returns true either way.
 			if (await Formulieren.SaveStamgegevens(this, Program.Vestiging)) {

@@ -173,7 +173,7 @@ namespace GalsaVio
 
             tbDatum.Text = DateTime.Today.ToShortDateString();
             tbGebruiker.Text = Program.Gebruiker;
-            tbComputer.Text = Environment.MachineName.ToString();
+            tbComputer.Text = Environment.MachineName;
 
             // Only a new record gets a number. An existing key is kept when editing.
             if (tbKeyValue.Text == "")

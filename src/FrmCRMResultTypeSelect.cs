@@ -75,7 +75,7 @@ namespace GalsaVio
             // A click on a header gives index -1. Return before that index is used on Columns or
             // Rows.
             if (e.ColumnIndex == -1 || e.RowIndex == -1) return;
-            string ColumnName = ((DataGridView)sender).Columns[(Convert.ToInt32(e.ColumnIndex))].Name;
+            string ColumnName = ((DataGridView)sender).Columns[e.ColumnIndex].Name;
             string Nummer = dgvSelect.Rows[e.RowIndex].Cells["ResultTypeNumber"].Value.ToString();
 
             switch (ColumnName)

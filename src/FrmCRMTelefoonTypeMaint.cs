@@ -30,7 +30,7 @@ namespace GalsaVio
 
         private async void FrmCRMTelefoonTypeMaint_Shown(object sender, EventArgs e)
         {
-            tbComputer.Text = System.Environment.MachineName.ToString();
+            tbComputer.Text = System.Environment.MachineName;
             tbGebruiker.Text = Program.Gebruiker;
             tbDatum.Text = DateTime.Now.ToShortDateString();
 

@@ -72,7 +72,7 @@ namespace GalsaVio
             }
             tbGebruiker.Text = Program.Gebruiker;
             tbDatum.Text = DateTime.Now.ToString();
-            tbComputer.Text = System.Environment.MachineName.ToString();
+            tbComputer.Text = System.Environment.MachineName;
             await GalsaVioUtil.SaveStamgegevens(this, Program.Vestiging);
             Sluit();
             return true;

@@ -57,7 +57,7 @@ namespace GalsaVio
             // Audit fields are filled just before the save so they are stored with the record.
             tbGebruiker.Text = Program.Gebruiker;
             tbDatum.Text = DateTime.Now.ToString();
-            tbComputer.Text = Environment.MachineName.ToString();
+            tbComputer.Text = Environment.MachineName;
             await GalsaVioUtil.SaveStamgegevens(this, Program.Vestiging);
         }
     }
