@@ -80,8 +80,7 @@ namespace GalsaVio
 				return;
 			}
 			string columnName = dgvSelect.Columns[e.ColumnIndex].Name;
-			int num = -1;
-			num = e.RowIndex;
+			int num = e.RowIndex;
 			// Only one row stays marked: the previous mark is cleared before the clicked row is
 			// marked.
 			if (RegelNummerGemarkeerd > -1)

@@ -31,8 +31,7 @@ namespace GalsaVio
         {
             // A click on the row header gives column index -1 and is ignored.
             if (e.ColumnIndex == -1) return;
-            DataGridView dgv = dgvSelect;
-            String col = dgv.Columns[e.ColumnIndex].Name;
+            String col = dgvSelect.Columns[e.ColumnIndex].Name;
 
             // Vlag voor nieuw event
             dgvSelect.pubCellClickEventExecuted = true;

@@ -25,8 +25,8 @@ namespace GalsaVio
       string sql = "Select * from BS" + Program.VestigingString + "CRMDefaultNotes";
       if (this.rbActief.Checked)
         sql += " where CRMDefaultNotesActive = true ";
-      string sql1 = sql + " order by CRMDefaultNotesCode";
-      DataTable dataTable = await ScriptaMySql.dtAlgemeenAsync(sql1, "", "Terug", false);
+      sql += " order by CRMDefaultNotesCode";
+      DataTable dataTable = await ScriptaMySql.dtAlgemeenAsync(sql, "", "Terug", false);
       // The columns are cleared again after the await, so the columns added below start from an
       // empty grid.
       this.dgvSelect.Columns.Clear();
