@@ -80,21 +80,21 @@ namespace GalsaVio
 				return;
 			}
 			string columnName = dgvSelect.Columns[e.ColumnIndex].Name;
-			int num = e.RowIndex;
+			int regelNummer = e.RowIndex;
 			// Only one row stays marked: the previous mark is cleared before the clicked row is
 			// marked.
 			if (RegelNummerGemarkeerd > -1)
 			{
 				ScriptaUtil.Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, false);
 			}
-			RegelNummerGemarkeerd = num;
+			RegelNummerGemarkeerd = regelNummer;
 			ScriptaUtil.Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, true);
 			if (columnName == "knBewerk")
 			{
-				int num2 = Convert.ToInt32(dgvSelect.Rows[num].Cells["BehandelCategorieNummer"].Value);
+				int behandelCategorieNummer = Convert.ToInt32(dgvSelect.Rows[regelNummer].Cells["BehandelCategorieNummer"].Value);
 				FrmBSCRMBehandelCategorieMaint frmBSCRMBehandelCategorieMaint = new FrmBSCRMBehandelCategorieMaint();
 				pubVulDGVonActivated = true;
-				frmBSCRMBehandelCategorieMaint.pubKeyValueInt = num2;
+				frmBSCRMBehandelCategorieMaint.pubKeyValueInt = behandelCategorieNummer;
 				BeterSysUtil.Formulieren.FormulierOpTabblad(frmBSCRMBehandelCategorieMaint, "Behandel Categorie", "msAlgemeen", new string[]
 				{
 					"",

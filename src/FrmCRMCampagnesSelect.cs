@@ -80,9 +80,9 @@ namespace GalsaVio
             string modelKolom = this.dgvSelect.Columns[e.ColumnIndex].Name;
             if (modelKolom == "knEdit")
             {
-                FrmCRMCampagnesMaint FrmRPCRCampagnesMaint = new FrmCRMCampagnesMaint();
-                FrmRPCRCampagnesMaint.pubKeyValueInt = Convert.ToInt32(this.dgvSelect.Rows[e.RowIndex].Cells["CampaignNumber"].Value);
-                CyraRaUtil.Formulieren.FormulierOpTabblad(FrmRPCRCampagnesMaint, "CRM Bronnen", "msAlgemeen", null, false);
+                FrmCRMCampagnesMaint frmCampagnesMaint = new FrmCRMCampagnesMaint();
+                frmCampagnesMaint.pubKeyValueInt = Convert.ToInt32(this.dgvSelect.Rows[e.RowIndex].Cells["CampaignNumber"].Value);
+                CyraRaUtil.Formulieren.FormulierOpTabblad(frmCampagnesMaint, "CRM Bronnen", "msAlgemeen", null, false);
                 pubVulDGVonActivated = true;
             }
         }

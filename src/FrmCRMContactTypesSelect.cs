@@ -68,12 +68,12 @@ namespace GalsaVio
             string strPK = this.dgvSelect.Rows[e.RowIndex].Cells["ContactType"].Value.ToString();
             if (this.dgvSelect.Columns[e.ColumnIndex].Name == "knEdit")
             {
-                string[] array = new string[]
+                string[] arrTag = new string[]
                 {
                     strPK,
                     base.Name
                 };
-                CyraRaUtil.Formulieren.FormulierOpTabblad(new FrmCRMContactTypesMaint(), "CRM ContactTypes", "msAlgemeen", array, false);
+                CyraRaUtil.Formulieren.FormulierOpTabblad(new FrmCRMContactTypesMaint(), "CRM ContactTypes", "msAlgemeen", arrTag, false);
             }
         }
         private void FrmCRMContactTypesSelect_Shown(object sender, EventArgs e)

@@ -64,18 +64,18 @@ namespace GalsaVio
       if (e.RowIndex == -1 || e.ColumnIndex == -1)
         return;
       string name = this.dgvSelect.Columns[e.ColumnIndex].Name;
-      int rowIndex1 = e.RowIndex;
+      int rowIndex = e.RowIndex;
       this.pubFirstDisplayScrollingRowIndex = this.dgvSelect.FirstDisplayedScrollingRowIndex;
       // The previous mark is removed first, so only one row is ever marked.
       if (this.RegelNummerGemarkeerd > -1)
         ScriptaUtil.Formulieren.DGVMarkeerRegel(this.dgvSelect, this.RegelNummerGemarkeerd, false);
-      this.RegelNummerGemarkeerd = rowIndex1;
+      this.RegelNummerGemarkeerd = rowIndex;
       ScriptaUtil.Formulieren.DGVMarkeerRegel(this.dgvSelect, this.RegelNummerGemarkeerd, true);
       if (!(name == "knBewerk"))
         return;
       CyraRaUtil.Formulieren.FormulierOpTabblad(new FrmCRMDefaultNotesMaint()
       {
-        pubKeyValueInt = Convert.ToInt32(this.dgvSelect.Rows[rowIndex1].Cells["CRMDefaultNotesNumber"].Value)
+        pubKeyValueInt = Convert.ToInt32(this.dgvSelect.Rows[rowIndex].Cells["CRMDefaultNotesNumber"].Value)
       }, "STD\r\nAANT", "msAlgemeen", null, false);
       this.pubVerversDGVonActivated = true;
     }

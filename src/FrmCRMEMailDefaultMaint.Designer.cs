@@ -146,7 +146,7 @@ namespace GalsaVio
             this.tbDefaultInhoud.Size = new System.Drawing.Size(1140, 307);
             this.tbDefaultInhoud.TabIndex = 13;
             this.tbDefaultInhoud.TextOld = null;
-            this.tbDefaultInhoud.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.tbInhoud_MouseDoubleClick);
+            this.tbDefaultInhoud.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.tbDefaultInhoud_MouseDoubleClick);
             // 
             // dgvDefaultVelden
             // 

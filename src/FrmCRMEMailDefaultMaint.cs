@@ -39,7 +39,7 @@ namespace GalsaVio
         /// Opens the field picker and inserts its choice at the caret, then moves the caret past
         /// it. For example, caret 5 and a 6-character field puts the caret at 11.
         /// </summary>
-        private void tbInhoud_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void tbDefaultInhoud_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Iets in te veranderen dmv veld tag op te zoeken.
 

@@ -105,10 +105,10 @@ namespace GalsaVio
                 bool geladen = false;
                 try
                 {
-                    string[] availableBoekjaren = (string[])Tag;
+                    string[] tagParams = (string[])Tag;
                     // Tag must be a string array whose first element converts to an int. If it
                     // doesn't, or loading fails, the form is closed, so a save cannot add a new type.
-                    geladen = await GalsaVioUtil.LaadStamgegevens(this, Program.Vestiging, Convert.ToInt32(availableBoekjaren[0]));
+                    geladen = await GalsaVioUtil.LaadStamgegevens(this, Program.Vestiging, Convert.ToInt32(tagParams[0]));
                 }
                 catch
                 {

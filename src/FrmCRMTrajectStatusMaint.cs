@@ -26,8 +26,8 @@ namespace GalsaVio
                 bool geladen = false;
                 try
                 {
-                    string[] p = (string[])Tag;
-                    geladen = await GalsaVioUtil.LaadStamgegevens(this, Program.Vestiging, Convert.ToInt32(p[0]));
+                    string[] tagParams = (string[])Tag;
+                    geladen = await GalsaVioUtil.LaadStamgegevens(this, Program.Vestiging, Convert.ToInt32(tagParams[0]));
                 }
                 catch
                 {

@@ -42,12 +42,12 @@ namespace GalsaVio
             {
                 return;
             }
-            string CN = dgvSelect.Columns[e.ColumnIndex].Name;
+            string Kolom = dgvSelect.Columns[e.ColumnIndex].Name;
             // The key is read on every cell click, not only on Bewerk, and Convert.ToInt32 below
             // expects it to be numeric.
             string Keyvalue = dgvSelect.Rows[e.RowIndex].Cells["CRMTrajectStatus"].Value.ToString();
 
-            if (CN == "knBewerk")
+            if (Kolom == "knBewerk")
             {
                 FrmCRMTrajectStatusMaint frmMaint = new FrmCRMTrajectStatusMaint();
                 frmMaint.pubKeyValueInt = Convert.ToInt32(Keyvalue);
