@@ -9,7 +9,7 @@ namespace GalsaVio
 {
   public class FrmCRMDefaultNotesSelect : FrmCRMBasisSelect
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
 
     public FrmCRMDefaultNotesSelect()
     {
@@ -25,12 +25,12 @@ namespace GalsaVio
       string sql = "Select * from BS" + Program.VestigingString + "CRMDefaultNotes";
       if (this.rbActief.Checked)
         sql += " where CRMDefaultNotesActive = true ";
-      string sql1 = sql + " order by CRMDefaultNotesCode";
-      DataTable dataTable = await ScriptaMySql.dtAlgemeenAsync(sql1, "", "Terug", false);
+      sql += " order by CRMDefaultNotesCode";
+      DataTable dataTable = await ScriptaMySql.dtAlgemeenAsync(sql, "", "Terug", false);
       // The columns are cleared again after the await, so the columns added below start from an
       // empty grid.
       this.dgvSelect.Columns.Clear();
-      this.dgvSelect.DataSource = (object) dataTable;
+      this.dgvSelect.DataSource = dataTable;
       ScriptaUtil.Formulieren.AddTekstKolom(this.dgvSelect, "CRMDefaultNotesCode", "Code", "CRMDefaultNotesCode", 10, 0, "", "L", false, true, false, false, "");
       ScriptaUtil.Formulieren.AddTekstKolom(this.dgvSelect, "CRMDefaultNotesContent", "Inhoud", "CRMDefaultNotesContent", 60, 0, "", "L", false, true, false, false, "");
       ScriptaUtil.Formulieren.AddTekstKolom(this.dgvSelect, "CRMDefaultNotesLogComputer", "LogComputer", "CRMDefaultNotesLogComputer", Program.ScriptaBreedte, 0, "", "L", false, true, false, false, "");
@@ -53,7 +53,7 @@ namespace GalsaVio
 
     protected override void Nieuw()
     {
-      CyraRaUtil.Formulieren.FormulierOpTabblad((ScriptaForm) new FrmCRMDefaultNotesMaint(), "STD\r\nAANT", "msAlgemeen", (string[]) null, false);
+      CyraRaUtil.Formulieren.FormulierOpTabblad(new FrmCRMDefaultNotesMaint(), "STD\r\nAANT", "msAlgemeen", null, false);
       // The list is refreshed when this form is activated again, so a newly added note shows up.
       this.pubVerversDGVonActivated = true;
     }
@@ -64,19 +64,19 @@ namespace GalsaVio
       if (e.RowIndex == -1 || e.ColumnIndex == -1)
         return;
       string name = this.dgvSelect.Columns[e.ColumnIndex].Name;
-      int rowIndex1 = e.RowIndex;
+      int rowIndex = e.RowIndex;
       this.pubFirstDisplayScrollingRowIndex = this.dgvSelect.FirstDisplayedScrollingRowIndex;
       // The previous mark is removed first, so only one row is ever marked.
       if (this.RegelNummerGemarkeerd > -1)
         ScriptaUtil.Formulieren.DGVMarkeerRegel(this.dgvSelect, this.RegelNummerGemarkeerd, false);
-      this.RegelNummerGemarkeerd = rowIndex1;
+      this.RegelNummerGemarkeerd = rowIndex;
       ScriptaUtil.Formulieren.DGVMarkeerRegel(this.dgvSelect, this.RegelNummerGemarkeerd, true);
       if (!(name == "knBewerk"))
         return;
-      CyraRaUtil.Formulieren.FormulierOpTabblad((ScriptaForm) new FrmCRMDefaultNotesMaint()
+      CyraRaUtil.Formulieren.FormulierOpTabblad(new FrmCRMDefaultNotesMaint()
       {
-        pubKeyValueInt = Convert.ToInt32(this.dgvSelect.Rows[rowIndex1].Cells["CRMDefaultNotesNumber"].Value)
-      }, "STD\r\nAANT", "msAlgemeen", (string[]) null, false);
+        pubKeyValueInt = Convert.ToInt32(this.dgvSelect.Rows[rowIndex].Cells["CRMDefaultNotesNumber"].Value)
+      }, "STD\r\nAANT", "msAlgemeen", null, false);
       this.pubVerversDGVonActivated = true;
     }
 
@@ -89,7 +89,7 @@ namespace GalsaVio
 
     private void InitializeComponent()
     {
-      this.components = (IContainer) new System.ComponentModel.Container();
+      this.components = new System.ComponentModel.Container();
       this.AutoScaleMode = AutoScaleMode.Font;
       this.Text = nameof (FrmCRMDefaultNotesSelect);
     }

@@ -26,8 +26,8 @@ namespace GalsaVio
                 bool geladen = false;
                 try
                 {
-                    string[] p = (string[])Tag;
-                    geladen = await GalsaVioUtil.LaadStamgegevens(this, Program.Vestiging, Convert.ToInt32(p[0]));
+                    string[] tagParams = (string[])Tag;
+                    geladen = await GalsaVioUtil.LaadStamgegevens(this, Program.Vestiging, Convert.ToInt32(tagParams[0]));
                 }
                 catch
                 {
@@ -57,7 +57,7 @@ namespace GalsaVio
             // Audit fields are filled just before the save so they are stored with the record.
             tbGebruiker.Text = Program.Gebruiker;
             tbDatum.Text = DateTime.Now.ToString();
-            tbComputer.Text = Environment.MachineName.ToString();
+            tbComputer.Text = Environment.MachineName;
             await GalsaVioUtil.SaveStamgegevens(this, Program.Vestiging);
         }
     }
